@@ -785,7 +785,7 @@ namespace Pity
 		/// <summary>
 		/// Every name must exist; a missing one throws.
 		/// </summary>
-		protected void SetReadOnlyFieldAttribute(string[] names)
+		protected void SetReadOnlyFieldAttribute(params string[] names)
 		{
 			for (int i = 0; i < names.Length; ++i)
 			{
@@ -1314,7 +1314,7 @@ namespace Pity
         /// Acts only when pf has attribute value 0 and belongs to the group. If the change left no
         /// box in the group checked, pf is checked again, so the group never ends up empty.
         /// </summary>
-        protected void CheckBoxesOneOrMore(PageField pf, string[] names)
+        protected void CheckBoxesOneOrMore(PageField pf, params string[] names)
         {
             if (pf != null && pf.Attribute == 0)
             {
@@ -1343,7 +1343,7 @@ namespace Pity
         /// box just changed wins. With 6.1 checked, checking 6.2 leaves only 6.2; unchecking the
         /// only checked box checks it again.
         /// </summary>
-        protected void CheckBoxesOnlyOne(PageField pf, string[] names)
+        protected void CheckBoxesOnlyOne(PageField pf, params string[] names)
 		{
 			if(pf != null && pf.Attribute == 0)
 			{
@@ -1378,7 +1378,7 @@ namespace Pity
 		/// <summary>
 		/// Same as CheckBoxesOnlyOne, except that an empty group is allowed.
 		/// </summary>
-		protected void CheckBoxesOneOrNothing(PageField pf, string[] names)
+		protected void CheckBoxesOneOrNothing(PageField pf, params string[] names)
 		{
 			if(pf != null && pf.Attribute == 0)
 			{
@@ -1420,7 +1420,7 @@ namespace Pity
 			}
 		}
 		
-		public void ClearErrorMessage(string[] names)
+		public void ClearErrorMessage(params string[] names)
 		{
 			foreach(string name in names)
 			{
@@ -1432,7 +1432,7 @@ namespace Pity
 		/// Names without a field are skipped, and if none exist the result is true. Stops at the
 		/// first non-empty field.
 		/// </summary>
-		protected bool IsAllEmpty(string[] names)
+		protected bool IsAllEmpty(params string[] names)
 		{
 			bool bEmpty = true;
 			foreach(string name in names)
@@ -1472,7 +1472,7 @@ namespace Pity
 		/// Names without a field are skipped, and if none exist the result is false. Stops at the
 		/// first empty field.
 		/// </summary>
-		public bool IsAllEntered(string[] names)
+		public bool IsAllEntered(params string[] names)
 		{
 			bool bNotEmpty = false;
 			foreach(string name in names)
@@ -1983,7 +1983,7 @@ namespace Pity
 			return strRet;
 		}
 
-        protected void CheckSum(double currentSum, double maxValue, string[] fields)
+        protected void CheckSum(double currentSum, double maxValue, params string[] fields)
         {
             // Lowers fields from the last to the first until their sum fits maxValue. Example: sum
             // 1000, max 700, fields A=500, B=200, C=150. C drops to 0 with 150 still to cut, then

@@ -18,9 +18,12 @@ namespace Pity
         public enum FieldAttribute
         { 
             Normal = 0,
+            Default = Normal,
             ReadOnly = 1,
             NotRequired = 2
         }
+
+        public static class AttributeType { public const FieldAttribute ReadWrite = FieldAttribute.Normal; }
 
         public enum FieldType
         { 
@@ -78,6 +81,7 @@ namespace Pity
         protected object m_value = null;        
         protected AddedField m_addedValue;
         protected Regex m_regex;
+        protected Kategoria m_kategoria = Kategoria.NieDotyczy;
 
         public string Tag
         {
@@ -222,6 +226,14 @@ namespace Pity
 
             UpdateTagFields(m_tag, m_value);
             OnValueChanged();
+        }
+
+        /// <summary>
+        /// Adds the value to the auto-complete list of the field's category.
+        /// </summary>
+        public void AddAutoComplete()
+        {
+            PageField.AddAutoCompleteText(m_kategoria, m_value);
         }
 
         public void OnValueChanged()

@@ -141,6 +141,8 @@ namespace Pity
             m_splThread.Start();
 
             InitializeComponent();
+            m_docItemView.MessagesView.SmallImageList = m_imageList;
+            m_docItemView.MessagesView.ItemSelectionChanged += new ListViewItemSelectionChangedEventHandler(m_listViewMessages_ItemSelectionChanged);
 
 
             ApplicationOptions opt = new ApplicationOptions();
@@ -162,7 +164,7 @@ namespace Pity
                 }
 
 
-                m_docItemView.Picture.Image = Image.FromFile(Document.GetPathToSoftware() + "opp\\pity.png");
+                m_docItemView.Picture.Image = Image.FromFile((Document.GetPathToSoftware() + "opp\\pity.png").Replace('\\', Path.DirectorySeparatorChar));
                 OppSettings.GetOppSettings();
 
                 m_toolStripStatusLabel.Caption = OppSettings.GetOpp()[0].Opp;
@@ -460,10 +462,9 @@ namespace Pity
                         }
 
                         XRect oppRect = new XRect(0, 0, pdfPage.Width.Value, pdfPage.Height.Value);
-                        XFont oppFont = new XFont("Arial", 10, XFontStyle.Regular, new XPdfFontOptions(true, true));
+                        XFont oppFont = new XFont("Arial", 10, XFontStyle.Regular, new XPdfFontOptions(PdfFontEncoding.Unicode));
                         XBrush oppBrush = XBrushes.Black;
                         XStringFormat oppForm = XStringFormat.BottomCenter;
-                        oppForm.FormatFlags = XStringFormatFlags.MeasureTrailingSpaces;
                         oppForm.Alignment = XStringAlignment.Center;
                         oppForm.LineAlignment = XLineAlignment.Far;
                         gfx.DrawString(OppSettings.GetManufacturer(), oppFont, oppBrush, oppRect, oppForm);
@@ -1949,6 +1950,7 @@ namespace Pity
             // 
             this.m_imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("m_imageList.ImageStream")));
             this.m_imageList.TransparentColor = System.Drawing.Color.Magenta;
+            this.m_imageList.Images.AddRange(new System.Drawing.Image[] { System.Drawing.SystemIcons.Information.ToBitmap(), System.Drawing.SystemIcons.Warning.ToBitmap(), System.Drawing.SystemIcons.Exclamation.ToBitmap(), System.Drawing.SystemIcons.Error.ToBitmap() });
             this.m_imageList.Images.SetKeyName(0, "Information_16.PNG");
             this.m_imageList.Images.SetKeyName(1, "warning.bmp");
             this.m_imageList.Images.SetKeyName(2, "Control_ErrorProvider.bmp");

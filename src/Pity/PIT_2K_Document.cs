@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using eDeklaracje.Properties;
 
 
 namespace Pity

@@ -8,11 +8,8 @@ using PdfSharp.Pdf;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Pity.Utils;
 using Pity.Dialogs;
 using Pity.Datasets;
-using Pity.Database;
-using Pity.Interfaces;
 
 namespace Pity
 {

@@ -569,7 +569,7 @@ namespace Pity
 			// DocumentNew.
 			SetFieldAttribute(24, 37, attr);
 			// Spouse-only boxes are editable only in the spouse's document (m_bPodatnik false).
-			SetFieldAttribute(
+			SetFieldAttribute(new[]{
 				"2",
 				"37a",
 				"38a",
@@ -603,12 +603,12 @@ namespace Pity
 				"196",
 				"198",
 				"200",
-				"202",
+				"202"},
 				attr);
 			SetFieldAttribute(86, 129, attr);
 			// Computed spouse boxes are forced read-only after the range calls, so they stay
 			// locked even when attr is Normal. Calling this before the ranges would unlock them.
-			SetFieldAttribute(
+			SetFieldAttribute(new[]{
 				"88",
 				"89",
 				"92",
@@ -633,7 +633,7 @@ namespace Pity
 				"130",
 				"132",
 				"200",
-				"202",
+				"202"},
 				Field.FieldAttribute.ReadOnly);
 			SetFieldAttribute(217, 229, attr);
 			SetFieldAttribute(241, 253, attr);

@@ -22,6 +22,7 @@ namespace Pity
 
         private ToolTip m_toolTip = new ToolTip();
 
+        private Pity.Datasets.DataSetKalkulator an = new Pity.Datasets.DataSetKalkulator();
         private string FieldName = string.Empty;
 
         // +++++++++++++ Deklaracja +++++++++++++

@@ -8,10 +8,6 @@ using System.Collections.Generic;
 
 using Pity.Datasets;
 using Pity.Dialogs;
-using eDeklaracje.Properties;
-using XmlData;
-using Pity.Panels;
-using GovTalkSubm;
 namespace Pity
 {
     /// <summary>

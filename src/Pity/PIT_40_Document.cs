@@ -6,7 +6,6 @@ using O2S.Components.PDFRender4NET;
 using System.Xml.Schema;
 using System.Resources;
 using System.Xml.XPath;
-using O2S.Components.PDFView4NET.XFA;
 
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Control;

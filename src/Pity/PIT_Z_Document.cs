@@ -44,7 +44,7 @@ namespace Pity
             p.AddYearField("2", new Rectangle(769, 278, 124, 26));
 
             h = (float)46.6;
-            AddShortPodatnikData(p, 3, col1, (float)416, h);
+            AddShortPodatnikData(p, 3, (int)col1, 416, h);
             iField = 6;
             h = (float)186.4;
             float y = (float)695;

@@ -29,7 +29,7 @@ namespace Pity
             r = ScaleRectF(scale);
 
             float fs = GetXFontSize(scale);
-            XFont font = new XFont("Arial", (double)fs, XFontStyle.Regular, new XPdfFontOptions(true, true));
+            XFont font = new XFont("Arial", (double)fs, XFontStyle.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
             float offs = GetCharOffset(scale);
             // Needs at least eight characters once dashes are removed: "05-03-2021" gives

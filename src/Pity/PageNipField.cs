@@ -34,13 +34,13 @@ namespace Pity
             float fontSize = GetXFontSize(scale);
 
             // Uakltualnij rozmiar czcionki dla ustawien marginesow
-            PdfSharp.Drawing.XFont fnt = new PdfSharp.Drawing.XFont("Arial", fontSize, PdfSharp.Drawing.XFontStyle.Regular, new PdfSharp.Drawing.XPdfFontOptions(true, true));
+            PdfSharp.Drawing.XFont fnt = new PdfSharp.Drawing.XFont("Arial", fontSize, PdfSharp.Drawing.XFontStyle.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
 
             // Pobierz pedzel
             PdfSharp.Drawing.XBrush brush = PdfSharp.Drawing.XBrushes.Black;
 
             // Namaluj tlo
-            g.DrawRectangle(PdfSharp.Drawing.XBrushes.White, r);
+            g.DrawRectangle(PdfSharp.Drawing.XBrushes.White, r.X, r.Y, r.Width, r.Height);
 
             // Namaluj tekst
             string value = ValueFormat();

@@ -5,9 +5,7 @@ using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 
-using Pity.Utils;
 using Pity.Dialogs;
-using Pity.Database;
 using Pity.Datasets;
 
 namespace Pity

@@ -235,9 +235,9 @@ namespace Pity
 				
 				int desiredField = FindField(e);
 
-                // On PIT-40, field 7 opens a dialog instead of an in-place editor. Field "7.1"
-                // must hold a bool.
-                if (m_page.Document.DocType == DocType.PIT_40_Document && desiredField == 7)
+                // On PIT-40, field 7 of page 1 (box 8) opens a dialog instead of an in-place
+                // editor. Field "7.1" must hold a bool.
+                if (m_page.Document.DocType == DocType.PIT_40_Document && desiredField == 7 && m_page.PageNumber == 0)
                 {
                     Dialogs.Pit40DaneDialog pit40DaneDialog = new Dialogs.Pit40DaneDialog((Boolean)m_page.Document.GetField("7.1").Value);
                     pit40DaneDialog.Document = m_page.Document;

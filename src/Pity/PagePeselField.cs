@@ -1,10 +1,8 @@
 using System;
 using System.Windows;
-using Pity.Core;
 using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Windows.Forms;
-using Pity.Controls.Elements;
 
 namespace Pity
 {

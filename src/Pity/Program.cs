@@ -32,6 +32,9 @@ namespace Pity
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("pl-PL");
 
 
+            // PDFsharp reads its fonts through this resolver (no GDI font access under Mono).
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver = new Classes.FontResolver();
+
             // read settings
             OppSettings.GetOppSettings();
 

@@ -20,7 +20,7 @@ namespace Pity
             // The path is built by plain concatenation, so GetPathToSoftware must end with a
             // separator. Image.FromFile throws if the file is missing and keeps the file locked
             // while the image exists.
-            BackgroundImage = Image.FromFile(Core.Document.GetPathToSoftware() + @"opp\splash.png");
+            BackgroundImage = Image.FromFile((Document.GetPathToSoftware() + @"opp\splash.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             
         }
         public static void ShowSplash()

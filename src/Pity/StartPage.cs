@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Resources;
-using O2S.Components.PDFView4NET.XFA;
 
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Control;
@@ -38,7 +37,7 @@ namespace Pity {
       get { return panelUpdate; }
     }
 
-    private DevExpress.XtraTab.XtraTabPage tabPage = new DevExpress.XtraTab.XtraTabPage();
+    protected DevExpress.XtraTab.XtraTabPage tabPage = new DevExpress.XtraTab.XtraTabPage();
 
     public StartPage() {
       Panel panelTop = new Panel();
@@ -65,7 +64,7 @@ namespace Pity {
       panelTop.BackColor = System.Drawing.Color.White;
       // Image.FromFile throws if the file is missing. It also keeps the file locked while the
       // image is in use.
-      panelTop.BackgroundImage = Image.FromFile( Document.GetPathToSoftware() + "opp\\top.png");
+      panelTop.BackgroundImage = Image.FromFile(( Document.GetPathToSoftware() + "opp\\top.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
       panelTop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
       panelTop.Dock = System.Windows.Forms.DockStyle.Top;
       panelTop.Location = new System.Drawing.Point(0, 0);
@@ -134,7 +133,7 @@ namespace Pity {
       // panelBottom
       // 
       this.panelBottom.BackColor = System.Drawing.Color.White;
-      this.panelBottom.BackgroundImage = Image.FromFile( Document.GetPathToSoftware() + "opp\\opp.png");
+      this.panelBottom.BackgroundImage = Image.FromFile(( Document.GetPathToSoftware() + "opp\\opp.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
       this.panelBottom.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
       this.panelBottom.Location = new System.Drawing.Point(126, 392);
       this.panelBottom.Name = "panelBottom";

@@ -151,7 +151,7 @@ namespace Wizard
 
     protected internal override string OnWizardNext()
     {
-      this.MyWizardForm.Next(this);
+      MyWizardForm.Next(this);
       if (this.radioButton1.Checked)
         return "SposobRozliczeniaPage";
       if (this.radioButton2.Checked)

@@ -287,6 +287,7 @@ namespace Wizard
             // The statics outlive a wizard run, so they are reset before the pages are created.
             m_oPages.Clear();
             m_iCurrentPage = 0;
+            Clear();
 
             // Nine option slots for the ten pages added below; radio starts at the first button.
             for (int k = 0; k < 9; ++k)

@@ -62,7 +62,7 @@ namespace Pity.Assistants
             string sPicture = Document.GetPathToSoftware() + "opp\\pity.png";
             if (System.IO.File.Exists(sPicture))
             {
-                Picture.Image = Image.FromFile(Document.GetPathToSoftware() + "opp\\pity.png");
+                Picture.Image = Image.FromFile((Document.GetPathToSoftware() + "opp\\pity.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 if (!string.IsNullOrEmpty(OppSettings.GetCompanyUrl()))
                     Picture.ToolTip = OppSettings.GetCompanyUrl();
             }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Pity.Controls;
-using XmlStore;
 
 namespace Pity.Assistants
 {

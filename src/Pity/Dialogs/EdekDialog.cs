@@ -82,7 +82,7 @@ namespace Pity.Dialogs
         private System.Windows.Forms.ToolStripButton toolStripButtonUpoVerify;
         private System.Windows.Forms.ToolStripButton bindingNavigatorDeleteItem;
         private System.Windows.Forms.ToolTip toolTip;
-        private Pity.Dialogs.TransparentPictureBox pictureBox;
+        private Pity.TransparentPictureBox pictureBox;
         private System.Windows.Forms.ErrorProvider m_err;
         private Pity.Controls.NumericTextBox currencyControl;
         private System.Windows.Forms.DataGridViewTextBoxColumn refIdDataGridViewTextBoxColumn;
@@ -157,7 +157,7 @@ namespace Pity.Dialogs
             this.buttonSendEdek = new System.Windows.Forms.Button();
             this.currencyControl = new Pity.Controls.NumericTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.pictureBox = new Pity.Dialogs.TransparentPictureBox();
+            this.pictureBox = new Pity.TransparentPictureBox();
             this.headerGroupBox1 = new Pity.Controls.HeaderGroupBox();
             this.buttonSendSignEdek = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.deklaracjeDataGridView)).BeginInit();
@@ -486,6 +486,7 @@ namespace Pity.Dialogs
             // 
             this.m_imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("m_imageList.ImageStream")));
             this.m_imageList.TransparentColor = System.Drawing.Color.Magenta;
+            this.m_imageList.Images.AddRange(new System.Drawing.Image[] { System.Drawing.SystemIcons.Error.ToBitmap(), System.Drawing.SystemIcons.Information.ToBitmap(), System.Drawing.SystemIcons.Shield.ToBitmap() });
             this.m_imageList.Images.SetKeyName(0, "CriticalError_16.PNG");
             this.m_imageList.Images.SetKeyName(1, "1.png");
             this.m_imageList.Images.SetKeyName(2, "2.png");

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Pity.Dokumenty;
-using Pity.Xml;
 
 
 namespace Pity.Dialogs

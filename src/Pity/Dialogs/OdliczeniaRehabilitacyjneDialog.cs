@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Pity;
-using Pity.Utils;
-using eDeklaracje.Tools;
-using eDeklaracje.Forms;
 using Pity.Datasets;
 using System.ComponentModel;
 
@@ -1686,7 +1683,7 @@ namespace Pity.Dialogs
 			m_document.GetField(m_fieldName).UpdateField();
 			// The form field always receives the deductible total, not the spending total.
 			m_document.GetField(m_fieldName).SetValue(this.txtDoOdliczenia.Value);
-			m_document.Validate((string)null);
+			m_document.Validate(null);
 		}
 
 		protected override void Save()

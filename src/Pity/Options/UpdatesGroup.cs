@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Pity.Forms;
 
 namespace Pity.Options
 {
@@ -32,7 +31,7 @@ namespace Pity.Options
         {
             this.m_TemplateSource = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.transparentPictureBox1 = new Pity.Forms.TransparentPictureBox();
+            this.transparentPictureBox1 = new Pity.TransparentPictureBox();
             this.m_checkBoxUpdate = new System.Windows.Forms.CheckBox();
             this.label2 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.transparentPictureBox1)).BeginInit();

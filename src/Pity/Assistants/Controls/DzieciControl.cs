@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
-using Pity.Utility;
 using Pity.Controls;
 
 namespace Pity.Assistants.Controls

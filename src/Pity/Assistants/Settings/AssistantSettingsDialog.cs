@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using EDeklaracje.Files;
 using DevExpress.XtraEditors;
 using Pity.Dialogs;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Pity.B_PITy.Logic;
 
 namespace Pity.Assistants.Components.PIT_36
 {

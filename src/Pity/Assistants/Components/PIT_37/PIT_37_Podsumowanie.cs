@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Pity.Assistants.Components.PIT_37.fields;
 
 namespace Pity.Assistants.Components.PIT_37
 {

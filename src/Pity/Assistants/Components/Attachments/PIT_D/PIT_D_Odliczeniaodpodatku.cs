@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using eDeklaracje.Assistants;
 
 namespace Pity.Assistants.Components.Attachments.PIT_D
 {

@@ -1,5 +1,3 @@
-using Pity.Components.Attachments;
-using Pity.Components.Attachments.PIT_M;
 
 namespace Pity.Assistants.Components.Attachments.PIT_M
 {

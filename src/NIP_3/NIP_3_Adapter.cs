@@ -28,6 +28,7 @@ namespace NIP_3
 				// ZmianaWlasciwosci and the previous office code are set only when field "6.2" is
 				// checked; otherwise both stay unset.
 				zgloszenieNIP.Naglowek.ZmianaWlasciwosci = TWyborT.T;
+				zgloszenieNIP.Naglowek.ZmianaWlasciwosciSpecified = true;
 				zgloszenieNIP.Naglowek.PoprzedniNaczelnikUS = GetUsCode( doc, "7" );
 			}
 

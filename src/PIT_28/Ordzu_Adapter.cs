@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Pity;
+using PIT_40;
 
 namespace PIT_28
 {

@@ -44,21 +44,23 @@ namespace PIT_28
             // The share is always written as 100, whatever the document contains.
             dek.PozycjeSzczegolowe.P_UDZ = 100;
 
-            string num107 = doc.GetField("107").Value.ToString();
+            string num107 = doc.GetField("106").Value.ToString();
             // The amount in 108 is read only when 107 has text. With an empty 107, both stay
             // unset.
             if (!String.IsNullOrEmpty(num107) )
             {
                 dek.PozycjeSzczegolowe.P_107 = num107;
-                dek.PozycjeSzczegolowe.P_108  = Convert.ToDecimal(doc.GetField("108").Value);
+                dek.PozycjeSzczegolowe.P_107Specified = true;
+                dek.PozycjeSzczegolowe.P_108  = Convert.ToDecimal(doc.GetField("107").Value);
+                dek.PozycjeSzczegolowe.P_108Specified = true;
             }
             // If several boxes are ticked, the last true one wins (3 over 2 over 1). If none is
             // ticked, P_109 keeps its default.
-            if ((bool)doc.GetField("109.1").Value)
+            if ((bool)doc.GetField("108.1").Value)
                 dek.PozycjeSzczegolowe.P_109 = 1; 
-            if ((bool)doc.GetField("109.2").Value)
+            if ((bool)doc.GetField("108.2").Value)
                 dek.PozycjeSzczegolowe.P_109  = 2;
-            if ((bool)doc.GetField("109.3").Value)
+            if ((bool)doc.GetField("108.3").Value)
                 dek.PozycjeSzczegolowe.P_109 = 3;
 
             // The generic copy also covers 111 and 112. The choice element set below then decides
@@ -68,8 +70,8 @@ namespace PIT_28
                 AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i);
             }
 
-            decimal tmp111 = Convert.ToDecimal(doc.GetField("111").Value);
-            decimal tmp112 = Convert.ToDecimal(doc.GetField("112").Value);
+            decimal tmp111 = Convert.ToDecimal(doc.GetField("110").Value);
+            decimal tmp112 = Convert.ToDecimal(doc.GetField("111").Value);
             // Only one of P_111 / P_112 can be serialized, through the Item choice. If both are
             // above zero, P_112 wins because it is assigned last. If neither is positive, Item is
             // left unset.
@@ -84,40 +86,40 @@ namespace PIT_28
                 dek.PozycjeSzczegolowe.Item = tmp112;
             }
             
-            string konto = doc.GetField("126").Value.ToString();
+            string konto = doc.GetField("125").Value.ToString();
             if( !String.IsNullOrEmpty(konto) )
             {
                 // Spaces are stripped from account 126 only. P_127 is read only when this account
                 // is filled in.
                 dek.PozycjeSzczegolowe.P_126 = konto.Replace(" ", "");
-                dek.PozycjeSzczegolowe.P_127 = Convert.ToDecimal(doc.GetField("127").Value);
+                dek.PozycjeSzczegolowe.P_127 = Convert.ToDecimal(doc.GetField("126").Value);
                 // XmlSerializer writes a value-type element only when its ...Specified flag is
                 // true. Without this line P_127 would be dropped even though it was assigned.
                 dek.PozycjeSzczegolowe.P_127Specified = true;
             }
 
-            konto = doc.GetField("128").Value.ToString();
+            konto = doc.GetField("127").Value.ToString();
             if (!String.IsNullOrEmpty(konto))
             {
                 dek.PozycjeSzczegolowe.P_128 = konto;
             }
 
-            if( (bool)doc.GetField("129").Value )
+            if( (bool)doc.GetField("128").Value )
             {
                 dek.PozycjeSzczegolowe.P_129 = 1;
                 dek.PozycjeSzczegolowe.P_129Specified = true;
             }
 
-            konto = doc.GetField("130").Value.ToString();
+            konto = doc.GetField("129").Value.ToString();
             if (!String.IsNullOrEmpty(konto))
             {
                 dek.PozycjeSzczegolowe.P_130 = konto;
             }
 
-            // Any positive value for 131 is collapsed to 1, while 132–136 pass their raw value
+            // Any positive value for 131 is collapsed to 1, while 132–135 pass their raw value
             // through. Convert.ToSByte throws for values above 127 or below -128. Zero or a
             // negative value leaves the element out.
-            sbyte diff = Convert.ToSByte(doc.GetField("131").Value);
+            sbyte diff = Convert.ToSByte(doc.GetField("130").Value);
             if (diff > 0)
             {
                 diff = 1;
@@ -125,60 +127,53 @@ namespace PIT_28
                 dek.PozycjeSzczegolowe.P_131Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("132").Value);
+            diff = Convert.ToSByte(doc.GetField("131").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_132 = diff;
                 dek.PozycjeSzczegolowe.P_132Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("133").Value);
+            diff = Convert.ToSByte(doc.GetField("132").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_133 = diff;
                 dek.PozycjeSzczegolowe.P_133Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("134").Value);
+            diff = Convert.ToSByte(doc.GetField("133").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_134 = diff;
                 dek.PozycjeSzczegolowe.P_134Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("135").Value);
+            diff = Convert.ToSByte(doc.GetField("134").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_135 = diff;
                 dek.PozycjeSzczegolowe.P_135Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("136").Value);
-            if (diff > 0)
-            {
-                dek.PozycjeSzczegolowe.P_136 = diff;
-                dek.PozycjeSzczegolowe.P_136Specified = true;
-            }
-
-            dek.PozycjeSzczegolowe.P_137 = doc.GetField("137").Value.ToString();
-
-            // Same last-ticked-wins rule as for 109. No ticked box leaves P_138 at its default.
-            if ((bool)doc.GetField("138.1").Value)
+            // Same last-ticked-wins rule as for 109. No ticked box leaves P_138 and P_139 out.
+            if ((bool)doc.GetField("135.1").Value)
                 dek.PozycjeSzczegolowe.P_138 = 1; 
-            if ((bool)doc.GetField("138.2").Value)
+            if ((bool)doc.GetField("135.2").Value)
                 dek.PozycjeSzczegolowe.P_138  = 2;  
+            dek.PozycjeSzczegolowe.P_138Specified = dek.PozycjeSzczegolowe.P_138 > 0;
 
-            if ((bool)doc.GetField("139.1").Value)
+            if ((bool)doc.GetField("136.1").Value)
                 dek.PozycjeSzczegolowe.P_139 = 1; 
-            if ((bool)doc.GetField("139.2").Value)
+            if ((bool)doc.GetField("136.2").Value)
                 dek.PozycjeSzczegolowe.P_139  = 2;
-            if ((bool)doc.GetField("139.3").Value)
+            if ((bool)doc.GetField("136.3").Value)
                 dek.PozycjeSzczegolowe.P_139 = 3;
+            dek.PozycjeSzczegolowe.P_139Specified = dek.PozycjeSzczegolowe.P_139 > 0;
 
-            if (!String.IsNullOrEmpty(doc.GetField("140").Value.ToString()))
-                dek.PozycjeSzczegolowe.P_140 = doc.GetField("140").Value.ToString();
+            if (!String.IsNullOrEmpty(doc.GetField("137").Value.ToString()))
+                dek.PozycjeSzczegolowe.P_140 = doc.GetField("137").Value.ToString();
 
-            dek.PozycjeSzczegolowe.P_141 = doc.GetField("141").Value.ToString();
+            dek.PozycjeSzczegolowe.P_141 = doc.GetField("138").Value.ToString();
 
             // Both statements are set unconditionally to these fixed enum members.
             dek.Pouczenie = DeklaracjaPouczenie.Wprzypadkachniewpłaceniawobowiązującychterminachnależnościwynikającychzpoz111i113123lubwpłaceniaichwniepełnejwysokościniniejszezeznaniestanowipodstawędowystawieniatytułuwykonawczegozgodniezprzepisamiustawyzdnia17czerwca1966ropostępowaniuegzekucyjnymwadministracjiDzUz2005rNr229poz1954zpóźnzm;
@@ -289,17 +284,19 @@ namespace PIT_28
 			
             dek.PozycjeSzczegolowe.P_UDZ = 100;
 
-            string num107 = doc.GetField("107").Value.ToString();
+            string num107 = doc.GetField("106").Value.ToString();
             if (!String.IsNullOrEmpty(num107) )
             {
                 dek.PozycjeSzczegolowe.P_107 = num107;
-                dek.PozycjeSzczegolowe.P_108  = Convert.ToDecimal(doc.GetField("108").Value);
+                dek.PozycjeSzczegolowe.P_107Specified = true;
+                dek.PozycjeSzczegolowe.P_108  = Convert.ToDecimal(doc.GetField("107").Value);
+                dek.PozycjeSzczegolowe.P_108Specified = true;
             }
-            if ((bool)doc.GetField("109.1").Value)
+            if ((bool)doc.GetField("108.1").Value)
                 dek.PozycjeSzczegolowe.P_109 = 1; 
-            if ((bool)doc.GetField("109.2").Value)
+            if ((bool)doc.GetField("108.2").Value)
                 dek.PozycjeSzczegolowe.P_109  = 2;
-            if ((bool)doc.GetField("109.3").Value)
+            if ((bool)doc.GetField("108.3").Value)
                 dek.PozycjeSzczegolowe.P_109 = 3;
 
             for (int i = 110; i <= 125; i++)
@@ -307,8 +304,8 @@ namespace PIT_28
 				AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i);
 			}
 
-			decimal tmp111 = Convert.ToDecimal(doc.GetField("111").Value);
-			decimal tmp112 = Convert.ToDecimal(doc.GetField("112").Value);
+			decimal tmp111 = Convert.ToDecimal(doc.GetField("110").Value);
+			decimal tmp112 = Convert.ToDecimal(doc.GetField("111").Value);
 			// If both amounts are positive, P_112 overrides P_111, as in the other overload.
 			if (tmp111 > 0)
 			{
@@ -321,35 +318,35 @@ namespace PIT_28
                 dek.PozycjeSzczegolowe.Item = tmp112;
 			}
 			
-            string konto = doc.GetField("126").Value.ToString();
+            string konto = doc.GetField("125").Value.ToString();
 			if( !String.IsNullOrEmpty(konto) )
 			{
 				dek.PozycjeSzczegolowe.P_126 = konto.Replace(" ", "");
-				dek.PozycjeSzczegolowe.P_127 = Convert.ToDecimal(doc.GetField("127").Value);
+				dek.PozycjeSzczegolowe.P_127 = Convert.ToDecimal(doc.GetField("126").Value);
                 dek.PozycjeSzczegolowe.P_127Specified = true;
             }
 
-            konto = doc.GetField("128").Value.ToString();
+            konto = doc.GetField("127").Value.ToString();
             if (!String.IsNullOrEmpty(konto))
             {
                 dek.PozycjeSzczegolowe.P_128 = konto;
             }
 
-            if( (bool)doc.GetField("129").Value )
+            if( (bool)doc.GetField("128").Value )
 			{
                 dek.PozycjeSzczegolowe.P_129 = 1;
                 dek.PozycjeSzczegolowe.P_129Specified = true;
             }
 
-            konto = doc.GetField("130").Value.ToString();
+            konto = doc.GetField("129").Value.ToString();
             if (!String.IsNullOrEmpty(konto))
             {
                 dek.PozycjeSzczegolowe.P_130 = konto;
             }
 
-			// Positive 131 becomes 1, while 132–136 keep their raw value. Values outside the sbyte
+			// Positive 131 becomes 1, while 132–135 keep their raw value. Values outside the sbyte
 			// range throw.
-			sbyte diff = Convert.ToSByte(doc.GetField("131").Value);
+			sbyte diff = Convert.ToSByte(doc.GetField("130").Value);
 			if (diff > 0)
 			{
 				diff = 1;
@@ -357,59 +354,52 @@ namespace PIT_28
                 dek.PozycjeSzczegolowe.P_131Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("132").Value);
+            diff = Convert.ToSByte(doc.GetField("131").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_132 = diff;
                 dek.PozycjeSzczegolowe.P_132Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("133").Value);
+            diff = Convert.ToSByte(doc.GetField("132").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_133 = diff;
                 dek.PozycjeSzczegolowe.P_133Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("134").Value);
+            diff = Convert.ToSByte(doc.GetField("133").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_134 = diff;
                 dek.PozycjeSzczegolowe.P_134Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("135").Value);
+            diff = Convert.ToSByte(doc.GetField("134").Value);
             if (diff > 0)
             {
                 dek.PozycjeSzczegolowe.P_135 = diff;
                 dek.PozycjeSzczegolowe.P_135Specified = true;
             }
 
-            diff = Convert.ToSByte(doc.GetField("136").Value);
-			if (diff > 0)
-			{
-                dek.PozycjeSzczegolowe.P_136 = diff;
-                dek.PozycjeSzczegolowe.P_136Specified = true;
-            }
-
-            dek.PozycjeSzczegolowe.P_137 = doc.GetField("137").Value.ToString();
-
-            if ((bool)doc.GetField("138.1").Value)
+            if ((bool)doc.GetField("135.1").Value)
                 dek.PozycjeSzczegolowe.P_138 = 1; 
-            if ((bool)doc.GetField("138.2").Value)
+            if ((bool)doc.GetField("135.2").Value)
                 dek.PozycjeSzczegolowe.P_138  = 2;  
+            dek.PozycjeSzczegolowe.P_138Specified = dek.PozycjeSzczegolowe.P_138 > 0;
 
-            if ((bool)doc.GetField("139.1").Value)
+            if ((bool)doc.GetField("136.1").Value)
                 dek.PozycjeSzczegolowe.P_139 = 1; 
-            if ((bool)doc.GetField("139.2").Value)
+            if ((bool)doc.GetField("136.2").Value)
                 dek.PozycjeSzczegolowe.P_139  = 2;
-            if ((bool)doc.GetField("139.3").Value)
+            if ((bool)doc.GetField("136.3").Value)
                 dek.PozycjeSzczegolowe.P_139 = 3;
+            dek.PozycjeSzczegolowe.P_139Specified = dek.PozycjeSzczegolowe.P_139 > 0;
 
-            if (!String.IsNullOrEmpty(doc.GetField("140").Value.ToString()))
-                dek.PozycjeSzczegolowe.P_140 = doc.GetField("140").Value.ToString();
+            if (!String.IsNullOrEmpty(doc.GetField("137").Value.ToString()))
+                dek.PozycjeSzczegolowe.P_140 = doc.GetField("137").Value.ToString();
 
-            dek.PozycjeSzczegolowe.P_141 = doc.GetField("141").Value.ToString();
+            dek.PozycjeSzczegolowe.P_141 = doc.GetField("138").Value.ToString();
 
             dek.Pouczenie = DeklaracjaPouczenie.Wprzypadkachniewpłaceniawobowiązującychterminachnależnościwynikającychzpoz111i113123lubwpłaceniaichwniepełnejwysokościniniejszezeznaniestanowipodstawędowystawieniatytułuwykonawczegozgodniezprzepisamiustawyzdnia17czerwca1966ropostępowaniuegzekucyjnymwadministracjiDzUz2005rNr229poz1954zpóźnzm;
             dek.Oswiadczenie = DeklaracjaOswiadczenie.OświadczamżesąmiznaneprzepisyKodeksukarnegoskarbowegooodpowiedzialnościzapodaniedanychniezgodnychzrzeczywistością;

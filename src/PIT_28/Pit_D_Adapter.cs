@@ -1,6 +1,7 @@
 using Pity.eDek;
 using Pity;
 using PIT_28;
+using Zalacznik_PIT_DPozycjeSzczegolowe = PIT_37.Zalacznik_PIT_DPozycjeSzczegolowe;
 
 namespace PIT_28
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Pity;
 using Pity.eDek;
+using TKodKraju = PIT_40.TKodKraju;
 
 namespace PIT_28
 {

@@ -1,3 +1,5 @@
+using PIT_40;
+
 namespace PIT_39
 {
     public class Ordzu_Adapter

@@ -1653,7 +1653,7 @@ namespace Pity
 		{
 			// A master clears its children's master links and removes each child from the
 			// collection. A child removes itself from its master's list and has the master
-			// revalidated. The panels are then disposed and the page list emptied, so the document
+			// revalidated and its correction boxes set again. The panels are then disposed and the page list emptied, so the document
 			// has no fields afterwards.
 			if (this.IsMaster() == true)
 			{
@@ -1669,6 +1669,7 @@ namespace Pity
 			{
 				m_masterDocument.m_childDocuments.Remove(this);
 				m_masterDocument.Validate(null);
+				m_masterDocument.RunEvents(true);
 				m_masterDocument = null;
 			}
 

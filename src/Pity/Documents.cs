@@ -657,8 +657,9 @@ namespace Pity
                 if (pesel == "?")
                     return;
 
+                // Only a spouse's row from an earlier save goes; the taxpayer's row just added stays.
                 rows = ds.Zeznanie.Select(String.Format("Path = '{0}'", EscapeFilterValue(path)));
-                if (rows.Length > 0)
+                if (rows.Length > 1)
                 {
                     rows[0].Delete();
                 }

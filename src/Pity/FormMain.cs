@@ -1032,7 +1032,7 @@ namespace Pity
                     
 
                     string path = Document.GetPathToSoftware();
-                    src = path + @"updates\" + str;
+                    src = path + @"updates/" + str;
 
                     DownloadUpdate(src, respStream);
 
@@ -1042,7 +1042,7 @@ namespace Pity
             }
             catch (Exception ex)
             {
-                e.Result = string.Format("{0}{1}{2}", ex.Message, Environment.NewLine + Environment.NewLine, "Sprawdź połączenie z internetem lub skontaktuj się z dostawcą oprogramowania");
+                e.Result = e.Argument != null && e.Argument.ToString() == "silent" ? null : string.Format("{0}{1}{2}", ex.Message, Environment.NewLine + Environment.NewLine, "Sprawdź połączenie z internetem lub skontaktuj się z dostawcą oprogramowania");
             }
         }
 
@@ -1378,7 +1378,7 @@ namespace Pity
                 if (m_documents.GetDocumentCount() > 0)
                 {
                     m_documents.CheckDocuments();
-                    int liczbaBledow = 0;
+                    int liczbaBledow = m_docItemView.GetErrorsCount();
                     string msg = string.Format("Zakończono sprawdzanie dokumentu.\nZnaleziono błędów: {0}\nUwaga!\nProgram sprawdza: NIP, PESEL, REGON.\nNie sprawdza: poprawności merytorycznej. W bardziej skomplikowanych przypadkach należy skontaktować się z doradcą podatkowym.", liczbaBledow);
                     CommonDialogs.MessageBoxError(msg);
                 }

@@ -838,7 +838,6 @@ namespace Pity.Dialogs
 						AddChild(ref iRow, 0, true, DocType.PIT_ZG_Document);
 						AddChild(ref iRow, 0, true, DocType.PIT_Z_Document);
 						AddChild(ref iRow, 0, true, DocType.PIT_SSER_Document);
-						AddChild(ref iRow, 0, true, DocType.PIT_ZG_Document);
 						
 						iRow = 0;
 						Label lab2 = new Label();
@@ -851,7 +850,6 @@ namespace Pity.Dialogs
 						AddChild(ref iRow, 1, false, DocType.PIT_ZG_Document);
 						AddChild(ref iRow, 1, false, DocType.PIT_Z_Document);
 						AddChild(ref iRow, 1, false, DocType.PIT_SSER_Document);
-						AddChild(ref iRow, 1, false, DocType.PIT_ZG_Document);
 						
 
 						iRow = 0;

@@ -717,7 +717,7 @@ namespace Pity.Dialogs
 
             if (Pity.Properties.Settings.Default.TestGate)
             {
-                CommonComponents.CommonDialogs.MessageBoxInfo(String.Format("Wysyłka realizowana jest na bramkę testową:\n{0}", "https://test-bramka.edeklaracje.gov.pl/uslugi/dokumenty"));
+                CommonComponents.CommonDialogs.MessageBoxInfo(String.Format("Wysyłka realizowana jest na bramkę testową:\n{0}", Pity.Properties.Settings.Default.TestGate_URL));
             }
             
             try

@@ -140,5 +140,12 @@ namespace Pity.Properties
 		{
 			get { return (bool)this["TestGate"]; }
 		}
+
+		[ApplicationScopedSetting]
+		[DefaultSettingValue("http://127.0.0.1:8766/uslugi/dokumenty")]
+		public string TestGate_URL
+		{
+			get { return (string)this["TestGate_URL"]; }
+		}
 	}
 }

@@ -1,0 +1,335 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Pity.Controls;
+using Pity.Datasets;
+using Pity.Dialogs;
+using Pity.Options;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The dialogs of issue 10, driven through their own code without ShowDialog: Open as OnLoad
+    /// runs it, the controls set as a user sets them, OK through BaseDialog's button handler.
+    /// Podatnicy.xml (Data folder) and appData.xml live in the tests' bin folder; they are put
+    /// back as they were after each test.
+    /// </summary>
+    public class DialogTests : IDisposable
+    {
+        private static readonly string Soft = Document.GetPathToSoftware();
+        private static readonly string Register = Path.Combine(Path.Combine(Soft, "Data"), "Podatnicy.xml");
+        private static readonly string AppData = Path.Combine(Soft, "appData.xml");
+        /// <summary>Files the jobs write, put back as they were after each test.</summary>
+        private static readonly string[] Written = { Register, AppData, Path.Combine(Path.Combine(Soft, "Data"), "AutoComplete.xml") };
+        private readonly string[] m_kept = new string[Written.Length];
+        private readonly string m_setPath = Path.Combine(Soft, "dialogtests_zestaw.xml");
+
+        public DialogTests()
+        {
+            TestProgram.Setup();
+            for (int i = 0; i < Written.Length; i++)
+            {
+                m_kept[i] = File.Exists(Written[i]) ? File.ReadAllText(Written[i]) : null;
+                File.Delete(Written[i]);
+            }
+        }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < Written.Length; i++)
+            {
+                if (m_kept[i] == null)
+                    File.Delete(Written[i]);
+                else
+                    File.WriteAllText(Written[i], m_kept[i]);
+            }
+            File.Delete(m_setPath);
+        }
+
+        #region Helpers
+        private static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null)
+                    return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        private static void Call(object o, Type declaring, string method)
+        {
+            declaring.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(o, method == "buttonOK_Click" ? new object[] { o, EventArgs.Empty } : null);
+        }
+
+        /// <summary>What OnLoad does when the dialog is shown.</summary>
+        private static void Open(BaseDialog dlg)
+        {
+            Call(dlg, typeof(BaseDialog), "Open");
+        }
+
+        /// <summary>
+        /// The list's window, as showing the dialog makes it: Mono's ListView reports its
+        /// selection only once the window exists.
+        /// </summary>
+        private static ListView Shown(ListView list)
+        {
+            list.CreateControl();
+            IntPtr handle = list.Handle;
+            return list;
+        }
+
+        /// <summary>The OK button's own handler.</summary>
+        private static void ClickOK(BaseDialog dlg)
+        {
+            Call(dlg, typeof(BaseDialog), "buttonOK_Click");
+        }
+
+        private static DataSetPodatnik ReadRegister()
+        {
+            DataSetPodatnik ds = new DataSetPodatnik();
+            DataSetFile.ReadData(ds, "Podatnicy.xml");
+            return ds;
+        }
+
+        /// <summary>A register with one person (no NIP) and, optionally, one saved set.</summary>
+        private static void WriteRegister(bool withSet)
+        {
+            DataSetPodatnik ds = new DataSetPodatnik();
+            ds.Podatnik.LoadDataRow(new object[] { "Kowalski", "Jan", "01-02-1960", null, "60020112345" }, true);
+            if (withSet)
+            {
+                DataSetPodatnik.ZeznanieRow z = ds.Zeznanie.NewZeznanieRow();
+                z.Pesel = "60020112345"; z.Nip = ""; z.Path = "x.xml"; z.Name = "Pity - Kowalski"; z.Year = "2010"; z.Korekta = false;
+                ds.Zeznanie.AddZeznanieRow(z);
+            }
+            DataSetFile.WriteData(ds, "Podatnicy.xml");
+        }
+
+        /// <summary>
+        /// The register opened as ShowPreviewDialog opens it (preview mode, then ShowDialog), and
+        /// OK pressed on the current row.
+        /// </summary>
+        private static DataSetPodatnik.PodatnikRow PickInPreview()
+        {
+            FormPodatnik dlg = new FormPodatnik();
+            typeof(FormPodatnik).GetField("m_bPreview", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, true);
+            ClickOK(dlg);
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            return dlg.GetPodatnikRow();
+        }
+
+        private static DataSetPodatnik.PodatnikRow NewRow(string name, string pesel)
+        {
+            DataSetPodatnik ds = new DataSetPodatnik();
+            return (DataSetPodatnik.PodatnikRow)ds.Podatnik.LoadDataRow(new object[] { name, "Jan", "01-02-1960", null, pesel }, true);
+        }
+
+        /// <summary>A PIT-37 set with its payment slip, joined as AddDocumentDialog.Compute joins them.</summary>
+        private static Documents NewPit37Set(out Document pit37, out Document przelew)
+        {
+            Documents docs = new Documents();
+            pit37 = docs.AddDocument(true, DocType.PIT_37_Document, true);
+            przelew = docs.AddDocument(false, DocType.Przelew_Document, true);
+            pit37.AddChild(przelew);
+            pit37.Validate(null);
+            przelew.Validate(null);
+            return docs;
+        }
+        #endregion
+
+        [Fact]
+        public void FormPodatnik_EditedRegisterIsSavedOnOK()
+        {
+            WriteRegister(true);
+            FormPodatnik dlg = new FormPodatnik();
+            DataGridView grid = Get<DataGridView>(dlg, "dataGridViewPodatnik");
+
+            grid.Rows[0].Cells["NameColumn"].Value = "Nowak";
+            ClickOK(dlg);
+
+            DataSetPodatnik ds = ReadRegister();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal("Nowak", ((DataSetPodatnik.PodatnikRow)ds.Podatnik.Rows[0]).Name);
+            Assert.Equal(1, ds.Zeznanie.Rows.Count);
+        }
+
+        [Fact]
+        public void FormPodatnik_PickedPersonFillsPit37Boxes()
+        {
+            WriteRegister(false);
+            Document pit37, przelew;
+            Documents docs = NewPit37Set(out pit37, out przelew);
+
+            // The person has no NIP, so no question is asked and the PESEL identifies the return.
+            docs.InsertPodatnikDataPodatnik(PickInPreview());
+
+            Assert.Equal("60020112345", pit37.GetField("1").Value.ToString());
+            Assert.Equal("KOWALSKI", pit37.GetTagField("Podatnik.Name").Value.ToString());
+            Assert.Equal("JAN", pit37.GetTagField("Podatnik.Surname").Value.ToString());
+            Assert.Equal("01-02-1960", pit37.GetTagField("Podatnik.BirdthDate").Value.ToString());
+        }
+
+        [Fact]
+        public void FormPodatnik_PersonWithoutPeselIsInsertedWithEmptyIdentifier()
+        {
+            DataSetPodatnik ds = new DataSetPodatnik();
+            ds.Podatnik.LoadDataRow(new object[] { "Nowak", "Anna" }, true);
+            DataSetFile.WriteData(ds, "Podatnicy.xml");
+            Document pit37, przelew;
+            Documents docs = NewPit37Set(out pit37, out przelew);
+            pit37.GetField("1").SetValue("60020112345");
+
+            // A register read from a file without the person's PESEL (e.g. one with NIP only).
+            docs.InsertPodatnikDataPodatnik(PickInPreview());
+
+            Assert.Equal("", pit37.GetField("1").Value.ToString());
+            Assert.Equal("NOWAK", pit37.GetTagField("Podatnik.Name").Value.ToString());
+        }
+
+        [Fact]
+        public void SearchZeznanie_FindsSavedSetAndGivesItsPathToOpen()
+        {
+            Document pit37, przelew;
+            Documents docs = NewPit37Set(out pit37, out przelew);
+            pit37.InsertPodatnikDataPodatnik(NewRow("Kowalski", "60020112345"), false);
+            docs.Save(m_setPath);
+
+            SearchZeznanieDialog dlg = new SearchZeznanieDialog();
+            Open(dlg);
+            TextBox szukaj = Get<TextBox>(dlg, "textBoxSzukaj");
+            ListView list = Shown(Get<ListView>(dlg, "listViewZeznania"));
+            szukaj.Text = "kowal";
+            Assert.Single(list.Items);
+            list.Items[0].Selected = true;
+            ClickOK(dlg);
+
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal(m_setPath, dlg.Path);
+            Documents opened = new Documents();
+            opened.Open(dlg.Path);
+            Assert.Equal(2, opened.GetDocumentCount());
+            Assert.Equal("KOWALSKI", opened.DocItems[0].GetTagField("Podatnik.Name").Value.ToString());
+        }
+
+        [Fact]
+        public void UrzedySkarbowe_ChosenOfficeFillsBox9AndSlipAccount()
+        {
+            Document pit37, przelew;
+            NewPit37Set(out pit37, out przelew);
+
+            UrzedySkarboweDialog dlg = new UrzedySkarboweDialog();
+            dlg.Document = pit37;
+            dlg.FieldName = "9";
+            dlg.FieldValue = pit37.GetField("9").Value.ToString();
+            Open(dlg);
+            Get<TextBox>(dlg, "textBoxSzukaj").Text = "krzyki";
+            Shown(Get<ListView>(dlg, "listViewUrzedy")).Items[0].Selected = true;
+            ClickOK(dlg);
+
+            Assert.Equal("URZĄD SKARBOWY WROCŁAW-KRZYKI", pit37.GetField("9").Value.ToString());
+            Assert.Equal("45101016740000022422230000", przelew.GetField("3").Value.ToString());
+            Assert.Equal("45101016740000022422230000", przelew.GetField("c3").Value.ToString());
+        }
+
+        [Fact]
+        public void Settings_StoredOnOKAreReadAtNextLoad()
+        {
+            ApplicationOptions options = new ApplicationOptions();
+            options.Load();
+            SettingsDialog dlg = new SettingsDialog();
+            dlg.SetReportOptionsData(options);
+
+            Get<ComboBox>(Get<SkinGroup>(dlg, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
+            Get<CheckBox>(Get<UpdatesGroup>(dlg, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
+            Get<OpenTextBox>(Get<DataFolderGroup>(dlg, "m_dataFolderGroup"), "m_openTextBoxFolder").ControlText = "C:\\Zestawy";
+            ClickOK(dlg);
+            options.Save();
+
+            ApplicationOptions next = new ApplicationOptions();
+            next.Load();
+            Assert.Equal("Caramel", next.Data.AppStyle);
+            Assert.False(next.Data.AutomaticUpdates);
+            Assert.Equal("C:\\Zestawy\\", next.Data.DataFolder);
+        }
+
+        [Theory]
+        [InlineData(true, "FIRMA, SP. Z O.O., 123456785", new[] { "textBoxNazwa", "FIRMA, SP. Z O.O.", "textBoxRegon", "123456785" })]
+        [InlineData(false, "KOWALSKI, JAN, 01-02-1960", new[] { "textBoxNazwisko", "KOWALSKI", "textBoxImie", "JAN", "textBoxDataUrodzenia", "01-02-1960" })]
+        public void Pit40Dane_FillsBox8AndReadsItBack(bool osobaPrawna, string expected, string[] controls)
+        {
+            Documents docs = new Documents();
+            Document pit40 = docs.AddDocument(true, DocType.PIT_40_Document, true);
+            pit40.GetField("7.1").SetValue(osobaPrawna);
+
+            // As PagePanel opens it for the box: ReadData, then UpdatePit on OK.
+            Pit40DaneDialog dlg = new Pit40DaneDialog((bool)pit40.GetField("7.1").Value);
+            dlg.Document = pit40;
+            dlg.ReadData("8");
+            for (int i = 0; i < controls.Length; i += 2)
+                Get<TextBox>(dlg, controls[i]).Text = controls[i + 1];
+            dlg.UpdatePit("8");
+            Assert.Equal(expected, pit40.GetField("8").Value.ToString());
+
+            Pit40DaneDialog again = new Pit40DaneDialog(osobaPrawna);
+            again.Document = pit40;
+            again.ReadData("8");
+            for (int i = 0; i < controls.Length; i += 2)
+                Assert.Equal(controls[i + 1], Get<TextBox>(again, controls[i]).Text);
+        }
+
+        [Fact]
+        public void EmptySearch_OKKeepsDialogOpenAndSetAsItWas()
+        {
+            WriteRegister(true);
+            Document pit37, przelew;
+            NewPit37Set(out pit37, out przelew);
+            pit37.GetField("9").SetValue("URZĄD SKARBOWY WROCŁAW-KRZYKI");
+
+            SearchZeznanieDialog search = new SearchZeznanieDialog();
+            Open(search);
+            Get<TextBox>(search, "textBoxSzukaj").Text = "brak takiego";
+            ClickOK(search);
+
+            UrzedySkarboweDialog urzedy = new UrzedySkarboweDialog();
+            urzedy.Document = pit37;
+            urzedy.FieldName = "9";
+            urzedy.FieldValue = pit37.GetField("9").Value.ToString();
+            Open(urzedy);
+            Get<TextBox>(urzedy, "textBoxSzukaj").Text = "brak takiego";
+            ClickOK(urzedy);
+
+            Assert.Empty(Get<ListView>(search, "listViewZeznania").Items);
+            Assert.NotEqual(DialogResult.OK, search.DialogResult);
+            Assert.Equal(string.Empty, search.Path);
+            Assert.Empty(Get<ListView>(urzedy, "listViewUrzedy").Items);
+            Assert.NotEqual(DialogResult.OK, urzedy.DialogResult);
+            Assert.Equal("URZĄD SKARBOWY WROCŁAW-KRZYKI", pit37.GetField("9").Value.ToString());
+        }
+
+        [Fact]
+        public void CancelledDialogs_LeaveRegisterAndSettingsAsTheyWere()
+        {
+            WriteRegister(true);
+            string register = File.ReadAllText(Register);
+            FormPodatnik podatnik = new FormPodatnik();
+            Get<DataGridView>(podatnik, "dataGridViewPodatnik").Rows[0].Cells["NameColumn"].Value = "Nowak";
+
+            ApplicationOptions options = new ApplicationOptions();
+            options.Load();
+            SettingsDialog settings = new SettingsDialog();
+            settings.SetReportOptionsData(options);
+            Get<ComboBox>(Get<SkinGroup>(settings, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
+            Get<CheckBox>(Get<UpdatesGroup>(settings, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
+            // Anuluj runs no code of the dialogs: only OK writes.
+
+            Assert.Equal(register, File.ReadAllText(Register));
+            Assert.Equal("Blue", options.Data.AppStyle);
+            Assert.True(options.Data.AutomaticUpdates);
+        }
+    }
+}

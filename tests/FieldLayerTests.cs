@@ -1,0 +1,134 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Pity.Dialogs;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The field layer (issue 4) as the program joins it: a set made by AddDocumentDialog.Compute,
+    /// boxes committed through the field and recalculated by the form, the in-place editor of a
+    /// shown page, and the NIP, PESEL and REGON checks of "Sprawdź".
+    /// </summary>
+    public class FieldLayerTests
+    {
+        /// <summary>A new set as the New menu makes it: the dialog with the main form and attachment counts chosen, then Compute.</summary>
+        private static Documents NewSet(DocType main, params DocType[] attachments)
+        {
+            Documents docs = new Documents();
+            AddDocumentDialog dlg = new AddDocumentDialog(docs);
+            ComboBox combo = (ComboBox)typeof(AddDocumentDialog).GetField("m_comboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+            combo.SelectedItem = main;
+            Panel panel = (Panel)typeof(AddDocumentDialog).GetField("m_panel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+            foreach (DocType t in attachments)
+                ((NumericUpDown)panel.Controls[t.ToString()]).Value++;
+            dlg.Compute();
+            return docs;
+        }
+
+        /// <summary>Commits a value as PageField.UpdateField does after its input check.</summary>
+        private static void Commit(Document doc, string name, object value)
+        {
+            PageField pf = doc.GetField(name);
+            pf.SetValue(value);
+            doc.Validate(pf);
+        }
+
+        [Fact]
+        public void NewPit37_TypedAmounts_RecomputeIncomeAndTax()
+        {
+            TestProgram.Setup();
+            Document doc = NewSet(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
+
+            Commit(doc, "37", "50000,00");
+            Commit(doc, "38", "1335,00");
+
+            Assert.Equal(48665.0, doc["39"], 2);
+            Assert.Equal(48665.0, doc["103"], 2);
+            Assert.Equal(8203.68, doc["105"], 2);       // 48665 × 18% − 556,02 (6.1: osobno)
+            Assert.Equal(8204.0, doc["120"], 2);        // w pełnych złotych
+        }
+
+        /// <summary>Opens the in-place editor of a box on the shown document, as a click on it does.</summary>
+        private static PageField OpenEditor(FormMain form, Document doc, string name)
+        {
+            form.m_docItemView.SetDocument(doc);
+            PageField pf = doc.GetField(name);
+            foreach (Page page in doc.Pages)
+            {
+                for (int i = 0; i < page.GetFieldCount(); i++)
+                {
+                    if (page.GetField(i) == pf)
+                        page.PagePanel.EditField(i, null);
+                }
+            }
+            Assert.True(pf.InEditState);
+            return pf;
+        }
+
+        [Fact]
+        public void InPlaceEditor_TypedAmount_CommitsAndRecalculates()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            Document doc = NewSet(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
+            PageField pf = OpenEditor(form, doc, "37");
+
+            pf.EditControl.Text = "1200,50";
+            pf.Panel.EditField(-1, pf);                 // a click beside the box commits the editor
+
+            Assert.False(pf.InEditState);
+            Assert.Equal(1200.5, doc["39"], 2);
+        }
+
+        [Theory]
+        [InlineData(DocType.PIT_37_Document, null, "37", "12a", "Wpisz kwotę w złotych z groszami po przecinku, np. 1234,56")]
+        [InlineData(DocType.PIT_37_Document, null, "1", "1234563217", "Wpisany numer NIP jest nieprawidłowy")]
+        [InlineData(DocType.PIT_37_Document, null, "1", "44051401358", "Wpisany numer PESEL jest nieprawidłowy")]
+        [InlineData(DocType.PIT_36_Document, DocType.PIT_B_Document, "8", "123456784", "Wpisany numer REGON jest nieprawidłowy")]
+        [InlineData(DocType.PIT_36_Document, DocType.PIT_B_Document, "8", "123456785", null)]
+        public void InPlaceEditor_BadInput_ThrowsAndStaysOpen(DocType main, DocType? attachment, string field, string typed, string expected)
+        {
+            FormMain form = TestProgram.NewFormMain();
+            Documents docs = attachment.HasValue ? NewSet(main, attachment.Value) : NewSet(main);
+            Document doc = docs.GetFirstDocument(attachment ?? main);
+            PageField pf = OpenEditor(form, doc, field);
+            object before = pf.Value;
+
+            pf.EditControl.Text = typed;
+            Exception ex = Record.Exception(() => pf.UpdateField());
+
+            if (expected == null)
+            {
+                Assert.Null(ex);
+                Assert.Equal(typed, pf.Value);
+                return;
+            }
+            Assert.StartsWith(expected, ex.Message);
+            Assert.True(pf.InEditState);
+            Assert.Equal(before, pf.Value);
+        }
+
+        [Theory]
+        [InlineData("1234563217", "Wpisany numer NIP jest nieprawidłowy")]
+        [InlineData("44051401358", "Wpisany numer PESEL jest nieprawidłowy")]
+        [InlineData("44051401359", null)]
+        public void CheckDocuments_ReportsWrongNipOrPesel(string value, string expected)
+        {
+            FormMain form = TestProgram.NewFormMain();
+            Documents docs = NewSet(DocType.PIT_37_Document);
+            PageField pf = docs.GetFirstDocument(DocType.PIT_37_Document).GetField("1");
+            pf.SetValue(value);                         // as a set file is read back
+
+            docs.CheckDocuments();
+
+            string message = null;
+            foreach (ListViewItem item in form.m_docItemView.MessagesView.Items)
+            {
+                if (item.Tag == pf)
+                    message = item.SubItems[3].Text;
+            }
+            Assert.Equal(expected, message);
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>Lines of the first commit that gave wrong results once the program ran (issue 16).</summary>
+    public class SlipTests
+    {
+        private static bool HasTab(FormMain form, string caption)
+        {
+            foreach (XtraTabPage page in form.m_tabControlMain.TabPages)
+                if (page.Text == caption)
+                    return true;
+            return false;
+        }
+
+        /// <summary>Clicks a check box on its page as PagePanel does.</summary>
+        private static void Tick(Document doc, string name)
+        {
+            PageField field = doc.GetField(name);
+            foreach (Page page in doc.Pages)
+                for (int i = 0; i < page.GetFieldCount(); i++)
+                    if (page.GetField(i) == field)
+                        page.PagePanel.EditField(i, null);
+        }
+
+        [Fact]
+        public void CorrectionBoxAddsAndRemovesOrdZu()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            Document pit37 = form.m_documents.GetMasterDocument();
+            form.m_docItemView.SetDocument(pit37);
+
+            Tick(pit37, "10.2");
+            Assert.True(HasTab(form, "ORD-ZU"));
+
+            Tick(pit37, "10.1");
+            Assert.False(HasTab(form, "ORD-ZU"));
+        }
+
+        [Fact]
+        public void SetCheckCountsTheWrongPesel()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            form.m_documents.GetMasterDocument().GetField("1").SetValue("44051401358");
+
+            var messages = TestProgram.Click(form, "checkZeznanieToolStripMenuItem_ItemClick");
+
+            int count = form.m_docItemView.GetErrorsCount();
+            Assert.True(count >= 1);
+            Assert.Contains("Znaleziono błędów: " + count + "\n", string.Join("|", messages));
+        }
+
+        [Fact]
+        public void JointSetRegistersBothSpouses()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_36_Document, "m_radioButtonWspolnie");
+            Document pit36 = form.m_documents.GetMasterDocument();
+            pit36.GetField("1").SetValue("44051401359");
+            pit36.GetField("2").SetValue("02070803628");
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pity-joint-test.xml");
+
+            using (TestProgram.KeepDataFolder())
+            {
+                form.m_documents.Save(path);
+
+                var ds = new Datasets.DataSetPodatnik();
+                DataSetFile.ReadData(ds, "Podatnicy.xml");
+                Assert.Equal(2, ds.Zeznanie.Select("Path = '" + path + "'").Length);
+            }
+            System.IO.File.Delete(path);
+        }
+
+        [Fact]
+        public void JointDialogOffersOnePitZgCounterPerPerson()
+        {
+            var dlg = new Dialogs.AddDocumentDialog(new Documents());
+            ((ComboBox)TestProgram.Find(dlg, "m_comboBox")).SelectedItem = DocType.PIT_36_Document;
+            ((RadioButton)TestProgram.Find(dlg, "m_radioButtonWspolnie")).PerformClick();
+
+            int counters = 0;
+            foreach (Control c in TestProgram.Find(dlg, "m_panel").Controls)
+                if (c is NumericUpDown && c.Name == "PIT_ZG_Document")
+                    counters++;
+            Assert.Equal(2, counters);
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Pity.Properties;
+using UpdateServer;
+using Utility;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The automatic update through FormMain's own code (IsUpdateRequired, the background worker's
+    /// DoWork) against the stand-in update server, started on a free port for each test.
+    /// </summary>
+    public class UpdateTests : IDisposable
+    {
+        private readonly string m_folder;
+        private readonly string m_url;
+        private readonly string m_downloaded;
+        private readonly FolderServer m_server;
+        private readonly FormMain m_form;
+        private readonly BackgroundWorker m_worker;
+        private object m_result;
+        private readonly object m_startResult;
+
+        public UpdateTests()
+        {
+            m_folder = Path.Combine(Path.GetTempPath(), "PityUpdateTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_folder);
+            File.WriteAllBytes(Path.Combine(m_folder, "PityUpdate.exe"), new byte[] { 0x4D, 0x5A, 1, 2, 3 });
+
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            m_url = string.Format("http://127.0.0.1:{0}/", port);
+            Settings.Default["Updates_URL"] = m_url;
+            m_server = new FolderServer(m_folder, m_url);
+
+            // The installer's folder for downloaded updates.
+            Directory.CreateDirectory(Document.GetPathToSoftware() + "updates");
+            m_downloaded = Path.Combine(Document.GetPathToSoftware() + "updates", "PityUpdate.exe");
+            File.Delete(m_downloaded);
+
+            // The form's own result handler (a message box when the result is not null) is swapped
+            // for one the tests read; the silent check at start (AutomaticUpdates) finds no server.
+            m_result = "(none)";
+            m_form = TestProgram.NewFormMain();
+            m_worker = (BackgroundWorker)typeof(FormMain).GetField("m_backgroundWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form);
+            m_worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), m_form, "m_backgroundWorker_RunWorkerCompleted");
+            m_worker.RunWorkerCompleted += (sender, e) => m_result = e.Result;
+            WaitForWorker();
+            m_startResult = m_result;
+        }
+
+        public void Dispose()
+        {
+            m_server.Stop();
+            m_form.Dispose();
+            Directory.Delete(m_folder, true);
+        }
+
+        private void WaitForWorker()
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (m_worker.IsBusy && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.False(m_worker.IsBusy);
+        }
+
+        private object Check(string argument)
+        {
+            m_result = "(none)";
+            m_worker.RunWorkerAsync(argument);
+            WaitForWorker();
+            return m_result;
+        }
+
+        private void ServeVersion(string version)
+        {
+            File.WriteAllText(Path.Combine(m_folder, "PityUpdate.txt"), version);
+            m_server.Start();
+        }
+
+        private bool IsUpdateRequired(string remote, string local)
+        {
+            MethodInfo method = typeof(FormMain).GetMethod("IsUpdateRequired", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (bool)method.Invoke(m_form, new object[] { remote, local });
+        }
+
+        [Fact]
+        public void VersionComparisonLooksAtTheFirstThreeNumbers()
+        {
+            Assert.True(IsUpdateRequired("1.0.1", "1.0.0.0"));
+            Assert.True(IsUpdateRequired("1.0.10", "1.0.9.0"));
+            Assert.True(IsUpdateRequired("2.0.0", "1.9.9.0"));
+            Assert.False(IsUpdateRequired("1.0.0.7", "1.0.0.0"));
+            Assert.False(IsUpdateRequired("1.0.0", "1.0.1.0"));
+            Assert.False(IsUpdateRequired("0.9.9", "1.0.0.0"));
+        }
+
+        [Fact]
+        public void NewerVersionIsDownloadedIntoUpdates()
+        {
+            Version local = new Version(RegistryInfo.GetVersion());
+            ServeVersion(string.Format("{0}.{1}.{2}", local.Major, local.Minor, local.Build + 1));
+
+            object result = Check(null);
+
+            Assert.StartsWith("Aktualizacja oprogramowania", (string)result);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(m_folder, "PityUpdate.exe")), File.ReadAllBytes(m_downloaded));
+            Assert.True((bool)typeof(FormMain).GetField("m_bDoUpdate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form));
+        }
+
+        [Fact]
+        public void SameVersionIsReportedAsCurrentAndSilentlyAtStart()
+        {
+            ServeVersion(RegistryInfo.GetVersion());
+
+            Assert.Equal("W chwili obecnej dysponujesz najnowszą wersją programu.", Check(null));
+            Assert.Null(Check("silent"));
+            Assert.False(File.Exists(m_downloaded));
+        }
+
+        [Fact]
+        public void WithoutServerOnlyTheManualCheckReportsTheError()
+        {
+            Assert.Null(m_startResult);
+            Assert.Null(Check("silent"));
+            Assert.Contains("Sprawdź połączenie z internetem", (string)Check(null));
+        }
+    }
+}

@@ -36,10 +36,10 @@ namespace PIT_28
 
             dek.PozycjeSzczegolowe = new PozycjeSzczegolowe();
             
-            // Fields 21–106 are copied one by one by number. 107–109 need special handling, so the
-            // loop stops at 106.
+            // Positions 21–106 are copied from boxes 20–105: the document numbers its boxes one
+            // lower than the schema. 107–109 need special handling, so the loop stops at 106.
             for(int i = 21; i <= 106; i++)
-                AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i);
+                AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i, -1);
 
             // The share is always written as 100, whatever the document contains.
             dek.PozycjeSzczegolowe.P_UDZ = 100;
@@ -67,7 +67,7 @@ namespace PIT_28
             // which one of the two is actually written.
             for (int i = 110; i <= 125; i++)
             {
-                AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i);
+                AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i, -1);
             }
 
             decimal tmp111 = Convert.ToDecimal(doc.GetField("110").Value);
@@ -280,7 +280,7 @@ namespace PIT_28
 			dek.PozycjeSzczegolowe = new PozycjeSzczegolowe();
             
 			for(int i = 21; i <= 106; i++)
-				AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i);
+				AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i, -1);
 			
             dek.PozycjeSzczegolowe.P_UDZ = 100;
 
@@ -301,7 +301,7 @@ namespace PIT_28
 
             for (int i = 110; i <= 125; i++)
 			{
-				AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i);
+				AdapterHelper.SetField(doc, dek.PozycjeSzczegolowe, i, -1);
 			}
 
 			decimal tmp111 = Convert.ToDecimal(doc.GetField("110").Value);

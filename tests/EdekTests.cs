@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using edek;
+using Pity.Controls;
+using Pity.Dialogs;
+using Pity.eDek;
+using Pity.Properties;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// e-Deklaracje (issue 14) through EdekDialog's own handlers and eSender, against the stand-in
+    /// gateway (stubs/Gateway) started on a free port for each test.
+    /// </summary>
+    public class EdekTests : IDisposable
+    {
+        private readonly Process m_gateway;
+        private readonly IDisposable m_data;
+        private readonly string m_edekFolder = Path.Combine(Document.GetPathToSoftware(), "eDeklaracje");
+        private readonly bool m_edekFolderExisted;
+        private readonly object m_gateUrl;
+        private readonly List<EdekDialog> m_dialogs = new List<EdekDialog>();
+
+        public EdekTests()
+        {
+            TestProgram.Setup();
+            m_data = TestProgram.KeepDataFolder();
+            File.Delete(Path.Combine(Path.Combine(Document.GetPathToSoftware(), "Data"), "eDeklaracje.xml"));
+            m_edekFolderExisted = Directory.Exists(m_edekFolder);
+
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string prefix = String.Format("http://127.0.0.1:{0}/uslugi/dokumenty/", port);
+            m_gateUrl = Settings.Default["TestGate_URL"];
+            Settings.Default["TestGate_URL"] = prefix.TrimEnd('/');
+
+            string exe = Path.Combine(Document.GetPathToSoftware(), "Gateway.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + prefix);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            m_gateway = Process.Start(start);
+            string line = m_gateway.StandardOutput.ReadLine();
+            if (line == null || !line.StartsWith("Listening on"))
+            {
+                m_gateway.Kill();
+                throw new InvalidOperationException("The gateway did not start: " + line);
+            }
+            // Its log of each request is not read; it is drained so the gateway never blocks.
+            m_gateway.StandardOutput.ReadToEndAsync();
+        }
+
+        public void Dispose()
+        {
+            foreach (EdekDialog dlg in m_dialogs)
+                dlg.Dispose();
+            if (!m_gateway.HasExited)
+                m_gateway.Kill();
+            m_gateway.WaitForExit();
+            m_gateway.Dispose();
+            Settings.Default["TestGate_URL"] = m_gateUrl;
+            if (!m_edekFolderExisted && Directory.Exists(m_edekFolder))
+                Directory.Delete(m_edekFolder, true);
+            m_data.Dispose();
+        }
+
+        #region Helpers
+        /// <summary>A PIT-28 set with the taxpayer's identity, year and tax office.</summary>
+        private static Documents NewPit28Set()
+        {
+            Documents docs = new Documents();
+            Document pit = docs.AddDocument(true, DocType.PIT_28_Document, true);
+            pit.GetField("1").SetValue("1234563218");
+            pit.GetTagField("Podatnik.Name").SetValue("KOWALSKI");
+            pit.GetTagField("Podatnik.Surname").SetValue("JAN");
+            pit.GetTagField("Podatnik.BirdthDate").SetValue("05-03-1970");
+            pit.GetField("4").SetValue("2011");
+            pit.GetField("5").SetValue("URZĄD SKARBOWY WROCŁAW-KRZYKI");
+            return docs;
+        }
+
+        /// <summary>EdekDialog opened over the set (its test-gateway notice answered), shown non-modally.</summary>
+        private EdekDialog Open(Documents docs)
+        {
+            EdekDialog dlg = null;
+            TestProgram.WhileModal(() => dlg = new EdekDialog());
+            m_dialogs.Add(dlg);
+            if (docs != null)
+                dlg.Documents = docs;
+            dlg.Show();
+            return dlg;
+        }
+
+        private static T Get<T>(EdekDialog dlg, string field)
+        {
+            return (T)typeof(EdekDialog).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+        }
+
+        /// <summary>
+        /// Runs a button's Click handler as a click does and waits for the worker it starts,
+        /// through to the completion handler; returns the message boxes shown.
+        /// </summary>
+        private static List<string> Click(EdekDialog dlg, string handler)
+        {
+            BackgroundWorker worker = Get<BackgroundWorker>(dlg, "backgroundWorker");
+            bool completed = false;
+            RunWorkerCompletedEventHandler done = (s, e) => completed = true;
+            worker.RunWorkerCompleted += done;
+            try
+            {
+                return TestProgram.WhileModal(() =>
+                {
+                    typeof(EdekDialog).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    while (!completed && DateTime.Now < end)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    Assert.True(completed);
+                });
+            }
+            finally
+            {
+                worker.RunWorkerCompleted -= done;
+            }
+        }
+
+        /// <summary>"Wyślij bez podpisu kwalifikowanego" with last year's amount.</summary>
+        private static DataSetEdek.DeklaracjeRow Send(EdekDialog dlg, out List<string> messages)
+        {
+            Get<NumericTextBox>(dlg, "currencyControl").Text = "12345,67";
+            messages = Click(dlg, "buttonSendEdek_Click");
+            DataSetEdek data = Get<DataSetEdek>(dlg, "dataSetEdek");
+            Assert.Equal(1, data.Deklaracje.Rows.Count);
+            return (DataSetEdek.DeklaracjeRow)data.Deklaracje.Rows[0];
+        }
+        #endregion
+
+        [Fact]
+        public void SendWithoutQualifiedSignature_PutsReferenceNumberAndStatusInHistory()
+        {
+            EdekDialog dlg = Open(NewPit28Set());
+            List<string> messages;
+            DataSetEdek.DeklaracjeRow row = Send(dlg, out messages);
+
+            Assert.Matches("^[0-9a-f]{32}$", row.RefId);
+            Assert.Equal(301, row.ResultCode);
+            Assert.Equal("JAN KOWALSKI 2011 PIT-28", row.DocTitle);
+            Assert.True(row.IsUpoPathNull());
+            XmlDocument sent = new XmlDocument();
+            sent.Load(row.EdecPath);
+            Assert.Equal("12345.67", sent.GetElementsByTagName("Kwota", "http://e-deklaracje.mf.gov.pl/Repozytorium/Definicje/Podpis/")[0].InnerText);
+            Assert.Contains(messages, m => m.Contains("Numer referencyjny: " + row.RefId) && m.Contains("Status: 301"));
+        }
+
+        [Fact]
+        public void PobierzUpo_SavesUpoAndShowsItReceived()
+        {
+            EdekDialog dlg = Open(NewPit28Set());
+            List<string> messages;
+            DataSetEdek.DeklaracjeRow row = Send(dlg, out messages);
+
+            messages = Click(dlg, "toolStripButtonGetUpo_Click");
+
+            Assert.Equal(200, row.ResultCode);
+            Assert.Equal(DateTime.Today, row.UpoDate);
+            XmlDocument upo = new XmlDocument();
+            upo.Load(row.UpoPath);
+            Assert.Equal(row.RefId, upo.SelectSingleNode("Potwierdzenie/NumerReferencyjny").InnerText);
+            Assert.Equal("1234563218", upo.SelectSingleNode("Potwierdzenie/NIP1").InnerText);
+            Assert.Contains(messages, m => m.Contains("Status: 200"));
+        }
+
+        [Fact]
+        public void History_SurvivesClosingTheDialog()
+        {
+            EdekDialog dlg = Open(NewPit28Set());
+            List<string> messages;
+            string refId = Send(dlg, out messages).RefId;
+            dlg.Close();
+
+            EdekDialog again = Open(null);
+
+            DataSetEdek.DeklaracjeRow row = Get<DataSetEdek>(again, "dataSetEdek").Deklaracje.FindByRefId(refId);
+            Assert.NotNull(row);
+            Assert.Equal(301, row.ResultCode);
+            Assert.True(File.Exists(row.EdecPath));
+        }
+
+        [Fact]
+        public void EmptyAmount_IsRefusedAndNothingIsSent()
+        {
+            EdekDialog dlg = Open(NewPit28Set());
+            Get<NumericTextBox>(dlg, "currencyControl").Text = "";
+
+            List<string> messages = TestProgram.WhileModal(() =>
+                typeof(EdekDialog).GetMethod("buttonSendEdek_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }));
+
+            Assert.Contains(messages, m => m.Contains("Należy podać kwotę z zeszłorocznego zeznania"));
+            Assert.False(Get<BackgroundWorker>(dlg, "backgroundWorker").IsBusy);
+            Assert.Equal(0, Get<DataSetEdek>(dlg, "dataSetEdek").Deklaracje.Rows.Count);
+        }
+
+        [Fact]
+        public void EDeklaracjeMenu_ShowsOnlyItsNotice()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            try
+            {
+                List<string> messages = TestProgram.Click(form, "eDeklaracje_ItemClick");
+
+                Assert.Single(messages);
+                Assert.Contains("Ministerstwo Finansów umożliwi wysyłanie Twojej deklaracji PIT pod koniec grudnia 2011 roku.", messages[0]);
+                foreach (Form open in Application.OpenForms)
+                    Assert.IsNotType<EdekDialog>(open);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>Records what eSender reports, as the dialog would show it.</summary>
+        private class Gui : IEdekGui
+        {
+            public string EdekFile;
+            public void DisplayResult(string refId, string msg, int code, string edekFile, string upoFile) { EdekFile = edekFile ?? EdekFile; }
+            public void Progress(string message) { }
+            public void DoAvi() { }
+            public void DoneAvi() { }
+        }
+
+        /// <summary>
+        /// PIT_28_Document numbers its boxes one lower than the schema (box 20 is position P_21,
+        /// box 106 the year P_107): the boxes copied by number land on their schema positions.
+        /// </summary>
+        [Theory]
+        [InlineData("20", "P_21")]
+        [InlineData("96", "P_97")]
+        [InlineData("124", "P_125")]
+        public void SendDocument_WritesBoxesAtTheirSchemaPositions(string box, string position)
+        {
+            Documents docs = NewPit28Set();
+            docs.DocItems[0].GetField(box).SetValue(250.0);
+            Gui gui = new Gui();
+            eSender sender = new eSender(gui);
+            sender.Kwota = 12345.67m;
+
+            sender.SendDocument(docs);
+
+            XmlDocument sent = new XmlDocument();
+            sent.Load(gui.EdekFile);
+            XmlNodeList written = sent.SelectNodes("//PozycjeSzczegolowe/*[text()='250']");
+            Assert.Equal(1, written.Count);
+            Assert.Equal(position, written[0].LocalName);
+        }
+    }
+}

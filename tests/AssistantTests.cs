@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraNavBar;
+using Pity.Assistants;
+using Pity.Assistants.Components;
+using Pity.Assistants.Controls;
+using Pity.Controls;
+using Pity.Dialogs;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The "Asysta" tab of a PIT-36/PIT-37 set, reached as the program reaches it: a new set from
+    /// AddDocumentDialog.Compute, FormMain.Initialize, then selecting the last tab
+    /// (SelectDocumentView → BaseAssistant.Create → FoldersNavBarControl.Init).
+    /// </summary>
+    public class AssistantTests
+    {
+        private static object Private(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Invoke(Type type, object o, string method, params object[] args)
+        {
+            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>New set (File › New) with one of each attachment, then the "Asysta" tab.</summary>
+        private static FormMain OpenAssistant(DocType master, params DocType[] attachments)
+        {
+            FormMain form = TestProgram.NewFormMain();
+            Documents docs = new Documents();
+            AddDocumentDialog dlg = new AddDocumentDialog(docs);
+            ((ComboBox)Private(dlg, "m_comboBox")).SelectedItem = master;
+            Panel panel = (Panel)Private(dlg, "m_panel");
+            foreach (DocType t in attachments)
+                ((NumericUpDown)panel.Controls[t.ToString()]).Value = 1;
+            dlg.Compute();
+            form.m_documents = docs;
+            BaseAssistant.Clear();
+            form.Initialize();
+            form.m_tabControlMain.SelectedTabPageIndex = form.m_tabControlMain.TabPages.Count - 1;
+            Assert.Equal("asysta", form.m_tabControlMain.SelectedTabPage.Name);
+            Assert.Same(BaseAssistant.Instance, form.m_assistant);
+            return form;
+        }
+
+        private static Control View(FormMain form, string linkName)
+        {
+            return form.m_assistant.Navigation.DisplayControl.GetControl(linkName);
+        }
+
+        /// <summary>The page's input box bound to a field (not the table cell of the same name).</summary>
+        private static BaseInputControl Box(FormMain form, string linkName, string field)
+        {
+            foreach (Control c in View(form, linkName).Controls.Find(field, true))
+                if (c is BaseInputControl)
+                    return (BaseInputControl)c;
+            return null;
+        }
+
+        /// <summary>Types text into an assistant box and leaves it, as the user does.</summary>
+        private static void TypeInto(BaseInputControl box, string text)
+        {
+            box.EditControl.Text = text;
+            Invoke(typeof(BaseInputControl), box, "OnLeave", EventArgs.Empty);
+        }
+
+        [Theory]
+        [InlineData(DocType.PIT_37_Document, new[] { DocType.PIT_O_Document, DocType.PIT_D_Document }, 5,
+            new[] { "do_PitO", "po_Dzieci", "do_PitD" })]
+        [InlineData(DocType.PIT_36_Document, new[] { DocType.PIT_O_Document, DocType.PIT_D_Document, DocType.PIT_M_Document,
+            DocType.PIT_B_Document, DocType.PIT_ZG_Document }, 10,
+            new[] { "do_PitO", "do_PitD", "dd_Renty", "dd_Inne", "pr_DzialalnoscGospodarcza", "dzz_zg(1)" })]
+        public void Dalej_WalksEveryLinkOfEveryFolder_AndShowsItsPage(DocType master, DocType[] attachments, int folders, string[] attachmentPages)
+        {
+            FormMain form = OpenAssistant(master, attachments);
+            BaseAssistant assistant = form.m_assistant;
+            FoldersNavBarControl nav = assistant.Navigation;
+            Assert.Equal(folders + 1, nav.Groups.Count); // + "Informacje i błędy"
+
+            List<string> all = new List<string>();
+            foreach (NavBarGroup g in nav.Groups)
+                for (int i = 0; i < g.ItemLinks.Count; i++)
+                    all.Add(g.ItemLinks[i].Item.Name);
+            foreach (string page in attachmentPages)
+                Assert.Contains(page, all);
+
+            List<string> shown = new List<string>();
+            for (int step = 0; step < all.Count; step++)
+            {
+                if (step > 0)
+                    Invoke(typeof(BaseAssistant), assistant, "BtnDalej_Click", null, EventArgs.Empty);
+                Link link = (Link)nav.SelectedLink.Item;
+                BaseAssistantComponent page = (BaseAssistantComponent)View(form, link.Name);
+                Assert.Same(page, Private(nav.DisplayControl, "activeView"));
+                Assert.Same(link, page.Link);
+                shown.Add(link.Name);
+            }
+            Assert.Equal(all, shown);
+            Assert.True(((Link)nav.SelectedLink.Item).LastElement);
+        }
+
+        [Theory]
+        [InlineData(DocType.PIT_37_Document, "37", "120")]
+        [InlineData(DocType.PIT_36_Document, "43", "203")]
+        public void AmountTypedOnIncomePage_FillsFormBox_AndSummary(DocType master, string income, string toPay)
+        {
+            FormMain form = OpenAssistant(master);
+            Document doc = form.m_documents.GetMasterDocument();
+            BaseInputControl due = Box(form, "podsumowanie", toPay);
+            Assert.Equal(0.0, Convert.ToDouble(due.Value));
+
+            TypeInto(Box(form, "pr_Praca", income), "50000");
+
+            Assert.Equal(50000.0, Convert.ToDouble(doc.GetField(income).Value));
+            Assert.True(Convert.ToDouble(due.Value) > 0);
+            Assert.Equal(doc.GetField(toPay).Value, due.Value);
+        }
+
+        [Fact]
+        public void BadPeselTypedInAssistant_ShowsItsMessage()
+        {
+            FormMain form = OpenAssistant(DocType.PIT_37_Document);
+            TextInputControl pesel = (TextInputControl)Box(form, "danePodatnik", "1");
+
+            pesel.EditControl.Text = "44051401358";
+            CancelEventArgs e = new CancelEventArgs();
+            Invoke(typeof(Control), pesel.EditControl, "OnValidating", e);
+
+            Assert.True(e.Cancel);
+            ErrorProvider errors = (ErrorProvider)typeof(BaseInputControl)
+                .GetField("m_ErrorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pesel);
+            Assert.StartsWith("Wpisany numer PESEL jest nieprawidłowy", errors.GetError(pesel.EditControl));
+        }
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Pity.Assistants;
+using Wizard;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The wizard as FormMain.wizardToolStripMenuItem_Click uses it: MyWizardForm on the current
+    /// set, answered page by page through its radio buttons and WizardForm's Next/Finish handlers
+    /// (shown non-modally instead of ShowDialog), then on OK: clear the set, BaseAssistant.Clear,
+    /// Compute and Initialize. PromptToSave is left out: with a set open it asks in a MessageBox.
+    /// </summary>
+    public class WizardTests
+    {
+        private static MyWizardForm Start(FormMain form)
+        {
+            MyWizardForm wizard = new MyWizardForm(form.m_documents);
+            wizard.Show();
+            return wizard;
+        }
+
+        private static void Click(MyWizardForm wizard, string handler)
+        {
+            typeof(WizardForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(wizard, new object[] { null, EventArgs.Empty });
+        }
+
+        private static WizardPage Current(MyWizardForm wizard)
+        {
+            foreach (Control c in wizard.Controls)
+                if (c is WizardPage && c.Visible)
+                    return (WizardPage)c;
+            return null;
+        }
+
+        /// <summary>Checks an answer on the current page and presses "Dalej".</summary>
+        private static void Answer(MyWizardForm wizard, string page, int radio)
+        {
+            WizardPage current = Current(wizard);
+            Assert.Equal(page, current.Name);
+            if (radio > 0)
+                ((RadioButton)current.Controls["radioButton" + radio]).Checked = true;
+            Click(wizard, "OnClickNext");
+        }
+
+        private static void Finish(FormMain form, MyWizardForm wizard)
+        {
+            Assert.Equal("FinishPage", Current(wizard).Name);
+            Click(wizard, "OnClickFinish");
+            Assert.Equal(DialogResult.OK, wizard.DialogResult);
+            wizard.Close();
+
+            form.m_documents.Clear();
+            BaseAssistant.Clear();
+            wizard.Compute();
+            form.Initialize();
+        }
+
+        /// <summary>The set as "type(podatnik/małżonek)" in tab order, children marked with their master.</summary>
+        private static string Set(FormMain form)
+        {
+            List<string> items = new List<string>();
+            foreach (Document d in form.m_documents.DocItems)
+                items.Add(d.DocType + (d.IsMaster() ? "" : " of " + form.m_documents.GetMasterDocument().DocType
+                    + (form.m_documents.GetMasterDocument().ChildDocuments.Contains(d) ? "" : "?")));
+            return string.Join(", ", items);
+        }
+
+        /// <summary>zasady ogólne, indywidualnie, no other income, "inne odliczenia" with one PIT-O.</summary>
+        private static void ZasadyOgolneZPitO(MyWizardForm wizard)
+        {
+            Answer(wizard, "GeneralPage", 1);
+            Answer(wizard, "SposobRozliczeniaPage", 1);
+            Answer(wizard, "DzialalnoscPage", 1);
+            Answer(wizard, "MaloletniPage", 1);
+            Answer(wizard, "ZagranicaPage", 1);
+            Answer(wizard, "BudowlanePage", 1);
+            Answer(wizard, "InnePage", 2);
+        }
+
+        [Fact]
+        public void ZasadyOgolne_Indywidualnie_ZPitO_GivesPit37SetWithPitO()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            MyWizardForm wizard = Start(form);
+            ZasadyOgolneZPitO(wizard);
+            Finish(form, wizard);
+
+            Assert.Equal("PIT_37_Document, PIT_O_Document of PIT_37_Document", Set(form));
+            Document pit37 = form.m_documents.GetMasterDocument();
+            Assert.Equal(SposobRozliczenia.Indywidualnie, pit37.SposobRozliczenia);
+            Assert.True(pit37.Podatnik);
+            Assert.Equal("Asysta", form.m_tabControlMain.TabPages[form.m_tabControlMain.TabPages.Count - 1].Text);
+        }
+
+        [Fact]
+        public void Ryczalt_ZJednymPit28A_GivesPit28Set()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            MyWizardForm wizard = Start(form);
+            ((RadioButton)Current(wizard).Controls["radioButton3"]).Checked = true;
+            Control counters = ((AttachmentWizardPage)Current(wizard)).AttachmentCtrl.Controls["m_panel"];
+            Assert.Equal(1m, ((NumericUpDown)counters.Controls["PIT_28A_Document;True"]).Value);
+            ((NumericUpDown)counters.Controls["PIT_28B_Document;True"]).Value = 0;
+            Answer(wizard, "GeneralPage", 0);
+            Answer(wizard, "BudowlanePage", 1);
+            Answer(wizard, "InnePage", 1);
+            Finish(form, wizard);
+
+            Assert.Equal("PIT_28_Document, PIT_28A_Document of PIT_28_Document", Set(form));
+        }
+
+        [Fact]
+        public void SecondRun_DoesNotCarryFirstRunsAnswers()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            MyWizardForm first = Start(form);
+            ZasadyOgolneZPitO(first);
+            Finish(form, first);
+
+            MyWizardForm second = Start(form);
+            foreach (string page in new[] { "GeneralPage", "SposobRozliczeniaPage", "DzialalnoscPage", "MaloletniPage",
+                "ZagranicaPage", "BudowlanePage", "InnePage" })
+            {
+                Assert.True(((RadioButton)Current(second).Controls["radioButton1"]).Checked, page);
+                Answer(second, page, 0);
+            }
+            Finish(form, second);
+
+            Assert.Equal("PIT_37_Document", Set(form));
+        }
+    }
+}

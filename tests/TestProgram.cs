@@ -19,6 +19,8 @@ namespace Pity.Tests
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("pl-PL");
+            // As once the main window is shown: splash screens close by themselves.
+            FormMain.m_formMainShow = true;
             if (s_ready)
                 return;
             PdfSharp.Fonts.GlobalFontSettings.FontResolver = new Classes.FontResolver();
@@ -50,7 +52,8 @@ namespace Pity.Tests
             {
                 foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
                 {
-                    if (!form.Modal || !form.Visible || seen.Contains(form))
+                    // Windows of other threads (the splash screen) are not this test's.
+                    if (form.InvokeRequired || !form.Modal || !form.Visible || seen.Contains(form))
                         continue;
                     seen.Add(form);
                     if (form.GetType().FullName.Contains("MessageBox"))

@@ -113,9 +113,9 @@ namespace Pity.Tests
             Version local = new Version(RegistryInfo.GetVersion());
             ServeVersion(string.Format("{0}.{1}.{2}", local.Major, local.Minor, local.Build + 1));
 
-            object result = Check(null);
-
-            Assert.StartsWith("Aktualizacja oprogramowania", (string)result);
+            // Twice, as the silent check at start and then the menu's check do.
+            Assert.StartsWith("Aktualizacja oprogramowania", (string)Check("silent"));
+            Assert.StartsWith("Aktualizacja oprogramowania", (string)Check(null));
             Assert.Equal(File.ReadAllBytes(Path.Combine(m_folder, "PityUpdate.exe")), File.ReadAllBytes(m_downloaded));
             Assert.True((bool)typeof(FormMain).GetField("m_bDoUpdate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form));
         }

@@ -1561,7 +1561,7 @@ namespace Pity
 		public string GetSrcPdfPath()
 		{
 			// Plain concatenation; no separator is inserted between the two parts.
-			return m_pathToSoftware + m_pdfName;
+			return (m_pathToSoftware + m_pdfName).Replace('\\', System.IO.Path.DirectorySeparatorChar);
 		}
 
 		public string GetPdfName()

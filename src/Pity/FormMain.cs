@@ -472,7 +472,7 @@ namespace Pity
 
                     // Zapisz plik PDF dokumentu
 
-                    string src = path + string.Format("\\{0}.pdf", document.GetTitle());
+                    string src = path + string.Format("/{0}.pdf", document.GetTitle());
                     pdfDocument.Save(src);
 
                     temp += src;
@@ -989,6 +989,7 @@ namespace Pity
                 }
             } while (bytesRead > 0);
             fs.Close();
+            respStream.Close();
         }
 
 
@@ -1005,6 +1006,7 @@ namespace Pity
 
                 System.IO.StreamReader sr = new System.IO.StreamReader(respStream);
                 string s1 = sr.ReadToEnd();
+                sr.Close();
                 string s2 = RegistryInfo.GetVersion();
                 
                 if (!IsUpdateRequired(s1, s2))

@@ -16,12 +16,13 @@ namespace Pity.Dialogs
 		}
 
 		/// <summary>
-		/// Toolbar items are reached by position in Controls[1], with the preview control at
-		/// Controls[0]. These indexes depend on the stock PrintPreviewDialog layout. If that layout
-		/// differs, the casts throw InvalidCastException or the indexes go out of range.
+		/// Toolbar items are reached by position in the ToolStrip at Controls[1] (.NET's layout);
+		/// Mono's dialog has a ToolBar at Controls[0] instead, which keeps its buttons.
 		/// </summary>
 		private void Init()
 		{
+			if (this.Controls[1] is ToolStrip)
+			{
 			//print 
 			((ToolStrip)this.Controls[1]).Items[2].Visible = false;
 			//print page setup
@@ -45,8 +46,9 @@ namespace Pity.Dialogs
 			((ToolStrip)this.Controls[1]).Items[9].Text = "Zamknij";
 			//page string
 			((ToolStrip)this.Controls[1]).Items[11].Text = "Strona";
+			}
 
-			((PrintPreviewControl)this.Controls[0]).BackColor = Color.MintCream;
+			this.PrintPreviewControl.BackColor = Color.MintCream;
 
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Size = new Size(800, 600);

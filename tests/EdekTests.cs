@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -182,6 +184,50 @@ namespace Pity.Tests
             Assert.Equal(row.RefId, upo.SelectSingleNode("Potwierdzenie/NumerReferencyjny").InnerText);
             Assert.Equal("1234563218", upo.SelectSingleNode("Potwierdzenie/NIP1").InnerText);
             Assert.Contains(messages, m => m.Contains("Status: 200"));
+        }
+
+        [Fact]
+        public void PodgladAndWydrukUpo_DrawTheUpoOntoItsTemplate()
+        {
+            EdekDialog dlg = Open(NewPit28Set());
+            List<string> messages;
+            Send(dlg, out messages);
+            Action<string> click = handler => typeof(EdekDialog).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+            Assert.Contains(TestProgram.WhileModal(() => click("toolStripButtonUpoVerify_Click")), m => m.Contains("Nie ma UPO dla tej deklaracji"));
+            Click(dlg, "toolStripButtonGetUpo_Click");
+
+            Bitmap preview = null;
+            PreviewPrintController printer = new PreviewPrintController();
+            using (new TestProgram.Printer())
+            {
+                TestProgram.WhileModal(() => click("toolStripButtonUpoVerify_Click"), form =>
+                {
+                    preview = TestProgram.Render(((MyPrintPreviewDialog)form).Document)[0];
+                    form.DialogResult = DialogResult.Cancel;
+                });
+                TestProgram.WhileModal(() => click("toolStripButtonUpoPdf_Click"), form =>
+                {
+                    Get<PrintDocument>(dlg, "document").PrintController = printer;
+                    form.DialogResult = DialogResult.OK;
+                });
+            }
+
+            // The reference number is drawn where the template has its box; the page is blank elsewhere.
+            Bitmap printed = (Bitmap)printer.GetPreviewPageInfo()[0].Image;
+            foreach (Bitmap page in new[] { preview, printed })
+            {
+                Assert.True(Inked(page, new Rectangle(90, 294, 250, 14)));
+                Assert.False(Inked(page, new Rectangle(90, 560, 400, 150)));
+            }
+        }
+
+        private static bool Inked(Bitmap page, Rectangle area)
+        {
+            for (int y = area.Top; y < area.Bottom; y++)
+                for (int x = area.Left; x < area.Right; x++)
+                    if (page.GetPixel(x, y).GetBrightness() < 0.5f)
+                        return true;
+            return false;
         }
 
         [Fact]

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.Reflection;
 using System.Threading;
@@ -34,6 +37,9 @@ namespace Pity.Tests
             Setup();
             FormMain form = new FormMain();
             Program.m_formMain = form;
+            // Waits for the window's splash screen to close (on its timer): X calls from two
+            // threads at once crash Mono's drawing.
+            ((Thread)typeof(FormMain).GetField("m_splThread", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Join();
             return form;
         }
     
@@ -164,6 +170,61 @@ namespace Pity.Tests
                             System.IO.File.Delete(f);
                 foreach (KeyValuePair<string, byte[]> f in m_files)
                     System.IO.File.WriteAllBytes(f.Key, f.Value);
+            }
+        }
+
+        /// <summary>Prints a document on a controller that renders its pages into images.</summary>
+        public static Bitmap[] Render(PrintDocument document)
+        {
+            PreviewPrintController controller = new PreviewPrintController();
+            document.PrintController = controller;
+            document.Print();
+            return Array.ConvertAll(controller.GetPreviewPageInfo(), p => (Bitmap)p.Image);
+        }
+
+        /// <summary>
+        /// Stands in for a printer (a device the test machines lack): Mono's System.Drawing lists
+        /// the printers of CUPS, reloading the list at each look, and refuses margins and paper
+        /// sizes while there is none. For the time of a test its list keeps one more printer,
+        /// "Pity", the default; PreviewPrintController renders its pages (A4 at 100 dpi).
+        /// </summary>
+        public sealed class Printer : IDisposable
+        {
+            private static readonly Type Unix = typeof(PrinterSettings).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix");
+            private static readonly BindingFlags Static = BindingFlags.Static | BindingFlags.NonPublic;
+            private readonly Dictionary<string, object> m_kept = new Dictionary<string, object>();
+
+            /// <summary>Mono's list of printers, which keeps "Pity" when it is reloaded.</summary>
+            private sealed class Printers : Hashtable
+            {
+                public override void Clear()
+                {
+                    object pity = this["Pity"];
+                    base.Clear();
+                    this["Pity"] = pity;
+                }
+            }
+
+            public Printer()
+            {
+                Type printer = typeof(PrinterSettings).Assembly.GetType("System.Drawing.Printing.SysPrn+Printer");
+                Printers printers = new Printers();
+                printers["Pity"] = Activator.CreateInstance(printer, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { "", "", "", "" }, null);
+                Set("installed_printers", printers);
+                Set("cups_installed", true);
+                Set("default_printer", "Pity");
+            }
+
+            private void Set(string field, object value)
+            {
+                m_kept[field] = Unix.GetField(field, Static).GetValue(null);
+                Unix.GetField(field, Static).SetValue(null, value);
+            }
+
+            public void Dispose()
+            {
+                foreach (KeyValuePair<string, object> field in m_kept)
+                    Unix.GetField(field.Key, Static).SetValue(null, field.Value);
             }
         }
     }

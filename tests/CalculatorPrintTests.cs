@@ -1,0 +1,165 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Pity.Dialogs;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// Issue 8 through the dialogs' own code: "Nowy zestaw" (AddDocumentDialog.Compute through
+    /// FormMain's handler), the Σ calculator of a PIT-37 box (KalkulatorDialog, OK writes the sum
+    /// back) and the print preview (MyPrintDialog's "Podgląd" → MyPrintPreviewDialog, the pages
+    /// rendered by FormMain.PrintPage on PreviewPrintController).
+    /// </summary>
+    public class CalculatorPrintTests
+    {
+        #region Helpers
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>A click on the Σ button beside the box, answering the calculator it opens.</summary>
+        private static List<string> Sigma(Document doc, string field, Action<Form> answer)
+        {
+            List<Button> buttons = (List<Button>)typeof(PageField).GetField("m_buttons", Private).GetValue(doc.GetField(field));
+            return TestProgram.WhileModal(
+                () => typeof(Control).GetMethod("OnClick", Private).Invoke(buttons[0], new object[] { EventArgs.Empty }),
+                answer);
+        }
+
+        /// <summary>
+        /// A PIT-37 set whose box 37 has a breakdown of three rows (descriptions, no amounts yet) in
+        /// the set's calculator data, as a set file brings it. Mono's grid misplaces what is typed
+        /// into its new-row line, so the amounts are typed into these rows.
+        /// </summary>
+        private static Document Pit37WithThreeRows()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            Document pit37 = form.m_documents.GetMasterDocument();
+            Datasets.DataSetKalkulator an = (Datasets.DataSetKalkulator)typeof(PIT_37_Document).GetField("an", Private).GetValue(pit37);
+            foreach (string opis in new[] { "umowa A", "umowa B", "umowa C" })
+                an.Kalkulator.Rows.Add(opis, 0m, "37");
+            return pit37;
+        }
+
+        /// <summary>Types into the amount cells of the calculator's rows and presses OK.</summary>
+        private static void TypeAmountsAndOK(Form dlg, params string[] amounts)
+        {
+            DataGridView grid = (DataGridView)TestProgram.Find(dlg, "dgvCalkulator");
+            TestProgram.WhileModal(() =>
+            {
+                for (int i = 0; i < amounts.Length; i++)
+                {
+                    grid.CurrentCell = grid.Rows[i].Cells[1];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = amounts[i];
+                    grid.EndEdit();
+                }
+            }, open => { });
+            ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+        }
+
+        private static decimal Value(Document doc, string field)
+        {
+            return Convert.ToDecimal(doc.GetField(field).Value);
+        }
+
+        private static bool Same(Bitmap a, Bitmap b)
+        {
+            for (int y = 0; y < a.Height; y += 2)
+                for (int x = 0; x < a.Width; x += 2)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y))
+                        return false;
+            return true;
+        }
+
+        #endregion
+
+        [Fact]
+        public void NewPit37SetWithPitOAndSlipShowsFourTabs()
+        {
+            FormMain form = TestProgram.NewFormMain();
+
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null, "PIT_O_Document", 1, "Przelew_Document", 1);
+
+            List<string> tabs = new List<string>();
+            foreach (XtraTabPage page in form.m_tabControlMain.TabPages)
+                tabs.Add(page.Text);
+            Assert.Equal(new[] { "PIT-37", "PIT-O", "Blankiet przelewu", "Asysta" }, tabs);
+            Document pit37 = form.m_documents.GetMasterDocument();
+            Assert.Equal(2, Document.GetChildDocuments(pit37, DocType.PIT_O_Document).Count + Document.GetChildDocuments(pit37, DocType.Przelew_Document).Count);
+        }
+
+        [Fact]
+        public void SigmaCalculatorWritesTheSumOfThreeRowsAndTheTaxFollows()
+        {
+            Document pit37 = Pit37WithThreeRows();
+            Assert.Equal(0, Value(pit37, "105"));
+
+            List<string> messages = Sigma(pit37, "37", dlg => TypeAmountsAndOK(dlg, "30000,50", "12000", "8000,25"));
+
+            Assert.Empty(messages);
+            Assert.Equal(50000.75m, Value(pit37, "37"));
+            Assert.Equal(50000.75m, Value(pit37, "39"));
+            Assert.Equal(50001m, Value(pit37, "104"));
+            Assert.True(Value(pit37, "105") > 0);
+
+            // The breakdown stays with the set: the calculator opens again with its rows and sum.
+            string sum = null;
+            Sigma(pit37, "37", dlg => { sum = TestProgram.Find(dlg, "txtSuma").Text; dlg.DialogResult = DialogResult.Cancel; });
+            Assert.Equal(50000.75m.ToString("N2"), sum);
+        }
+
+        [Fact]
+        public void EmptyAmountRowIsLeftOutOfTheSum()
+        {
+            Document pit37 = Pit37WithThreeRows();
+
+            Sigma(pit37, "37", dlg => TypeAmountsAndOK(dlg, "1000,50", "250", ""));
+
+            Assert.Equal(1250.5m, Value(pit37, "37"));
+        }
+
+        [Fact]
+        public void PrintPreviewShowsThePagesWithTheTypedValues()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            PageField pesel = form.m_documents.GetMasterDocument().GetField("1");
+            pesel.SetValue("44051401359");
+            Bitmap[] typed = null, blank = null;
+            List<string> previewMessages = null;
+
+            using (new TestProgram.Printer())
+            {
+                TestProgram.Click(form, "printToolStripMenuItem_ItemClick", dlg =>
+                {
+                    previewMessages = TestProgram.WhileModal(
+                        () => typeof(MyPrintDialog).GetMethod("btnPodglad_Click", Private).Invoke(dlg, new object[] { null, EventArgs.Empty }),
+                        preview =>
+                        {
+                            if (preview == dlg)
+                                return;
+                            PrintDocument document = ((MyPrintPreviewDialog)preview).Document;
+                            typed = TestProgram.Render(document);
+                            pesel.SetValue("");
+                            blank = TestProgram.Render(document);
+                            preview.DialogResult = DialogResult.Cancel;
+                        });
+                    dlg.DialogResult = DialogResult.Cancel;
+                });
+            }
+
+            Assert.Empty(previewMessages);
+            Assert.Equal(3, typed.Length);
+            Assert.False(Same(typed[0], blank[0]));
+            Assert.True(Same(typed[1], blank[1]));
+        }
+    }
+}

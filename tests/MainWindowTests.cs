@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Pity.Controls;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The main window (issue 7) through FormMain and DocItemView as the program joins them: the
+    /// start tab, a set's pages, page and tab navigation, the message list, "Usuń formularz" and
+    /// "Zamknij zestaw". Questions the handlers ask (message boxes) are answered Yes/OK; the file
+    /// dialog of "Czy chcesz zapisać..." is cancelled.
+    /// </summary>
+    public class MainWindowTests
+    {
+        #region Helpers
+        private static List<string> Tabs(FormMain form)
+        {
+            List<string> tabs = new List<string>();
+            foreach (XtraTabPage page in form.m_tabControlMain.TabPages)
+                tabs.Add(page.Name == "startPage" ? "startPage" : page.Text);
+            return tabs;
+        }
+
+        /// <summary>A PIT-37 set whose PESEL is wrong, checked with "Sprawdź zeznanie".</summary>
+        private static FormMain CheckedSet()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            form.m_documents.GetMasterDocument().GetField("1").SetValue("44051401358");
+            TestProgram.Click(form, "checkZeznanieToolStripMenuItem_ItemClick");
+            Assert.NotEmpty(form.m_docItemView.MessagesView.Items);
+            return form;
+        }
+        #endregion
+
+        [Fact]
+        public void StartShowsStartPageWhoseSixTilesReachTheirHandlers()
+        {
+            FormMain form = TestProgram.NewFormMain();
+
+            Assert.Equal(new[] { "startPage" }, Tabs(form));
+            List<string> opened = new List<string>();
+            foreach (Control tile in TestProgram.Find(form.m_tabControlMain.TabPages[0], "m_start").Controls)
+            {
+                string first = null;
+                List<string> messages = TestProgram.WhileModal(
+                    () => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { EventArgs.Empty }),
+                    dlg => { first = first ?? dlg.GetType().Name; dlg.DialogResult = DialogResult.Cancel; });
+                opened.Add(tile.Text + ": " + (first ?? (messages.Count > 0 ? "MessageBox" : "nothing")));
+            }
+
+            // Mono shows a file dialog in its own DialogForm.
+            Assert.Equal(new[]
+            {
+                "Nowy zestaw: AddDocumentDialog", "Otwórz zestaw: DialogForm", "Kreator zestawu: MyWizardForm",
+                "Ustawienia: SettingsDialog", "eDeklaracje: MessageBox", "Szukaj zestawu: SearchZeznanieDialog"
+            }, opened);
+        }
+
+        [Theory]
+        [InlineData(DocType.PIT_37_Document, 3)]
+        [InlineData(DocType.PIT_38_Document, 2)]
+        public void NewSetShowsTheFirstFormPageByPage(DocType master, int pages)
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, master, null);
+
+            Document doc = form.m_documents.GetMasterDocument();
+            Control.ControlCollection panels = form.m_docItemView.View.Controls;
+            Assert.Same(doc, form.m_docItemView.GetDocument());
+            Assert.Equal(pages, panels.Count);
+            for (int i = 0; i < pages; i++)
+            {
+                PagePanel panel = (PagePanel)panels[i];
+                Assert.Same(doc.Pages[i], panel.Page);
+                Assert.True(panel.Page.GetFieldCount() > 0);
+                Assert.Equal((int)(panel.Width * 1.415), panel.Height);
+            }
+        }
+
+        [Fact]
+        public void NextAndBackButtonsMoveBetweenPages()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            form.Show();
+            Application.DoEvents();
+            DocumentPanel view = form.m_docItemView.View;
+            Func<string, object> page = button =>
+            {
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                object item = typeof(FormMain).GetField(button, flags).GetValue(form);
+                typeof(FormMain).GetMethod("navigationToolStripButton_ItemClick", flags).Invoke(form, new object[] { item, new DevExpress.XtraBars.ItemClickEventArgs((DevExpress.XtraBars.BarItem)item) });
+                return ((DevExpress.XtraBars.BarEditItem)typeof(FormMain).GetField("stronaToolStripText", flags).GetValue(form)).EditValue;
+            };
+
+            // The next page comes to the top of the view.
+            Assert.Equal(2, Convert.ToInt32(page("nextToolStripButton")));
+            Assert.InRange(view.Controls[1].Top, 0, 40);
+            Assert.Equal(3, Convert.ToInt32(page("nextToolStripButton")));
+            Assert.Equal(3, Convert.ToInt32(page("nextToolStripButton")));
+            Assert.Equal(2, Convert.ToInt32(page("backToolStripButton")));
+            form.Hide();
+        }
+
+        [Fact]
+        public void TabsMoveBetweenFormsKeepingTheLeftTabsPosition()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null, "PIT_O_Document", 1);
+            DocItemView view = form.m_docItemView;
+
+            form.m_tabControlMain.SelectedTabPageIndex = 1;
+            Document pitO = form.m_documents.DocItems[1];
+            Assert.Same(pitO, view.GetDocument());
+            Assert.Equal(pitO.Pages.Count, view.View.Controls.Count);
+            Assert.Equal(view.GetAutoScrollPosition(), form.m_tabControlMain.TabPages[0].Tag);
+
+            form.m_tabControlMain.SelectedTabPageIndex = 0;
+            Assert.Same(form.m_documents.DocItems[0], view.GetDocument());
+            Assert.Same(form.m_tabControlMain.TabPages[0], view.Parent);
+        }
+
+        [Fact]
+        public void SelectedMessageLeadsToItsBoxOnItsForm()
+        {
+            FormMain form = CheckedSet();
+            Document pit37 = form.m_documents.GetMasterDocument();
+            form.m_tabControlMain.SelectedTabPageIndex = 1;
+            ListView list = form.m_docItemView.MessagesView;
+            list.CreateControl();
+            IntPtr handle = list.Handle;
+
+            foreach (ListViewItem item in list.Items)
+                if (item.Tag == pit37.GetField("1"))
+                    item.Selected = true;
+
+            int pageIndex, fieldIndex;
+            Assert.Same(pit37, form.m_docItemView.GetDocument());
+            Assert.True(pit37.FindEditField(out pageIndex, out fieldIndex));
+            Assert.Same(pit37.GetField("1"), pit37.Pages[pageIndex].GetField(fieldIndex));
+        }
+
+        [Fact]
+        public void ClearErrorListEmptiesTheMessages()
+        {
+            FormMain form = CheckedSet();
+
+            TestProgram.Click(form, "barButtonItem1_ItemClick");
+
+            Assert.Empty(form.m_docItemView.MessagesView.Items);
+            Assert.Equal(0, form.m_docItemView.GetErrorsCount());
+        }
+
+        [Fact]
+        public void DeleteFormRemovesTheShownFormAndItsTab()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null, "PIT_O_Document", 1);
+            int index = form.m_documents.DocItems.FindIndex(d => d is PIT_O_Document);
+            form.m_tabControlMain.SelectedTabPageIndex = index;
+            string title = form.m_documents.DocItems[index].GetTitle();
+            int count = form.m_documents.GetDocumentCount();
+
+            List<string> messages = TestProgram.Click(form, "deleteDocumentToolStripMenuItem_ItemClick");
+
+            Assert.Contains("Czy rzeczywiście chcesz usunąć bieżący dokument?", string.Join("|", messages));
+            Assert.Equal(count - 1, form.m_documents.GetDocumentCount());
+            Assert.DoesNotContain(form.m_documents.DocItems, d => d is PIT_O_Document);
+            Assert.DoesNotContain(title, Tabs(form));
+        }
+
+        [Fact]
+        public void CloseSetGoesBackToTheStartPage()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+
+            TestProgram.Click(form, "closeToolStripMenuItem_ItemClick");
+
+            Assert.Equal(0, form.m_documents.GetDocumentCount());
+            Assert.Equal(new[] { "startPage" }, Tabs(form));
+        }
+    }
+}

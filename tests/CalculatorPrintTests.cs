@@ -15,8 +15,9 @@ namespace Pity.Tests
     /// <summary>
     /// Issue 8 through the dialogs' own code: "Nowy zestaw" (AddDocumentDialog.Compute through
     /// FormMain's handler), the Σ calculator of a PIT-37 box (KalkulatorDialog, OK writes the sum
-    /// back) and the print preview (MyPrintDialog's "Podgląd" → MyPrintPreviewDialog, the pages
-    /// rendered by FormMain.PrintPage on PreviewPrintController).
+    /// back), printing (MyPrintDialog's OK → FormMain.DoPrint) and the print preview (MyPrintDialog's
+    /// "Podgląd" → MyPrintPreviewDialog), the pages rendered by FormMain.PrintPage on
+    /// PreviewPrintController.
     /// </summary>
     public class CalculatorPrintTests
     {
@@ -124,6 +125,37 @@ namespace Pity.Tests
             Sigma(pit37, "37", dlg => TypeAmountsAndOK(dlg, "1000,50", "250", ""));
 
             Assert.Equal(1250.5m, Value(pit37, "37"));
+        }
+
+        [Fact]
+        public void PrintOddPagesPrintsTheFirstAndThirdPage()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            Document pit37 = form.m_documents.GetMasterDocument();
+            pit37.GetField("1").SetValue("44051401359");
+            pit37.GetField("37").SetValue(50000.0);
+            Bitmap[] all = null;
+            PreviewPrintController printer = new PreviewPrintController();
+
+            using (new TestProgram.Printer())
+            {
+                TestProgram.Click(form, "printToolStripMenuItem_ItemClick", dlg =>
+                {
+                    PrintDocument document = ((MyPrintDialog)dlg).Document;
+                    all = TestProgram.Render(document);
+                    ((CheckBox)TestProgram.Find(dlg, "checkBoxNieparzyste")).Checked = true;
+                    document.PrintController = printer;
+                    ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+                });
+            }
+
+            PreviewPageInfo[] printed = printer.GetPreviewPageInfo();
+            Assert.Equal(3, all.Length);
+            Assert.Equal(2, printed.Length);
+            Assert.True(Same((Bitmap)printed[0].Image, all[0]));
+            Assert.True(Same((Bitmap)printed[1].Image, all[2]));
+            Assert.False(Same(all[1], all[2]));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
@@ -13,9 +14,9 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// Issue 8 through the dialogs' own code: "Nowy zestaw" (AddDocumentDialog.Compute through
-    /// FormMain's handler), the Σ calculator of a PIT-37 box (KalkulatorDialog, OK writes the sum
-    /// back), printing (MyPrintDialog's OK → FormMain.DoPrint) and the print preview (MyPrintDialog's
+    /// Issue 8 through the dialogs' own code: "Nowy zestaw" and "Dodaj formularz" (AddDocumentDialog
+    /// through FormMain's handlers), the Σ calculator of a PIT-37 box (KalkulatorDialog, OK writes
+    /// the sum back), printing (MyPrintDialog's OK → FormMain.DoPrint) and the print preview (MyPrintDialog's
     /// "Podgląd" → MyPrintPreviewDialog), the pages rendered by FormMain.PrintPage on
     /// PreviewPrintController.
     /// </summary>
@@ -95,6 +96,29 @@ namespace Pity.Tests
             Assert.Equal(new[] { "PIT-37", "PIT-O", "Blankiet przelewu", "Asysta" }, tabs);
             Document pit37 = form.m_documents.GetMasterDocument();
             Assert.Equal(2, Document.GetChildDocuments(pit37, DocType.PIT_O_Document).Count + Document.GetChildDocuments(pit37, DocType.Przelew_Document).Count);
+        }
+
+        [Fact]
+        public void AddFormAddsOnePitDAndThenOffersNoMore()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            decimal maximum = -1;
+
+            TestProgram.Click(form, "addDocumentToolStripMenuItem_ItemClick", dlg =>
+            {
+                ((NumericUpDown)TestProgram.Find(dlg, "PIT_D_Document")).Value = 1;
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            });
+            TestProgram.Click(form, "addDocumentToolStripMenuItem_ItemClick", dlg =>
+            {
+                maximum = ((NumericUpDown)TestProgram.Find(dlg, "PIT_D_Document")).Maximum;
+                dlg.DialogResult = DialogResult.Cancel;
+            });
+
+            Assert.Equal(1, form.m_documents.GetDocumentTypeCount(DocType.PIT_D_Document));
+            Assert.Contains(form.m_tabControlMain.TabPages.Cast<XtraTabPage>(), page => page.Text == "PIT-D");
+            Assert.Equal(0, maximum);
         }
 
         [Fact]

@@ -995,6 +995,7 @@ namespace Pity
 
         private void m_backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            bool silent = e.Argument != null && e.Argument.ToString() == "silent";
             try
             {
                 // Sprawdź potrzebę aktualizacji
@@ -1013,7 +1014,7 @@ namespace Pity
                 {
                     m_bDoUpdate = false;
 
-                    if (e.Argument != null && e.Argument.ToString() == "silent")
+                    if (silent)
                     {
                         e.Result = null;
                     }
@@ -1044,7 +1045,7 @@ namespace Pity
             }
             catch (Exception ex)
             {
-                e.Result = e.Argument != null && e.Argument.ToString() == "silent" ? null : string.Format("{0}{1}{2}", ex.Message, Environment.NewLine + Environment.NewLine, "Sprawdź połączenie z internetem lub skontaktuj się z dostawcą oprogramowania");
+                e.Result = silent ? null : string.Format("{0}{1}{2}", ex.Message, Environment.NewLine + Environment.NewLine, "Sprawdź połączenie z internetem lub skontaktuj się z dostawcą oprogramowania");
             }
         }
 

@@ -48,11 +48,6 @@ namespace Wizard
             get { return m_attachmentCtrl; }
         }
 
-        protected MyWizardForm MyWizardForm
-        {
-            get { return (MyWizardForm)Wizard; }
-        }
-
         /// <summary>
         /// Shows the counters for GetAttechmentType() when CanShowAttachment() allows it, otherwise
         /// hides them. For a couple filing jointly, pages whose attachments each spouse files

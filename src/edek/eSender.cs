@@ -119,9 +119,7 @@ namespace edek
             if (!String.IsNullOrEmpty(upo))
                 upoFile = SaveFile(String.Format("{0}_{1}_upo.xml", fileName, m_refId), Encoding.UTF8.GetBytes(upo));
 
-            m_gui.DisplayResult(m_refId, opis, status, null, upoFile);
-            m_gui.Progress(opis);
-            m_result = String.Format("Numer referencyjny: {0}\nStatus: {1} - {2}", m_refId, status, opis);
+            Report(m_refId, status, opis, null, upoFile);
         }
         #endregion
 
@@ -141,7 +139,15 @@ namespace edek
 
             m_refId = refId;
             string edekFile = SaveFile(String.Format("{0}_{1}.xml", documents.GetDefaultFileName(), refId), dokument);
-            m_gui.DisplayResult(refId, opis, status, edekFile, null);
+            Report(refId, status, opis, edekFile, null);
+        }
+
+        /**
+            * podaje wynik odpowiedzi bramki oknu i jako Result
+            */
+        private void Report(string refId, int status, string opis, string edekFile, string upoFile)
+        {
+            m_gui.DisplayResult(refId, opis, status, edekFile, upoFile);
             m_gui.Progress(opis);
             m_result = String.Format("Numer referencyjny: {0}\nStatus: {1} - {2}", refId, status, opis);
         }
@@ -198,12 +204,7 @@ namespace edek
             */
         private static Document GetMaster(Documents documents)
         {
-            foreach (Document doc in documents.DocItems)
-            {
-                if (doc.IsMaster())
-                    return doc;
-            }
-            return documents.DocItems[0];
+            return documents.GetMasterDocument() ?? documents.DocItems[0];
         }
 
         /**

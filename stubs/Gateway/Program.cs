@@ -124,11 +124,11 @@ namespace Gateway
             XmlElement root = xml.CreateElement(rootName);
             xml.AppendChild(root);
             if (RefId != null)
-                Add(root, "refId", RefId);
+                DocumentService.Add(root, "refId", RefId);
             if (Upo != null)
-                Add(root, "upo", Upo);
-            Add(root, "status", Status.ToString(CultureInfo.InvariantCulture));
-            Add(root, "statusOpis", Opis);
+                DocumentService.Add(root, "upo", Upo);
+            DocumentService.Add(root, "status", Status.ToString(CultureInfo.InvariantCulture));
+            DocumentService.Add(root, "statusOpis", Opis);
             using (MemoryStream ms = new MemoryStream())
             {
                 XmlWriterSettings settings = new XmlWriterSettings();
@@ -139,13 +139,6 @@ namespace Gateway
                 }
                 return ms.ToArray();
             }
-        }
-
-        private static void Add(XmlElement parent, string name, string text)
-        {
-            XmlElement e = parent.OwnerDocument.CreateElement(name);
-            e.InnerText = text;
-            parent.AppendChild(e);
         }
     }
 
@@ -184,10 +177,7 @@ namespace Gateway
             doc.Body = body;
             doc.Signed = signed;
             doc.Received = DateTime.Now;
-            lock (m_documents)
-            {
-                m_documents.Add(doc.RefId, doc);
-            }
+            m_documents.Add(doc.RefId, doc);
             return new Answer(doc.RefId, doc.Status, doc.Opis, null);
         }
 
@@ -198,11 +188,8 @@ namespace Gateway
         public Answer RequestUpo(string refId)
         {
             ReceivedDocument doc;
-            lock (m_documents)
-            {
-                if (refId == null || !m_documents.TryGetValue(refId, out doc))
-                    return new Answer(refId, 300, "Brak dokumentu", null);
-            }
+            if (refId == null || !m_documents.TryGetValue(refId, out doc))
+                return new Answer(refId, 300, "Brak dokumentu", null);
 
             doc.Requests++;
             if (doc.Requests == 1)
@@ -416,7 +403,7 @@ namespace Gateway
                 node.ParentNode.RemoveChild(node);
         }
 
-        private static void Add(XmlElement parent, string name, string text)
+        internal static void Add(XmlElement parent, string name, string text)
         {
             XmlElement e = parent.OwnerDocument.CreateElement(name);
             e.InnerText = text ?? "";

@@ -14,6 +14,8 @@ namespace Pity.Dialogs
 	{
 		private DataSetPodatnik m_dataSet = new DataSetPodatnik();
 		private string m_path = string.Empty;
+		/// <summary>Kolumny listy dla każdego zestawu rejestru, zbudowane raz przy otwarciu.</summary>
+		private List<string[]> m_zeznania;
 
 		private Label labelSzukaj;
 		private TextBox textBoxSzukaj;
@@ -45,6 +47,18 @@ namespace Pity.Dialogs
 		protected override void Open()
 		{
 			DataSetFile.ReadData(m_dataSet, "Podatnicy.xml");
+			m_zeznania = new List<string[]>();
+			foreach (DataSetPodatnik.ZeznanieRow row in m_dataSet.Zeznanie.Rows)
+			{
+				m_zeznania.Add(new string[] {
+					Value(row, "Name"),
+					GetPodatnik(row),
+					Value(row, "Year"),
+					Value(row, "Pesel"),
+					Value(row, "Nip"),
+					GetFormularze(row),
+					Value(row, "Path") });
+			}
 			FillList();
 			base.Open();
 		}
@@ -60,17 +74,8 @@ namespace Pity.Dialogs
 
 			listViewZeznania.BeginUpdate();
 			listViewZeznania.Items.Clear();
-			foreach (DataSetPodatnik.ZeznanieRow row in m_dataSet.Zeznanie.Rows)
+			foreach (string[] values in m_zeznania)
 			{
-				string[] values = new string[] {
-					Value(row, "Name"),
-					GetPodatnik(row),
-					Value(row, "Year"),
-					Value(row, "Pesel"),
-					Value(row, "Nip"),
-					GetFormularze(row),
-					Value(row, "Path") };
-
 				if (Matches(values, text))
 				{
 					ListViewItem item = new ListViewItem(values);

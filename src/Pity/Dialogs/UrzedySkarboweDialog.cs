@@ -13,6 +13,7 @@ namespace Pity.Dialogs
 		private Document m_document;
 		private string m_fieldName = string.Empty;
 		private string m_fieldValue = string.Empty;
+		private System.Collections.Generic.List<string[]> m_urzedy;
 
 		private Label labelSzukaj;
 		private TextBox textBoxSzukaj;
@@ -51,6 +52,7 @@ namespace Pity.Dialogs
 		#region Metody
 		protected override void Open()
 		{
+			m_urzedy = PageUSField.ReadUSCodes("USCodes.txt");
 			FillList();
 			base.Open();
 		}
@@ -64,7 +66,7 @@ namespace Pity.Dialogs
 
 			listViewUrzedy.BeginUpdate();
 			listViewUrzedy.Items.Clear();
-			foreach (string[] us in PageUSField.ReadUSCodes("USCodes.txt"))
+			foreach (string[] us in m_urzedy)
 			{
 				string kod = us[0].Trim();
 				string nazwa = us.Length > 1 ? us[1].Trim() : string.Empty;

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.IO;
 using System.Text.RegularExpressions;
 
 namespace Pity
@@ -22,13 +21,9 @@ namespace Pity
 
         protected override void Init(Document doc, RectangleF r, Page p)
         {
-            using (StreamReader sr = new StreamReader(Document.GetPathToSoftware() + m_sourceFile))
+            foreach (string[] country in PageUSField.ReadUSCodes(m_sourceFile))
             {
-                string line;
-                while ((line = sr.ReadLine()) != null)
-                {
-                    m_combo.Items.Add(line.Split(';')[1]);
-                }
+                m_combo.Items.Add(country[1]);
             }
 
             base.Init(doc, r, p);

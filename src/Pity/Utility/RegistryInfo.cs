@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using Microsoft.Win32;
 
 namespace Utility
@@ -16,20 +15,7 @@ namespace Utility
 		/// </summary>
 		public static string AssemblyTitle
 		{
-			get
-			{
-				Assembly assembly = typeof(RegistryInfo).Assembly;
-				object[] attributes = assembly.GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
-				if (attributes.Length > 0)
-				{
-					AssemblyTitleAttribute titleAttribute = (AssemblyTitleAttribute)attributes[0];
-					if (titleAttribute.Title != "")
-					{
-						return titleAttribute.Title;
-					}
-				}
-				return Path.GetFileNameWithoutExtension(assembly.Location);
-			}
+			get { return CommonComponents.CommonDialogs.AssemblyTitle; }
 		}
 		#endregion
 

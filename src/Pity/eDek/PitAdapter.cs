@@ -131,13 +131,7 @@ namespace Pity.eDek
         /// </summary>
         public static string GetUsCode(Document doc, string fieldName)
         {
-            string name = doc.GetField(fieldName).Value.ToString().Trim();
-            foreach (string[] us in PageUSField.ReadUSCodes("USCodes.txt"))
-            {
-                if (string.Compare(us[1].Trim(), name, true) == 0)
-                    return us[0].Trim();
-            }
-            return "";
+            return GetCode(doc, fieldName, "USCodes.txt");
         }
 
         /// <summary>
@@ -146,11 +140,20 @@ namespace Pity.eDek
         /// </summary>
         public static string GetCountryCode(Document doc, string fieldName)
         {
+            return GetCode(doc, fieldName, "CountryCode.txt");
+        }
+
+        /// <summary>
+        /// Kod z pierwszej kolumny wiersza listy srcFile, którego nazwa (druga kolumna) jest w polu
+        /// fieldName; pusty, gdy nazwy nie ma na liście.
+        /// </summary>
+        private static string GetCode(Document doc, string fieldName, string srcFile)
+        {
             string name = doc.GetField(fieldName).Value.ToString().Trim();
-            foreach (string[] country in PageUSField.ReadUSCodes("CountryCode.txt"))
+            foreach (string[] row in PageUSField.ReadUSCodes(srcFile))
             {
-                if (string.Compare(country[1].Trim(), name, true) == 0)
-                    return country[0].Trim();
+                if (string.Compare(row[1].Trim(), name, true) == 0)
+                    return row[0].Trim();
             }
             return "";
         }

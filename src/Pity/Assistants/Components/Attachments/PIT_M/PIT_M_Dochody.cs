@@ -44,8 +44,6 @@ namespace Pity.Assistants.Components.Attachments.PIT_M
                 // from parameters[2].
                 PIT_M_Control control = new PIT_M_Control();
                 control.Create(documents, new object[] { caption, parameters[1], i });
-                control.ViewPanel = this.ViewPanel;
-                control.Link = this.Link;
                 m_controls.Add(control);
 
                 AddControlToTabPage(i, control);

@@ -1,7 +1,5 @@
 // Stand-in for DevExpress WinForms v11.1 (DevExpress.Utils), a library no package registry serves.
 // Built on System.Windows.Forms; holds only the members the program calls.
-using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -129,52 +127,30 @@ namespace DevExpress.Utils
     /// </summary>
     public sealed class ImageCollectionStreamer
     {
-        internal readonly List<Image> m_Obrazy = new List<Image>();
     }
 
-    /// <summary>Images of an ImageCollection with their key names.</summary>
-    public class ImageCollectionImages : List<Image>
+    /// <summary>Images of an ImageCollection; the program's resources carry none, so none is kept.</summary>
+    public class ImageCollectionImages
     {
-        private readonly Dictionary<int, string> m_Klucze = new Dictionary<int, string>();
-
-        /// <summary>
-        /// Names the image at index. The name is kept even when no image sits there (the list is
-        /// empty while the images are missing from the resources).
-        /// </summary>
+        /// <summary>Names the image at index; with no image there, the name is not kept.</summary>
         public void SetKeyName(int index, string name)
         {
-            m_Klucze[index] = name;
         }
     }
 
-    /// <summary>List of images that BarManager items pick by ImageIndex.</summary>
+    /// <summary>Images of a BarManager's items (by ImageIndex); the program's resources carry none.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
         private readonly ImageCollectionImages m_Images = new ImageCollectionImages();
-        private ImageCollectionStreamer m_ImageStream;
 
         public ImageCollection(IContainer container)
         {
             container.Add(this);
-            ImageSize = new Size(16, 16);
         }
 
         public Size ImageSize { get; set; }
 
-        /// <summary>Null (no resources) leaves the list as it is.</summary>
-        public ImageCollectionStreamer ImageStream
-        {
-            get { return m_ImageStream; }
-            set
-            {
-                m_ImageStream = value;
-                if (value != null)
-                {
-                    m_Images.Clear();
-                    m_Images.AddRange(value.m_Obrazy);
-                }
-            }
-        }
+        public ImageCollectionStreamer ImageStream { get; set; }
 
         public ImageCollectionImages Images
         {

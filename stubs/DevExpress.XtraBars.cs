@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
@@ -111,10 +110,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class LinksInfo : List<LinkPersistInfo>
-    {
-    }
-
     public class BarOptions
     {
         public bool AllowQuickCustomization { get; set; }
@@ -131,11 +126,6 @@ namespace DevExpress.XtraBars
         private string m_Caption;
         private bool m_Enabled = true;
         private BarItemVisibility m_Visibility;
-
-        protected BarItem()
-        {
-            ImageIndex = -1;
-        }
 
         public event ItemClickEventHandler ItemClick;
 
@@ -179,9 +169,6 @@ namespace DevExpress.XtraBars
 
         public BarShortcut ItemShortcut { get; set; }
 
-        /// <summary>The BarManager the item belongs to (for its Images).</summary>
-        internal BarManager Manager { get; set; }
-
         /// <summary>Strip items made for this item so far.</summary>
         protected IEnumerable<ToolStripItem> Elementy
         {
@@ -217,9 +204,15 @@ namespace DevExpress.XtraBars
 
         protected void OnItemClick()
         {
-            if (ItemClick != null)
+            Zglos(ItemClick);
+        }
+
+        /// <summary>Raises an item event of this item.</summary>
+        protected void Zglos(ItemClickEventHandler zdarzenie)
+        {
+            if (zdarzenie != null)
             {
-                ItemClick(this, new ItemClickEventArgs(this));
+                zdarzenie(this, new ItemClickEventArgs(this));
             }
         }
 
@@ -227,23 +220,9 @@ namespace DevExpress.XtraBars
         {
             return pasek is MenuStrip || pasek is ToolStripDropDown;
         }
-
-        /// <summary>Image ImageIndex points at in the manager's ImageCollection, or null.</summary>
-        protected Image Obraz
-        {
-            get
-            {
-                ImageCollection obrazy = Manager == null ? null : Manager.Images as ImageCollection;
-                if (obrazy == null || ImageIndex < 0 || ImageIndex >= obrazy.Images.Count)
-                {
-                    return null;
-                }
-                return obrazy.Images[ImageIndex];
-            }
-        }
     }
 
-    /// <summary>A menu command, or a tool bar button (the image alone when there is one, the caption otherwise).</summary>
+    /// <summary>A menu command, or a tool bar button showing its caption.</summary>
     public class BarButtonItem : BarItem
     {
         protected override ToolStripItem UtworzElementCore(ToolStrip pasek)
@@ -262,28 +241,17 @@ namespace DevExpress.XtraBars
             {
                 element = new ToolStripButton();
             }
-            element.Image = Obraz;
             element.Click += delegate { OnItemClick(); };
             return element;
-        }
-
-        protected override void Zastosuj(ToolStripItem element)
-        {
-            base.Zastosuj(element);
-            if (element is ToolStripButton && element.Image != null)
-            {
-                element.DisplayStyle = ToolStripItemDisplayStyle.Image;
-                element.ToolTipText = Caption;
-            }
         }
     }
 
     /// <summary>A menu with the items of LinksPersistInfo; a click on it raises ItemClick.</summary>
     public class BarSubItem : BarItem
     {
-        private readonly LinksInfo m_LinksPersistInfo = new LinksInfo();
+        private readonly List<LinkPersistInfo> m_LinksPersistInfo = new List<LinkPersistInfo>();
 
-        public LinksInfo LinksPersistInfo
+        public List<LinkPersistInfo> LinksPersistInfo
         {
             get { return m_LinksPersistInfo; }
         }
@@ -330,10 +298,7 @@ namespace DevExpress.XtraBars
             {
                 ((ToolStripMenuItem)element).Checked = wartosc;
             }
-            if (CheckedChanged != null)
-            {
-                CheckedChanged(this, new ItemClickEventArgs(this));
-            }
+            Zglos(CheckedChanged);
         }
     }
 
@@ -425,16 +390,13 @@ namespace DevExpress.XtraBars
             }
             m_Edycja = false;
             EditValue = pole.Text;
-            if (HiddenEditor != null)
-            {
-                HiddenEditor(this, new ItemClickEventArgs(this));
-            }
+            Zglos(HiddenEditor);
         }
     }
 
     public class Bar
     {
-        private readonly LinksInfo m_LinksPersistInfo = new LinksInfo();
+        private readonly List<LinkPersistInfo> m_LinksPersistInfo = new List<LinkPersistInfo>();
         private readonly BarOptions m_OptionsBar = new BarOptions();
 
         public string BarName { get; set; }
@@ -449,7 +411,7 @@ namespace DevExpress.XtraBars
 
         public BarCanDockStyle CanDockStyle { get; set; }
 
-        public LinksInfo LinksPersistInfo
+        public List<LinkPersistInfo> LinksPersistInfo
         {
             get { return m_LinksPersistInfo; }
         }
@@ -458,18 +420,6 @@ namespace DevExpress.XtraBars
         {
             get { return m_OptionsBar; }
         }
-    }
-
-    public class Bars : List<Bar>
-    {
-    }
-
-    public class BarItems : List<BarItem>
-    {
-    }
-
-    public class BarDockControls : List<BarDockControl>
-    {
     }
 
     /// <summary>Strip of the form's edge; its height follows the bars placed in it.</summary>
@@ -495,10 +445,10 @@ namespace DevExpress.XtraBars
 
     public class BarManager : Component, ISupportInitialize
     {
-        private readonly Bars m_Bars = new Bars();
-        private readonly BarDockControls m_DockControls = new BarDockControls();
-        private readonly BarItems m_Items = new BarItems();
-        private readonly RepositoryItemCollection m_RepositoryItems = new RepositoryItemCollection();
+        private readonly List<Bar> m_Bars = new List<Bar>();
+        private readonly List<BarDockControl> m_DockControls = new List<BarDockControl>();
+        private readonly List<BarItem> m_Items = new List<BarItem>();
+        private readonly List<RepositoryItem> m_RepositoryItems = new List<RepositoryItem>();
 
         public BarManager(IContainer container)
         {
@@ -507,12 +457,12 @@ namespace DevExpress.XtraBars
 
         public bool AllowCustomization { get; set; }
 
-        public Bars Bars
+        public List<Bar> Bars
         {
             get { return m_Bars; }
         }
 
-        public BarDockControls DockControls
+        public List<BarDockControl> DockControls
         {
             get { return m_DockControls; }
         }
@@ -521,7 +471,7 @@ namespace DevExpress.XtraBars
 
         public object Images { get; set; }
 
-        public BarItems Items
+        public List<BarItem> Items
         {
             get { return m_Items; }
         }
@@ -530,7 +480,7 @@ namespace DevExpress.XtraBars
 
         public int MaxItemId { get; set; }
 
-        public RepositoryItemCollection RepositoryItems
+        public List<RepositoryItem> RepositoryItems
         {
             get { return m_RepositoryItems; }
         }
@@ -543,10 +493,6 @@ namespace DevExpress.XtraBars
 
         void ISupportInitialize.EndInit()
         {
-            foreach (BarItem item in m_Items)
-            {
-                item.Manager = this;
-            }
             if (Form == null)
             {
                 return;
@@ -588,11 +534,6 @@ namespace DevExpress.XtraBars
             else
             {
                 pasek = new ToolStrip();
-                ImageCollection obrazy = Images as ImageCollection;
-                if (obrazy != null && obrazy.Images.Count > 0)
-                {
-                    pasek.ImageScalingSize = obrazy.ImageSize;
-                }
             }
             pasek.Name = bar.BarName;
             pasek.Text = bar.Text;

@@ -2,7 +2,6 @@
 // a library no package registry serves. Built on System.Windows.Forms; holds only the members the
 // program calls.
 using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -24,25 +23,19 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        private readonly ButtonPredefines m_Kind;
-
         public EditorButton(ButtonPredefines kind)
         {
-            m_Kind = kind;
         }
     }
 
     /// <summary>
     /// Buttons of a drop-down editor. The WinForms combo box draws its own drop-down button, so
-    /// the list is only kept.
+    /// the buttons are not kept.
     /// </summary>
     public class EditorButtonCollection
     {
-        private readonly List<EditorButton> m_Przyciski = new List<EditorButton>();
-
         public void AddRange(EditorButton[] buttons)
         {
-            m_Przyciski.AddRange(buttons);
         }
     }
 

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress WinForms v11.1 (DevExpress.XtraEditors.Repository), a library no package
 // registry serves. Built on System.Windows.Forms: the settings of an editor ("Properties") pass
 // on to the WinForms control that owns them.
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -113,10 +112,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
-    }
-
     public class RepositoryItemPictureEdit : RepositoryItem
     {
     }
@@ -202,10 +197,5 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; }
 
         public bool UseParentBackground { get; set; }
-    }
-
-    /// <summary>Standalone settings a BarManager keeps for its bar editors.</summary>
-    public class RepositoryItemCollection : List<RepositoryItem>
-    {
     }
 }

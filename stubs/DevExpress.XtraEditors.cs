@@ -3,7 +3,6 @@
 // DevExpress members the program calls on top.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -148,13 +147,8 @@ namespace DevExpress.XtraEditors
 
         public TextEdit()
         {
-            m_Properties = UtworzProperties();
+            m_Properties = new RepositoryItemTextEdit();
             m_Properties.Wlasciciel = this;
-        }
-
-        internal virtual RepositoryItemTextEdit UtworzProperties()
-        {
-            return new RepositoryItemTextEdit();
         }
 
         public RepositoryItemTextEdit Properties
@@ -252,16 +246,6 @@ namespace DevExpress.XtraEditors
         {
             Multiline = true;
             ScrollBars = ScrollBars.Vertical;
-        }
-
-        internal override RepositoryItemTextEdit UtworzProperties()
-        {
-            return new RepositoryItemMemoEdit();
-        }
-
-        public new RepositoryItemMemoEdit Properties
-        {
-            get { return (RepositoryItemMemoEdit)base.Properties; }
         }
     }
 

@@ -64,7 +64,7 @@ namespace DevExpress.XtraNavBar
         public bool ShowSplitter { get; set; }
     }
 
-    /// <summary>Control a ControlContainer group shows in place of links.</summary>
+    /// <summary>Control a ControlContainer group shows in place of links; the program adds it to the pane's Controls.</summary>
     public class NavBarGroupControlContainer : Panel
     {
     }
@@ -480,21 +480,26 @@ namespace DevExpress.XtraNavBar
             get { return m_SelectedLink; }
             set
             {
-                m_SelectedLink = value;
-                if (value != null && value.Group != ActiveGroup)
+                bool innaGrupa = value != null && value.Group != ActiveGroup;
+                if (value == m_SelectedLink && !innaGrupa)
                 {
+                    return;
+                }
+                m_SelectedLink = value;
+                if (innaGrupa)
+                {
+                    // Makes the group active, which rebuilds the pane.
                     ActiveGroup = value.Group;
                 }
-                Odswiez();
+                else
+                {
+                    Odswiez();
+                }
             }
         }
 
         internal void KliknijLink(NavBarItemLink link)
         {
-            if (link.Group != ActiveGroup)
-            {
-                ActiveGroup = link.Group;
-            }
             SelectedLink = link;
             if (LinkClicked != null)
             {
@@ -577,10 +582,6 @@ namespace DevExpress.XtraNavBar
             }
 
             NavBarGroupControlContainer kontener = aktywna != null && aktywna.GroupStyle == NavBarGroupStyle.ControlContainer ? aktywna.ControlContainer : null;
-            if (kontener != null && kontener.Parent != this)
-            {
-                Controls.Add(kontener);
-            }
             foreach (Control c in Controls)
             {
                 if (c is NavBarGroupControlContainer)

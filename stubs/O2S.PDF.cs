@@ -1,7 +1,7 @@
 // Stand-in for O2S Components PDFView4NET and PDFRender4NET (commercial PDF viewer and renderer,
-// served by no package registry). A PDF renderer is not rebuilt here: the page count and page
-// size are read from the PDF with PDFsharp, and a page is shown or returned as a white page of
-// that size. Paths may use the Windows separator, as the callers build them.
+// served by no package registry). A PDF renderer is not rebuilt here: the page sizes are read
+// from the PDF with PDFsharp, and a page is shown or returned as a white page of that size.
+// Paths may use the Windows separator, as the callers build them.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -16,18 +16,15 @@ namespace O2S.Components.PDFView4NET
 
     public enum UserInteractiveWorkMode { Hand }
 
-    /// <summary>A loaded PDF file: its page sizes in points.</summary>
+    /// <summary>A loaded PDF file.</summary>
     public class PDFDocument
     {
-        internal SizeF[] m_pageSizes = new SizeF[0];
-
         public string SerialNumber { get; set; }
 
-        public int PageCount { get { return m_pageSizes.Length; } }
-
+        /// <summary>Reads the file as a PDF; a missing or broken file throws.</summary>
         public void Load(string fileName)
         {
-            m_pageSizes = PdfPages.Read(fileName);
+            PdfPages.Read(fileName);
         }
 
         internal static string LocalPath(string fileName)
@@ -76,8 +73,6 @@ namespace O2S.Components.PDFRender4NET
         private SizeF[] m_pageSizes;
 
         public string SerialNumber { get; set; }
-
-        public int PageCount { get { return m_pageSizes.Length; } }
 
         public static PDFFile Open(string fileName)
         {

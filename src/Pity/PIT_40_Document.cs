@@ -7,9 +7,6 @@ using System.Xml.Schema;
 using System.Resources;
 using System.Xml.XPath;
 
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Control;
-
 namespace Pity {
   /// <summary>
   /// PIT-40 document with three pages of fields numbered in sequence. Validate recomputes the

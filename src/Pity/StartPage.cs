@@ -5,9 +5,6 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Resources;
 
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Control;
-
 
 namespace Pity {
   /// <summary>

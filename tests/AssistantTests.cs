@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using Pity.Assistants;
 using Pity.Assistants.Components;
 using Pity.Assistants.Controls;
 using Pity.Controls;
-using Pity.Dialogs;
 using Xunit;
 
 namespace Pity.Tests
@@ -20,28 +18,11 @@ namespace Pity.Tests
     /// </summary>
     public class AssistantTests
     {
-        private static object Private(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Invoke(Type type, object o, string method, params object[] args)
-        {
-            type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
         /// <summary>New set (File › New) with one of each attachment, then the "Asysta" tab.</summary>
         private static FormMain OpenAssistant(DocType master, params DocType[] attachments)
         {
             FormMain form = TestProgram.NewFormMain();
-            Documents docs = new Documents();
-            AddDocumentDialog dlg = new AddDocumentDialog(docs);
-            ((ComboBox)Private(dlg, "m_comboBox")).SelectedItem = master;
-            Panel panel = (Panel)Private(dlg, "m_panel");
-            foreach (DocType t in attachments)
-                ((NumericUpDown)panel.Controls[t.ToString()]).Value = 1;
-            dlg.Compute();
-            form.m_documents = docs;
+            form.m_documents = TestProgram.NewDocuments(master, attachments);
             BaseAssistant.Clear();
             form.Initialize();
             form.m_tabControlMain.SelectedTabPageIndex = form.m_tabControlMain.TabPages.Count - 1;
@@ -68,7 +49,7 @@ namespace Pity.Tests
         private static void TypeInto(BaseInputControl box, string text)
         {
             box.EditControl.Text = text;
-            Invoke(typeof(BaseInputControl), box, "OnLeave", EventArgs.Empty);
+            TestProgram.Invoke(box, "OnLeave", EventArgs.Empty);
         }
 
         [Theory]
@@ -95,10 +76,10 @@ namespace Pity.Tests
             for (int step = 0; step < all.Count; step++)
             {
                 if (step > 0)
-                    Invoke(typeof(BaseAssistant), assistant, "BtnDalej_Click", null, EventArgs.Empty);
+                    TestProgram.Invoke(assistant, "BtnDalej_Click", null, EventArgs.Empty);
                 Link link = (Link)nav.SelectedLink.Item;
                 BaseAssistantComponent page = (BaseAssistantComponent)View(form, link.Name);
-                Assert.Same(page, Private(nav.DisplayControl, "activeView"));
+                Assert.Same(page, TestProgram.Get<Control>(nav.DisplayControl, "activeView"));
                 Assert.Same(link, page.Link);
                 shown.Add(link.Name);
             }
@@ -131,11 +112,10 @@ namespace Pity.Tests
 
             pesel.EditControl.Text = "44051401358";
             CancelEventArgs e = new CancelEventArgs();
-            Invoke(typeof(Control), pesel.EditControl, "OnValidating", e);
+            TestProgram.Invoke(pesel.EditControl, "OnValidating", e);
 
             Assert.True(e.Cancel);
-            ErrorProvider errors = (ErrorProvider)typeof(BaseInputControl)
-                .GetField("m_ErrorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pesel);
+            ErrorProvider errors = TestProgram.Get<ErrorProvider>(pesel, "m_ErrorProvider");
             Assert.StartsWith("Wpisany numer PESEL jest nieprawidłowy", errors.GetError(pesel.EditControl));
         }
     }

@@ -1,13 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraTab;
 using Pity.Dialogs;
 using Xunit;
 
@@ -23,15 +18,11 @@ namespace Pity.Tests
     public class CalculatorPrintTests
     {
         #region Helpers
-        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
         /// <summary>A click on the Σ button beside the box, answering the calculator it opens.</summary>
         private static List<string> Sigma(Document doc, string field, Action<Form> answer)
         {
-            List<Button> buttons = (List<Button>)typeof(PageField).GetField("m_buttons", Private).GetValue(doc.GetField(field));
-            return TestProgram.WhileModal(
-                () => typeof(Control).GetMethod("OnClick", Private).Invoke(buttons[0], new object[] { EventArgs.Empty }),
-                answer);
+            List<Button> buttons = TestProgram.Get<List<Button>>(doc.GetField(field), "m_buttons");
+            return TestProgram.WhileModal(() => TestProgram.Invoke(buttons[0], "OnClick", EventArgs.Empty), answer);
         }
 
         /// <summary>
@@ -44,7 +35,7 @@ namespace Pity.Tests
             FormMain form = TestProgram.NewFormMain();
             TestProgram.NewSet(form, DocType.PIT_37_Document, null);
             Document pit37 = form.m_documents.GetMasterDocument();
-            Datasets.DataSetKalkulator an = (Datasets.DataSetKalkulator)typeof(PIT_37_Document).GetField("an", Private).GetValue(pit37);
+            Datasets.DataSetKalkulator an = TestProgram.Get<Datasets.DataSetKalkulator>(pit37, "an");
             foreach (string opis in new[] { "umowa A", "umowa B", "umowa C" })
                 an.Kalkulator.Rows.Add(opis, 0m, "37");
             return pit37;
@@ -90,10 +81,7 @@ namespace Pity.Tests
 
             TestProgram.NewSet(form, DocType.PIT_37_Document, null, "PIT_O_Document", 1, "Przelew_Document", 1);
 
-            List<string> tabs = new List<string>();
-            foreach (XtraTabPage page in form.m_tabControlMain.TabPages)
-                tabs.Add(page.Text);
-            Assert.Equal(new[] { "PIT-37", "PIT-O", "Blankiet przelewu", "Asysta" }, tabs);
+            Assert.Equal(new[] { "PIT-37", "PIT-O", "Blankiet przelewu", "Asysta" }, TestProgram.Tabs(form));
             Document pit37 = form.m_documents.GetMasterDocument();
             Assert.Equal(2, Document.GetChildDocuments(pit37, DocType.PIT_O_Document).Count + Document.GetChildDocuments(pit37, DocType.Przelew_Document).Count);
         }
@@ -117,7 +105,7 @@ namespace Pity.Tests
             });
 
             Assert.Equal(1, form.m_documents.GetDocumentTypeCount(DocType.PIT_D_Document));
-            Assert.Contains(form.m_tabControlMain.TabPages.Cast<XtraTabPage>(), page => page.Text == "PIT-D");
+            Assert.Contains("PIT-D", TestProgram.Tabs(form));
             Assert.Equal(0, maximum);
         }
 
@@ -197,7 +185,7 @@ namespace Pity.Tests
                 TestProgram.Click(form, "printToolStripMenuItem_ItemClick", dlg =>
                 {
                     previewMessages = TestProgram.WhileModal(
-                        () => typeof(MyPrintDialog).GetMethod("btnPodglad_Click", Private).Invoke(dlg, new object[] { null, EventArgs.Empty }),
+                        () => TestProgram.Invoke(dlg, "btnPodglad_Click", null, EventArgs.Empty),
                         preview =>
                         {
                             if (preview == dlg)

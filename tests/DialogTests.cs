@@ -14,62 +14,43 @@ namespace Pity.Tests
     /// The dialogs of issue 10, driven through their own code without ShowDialog: Open as OnLoad
     /// runs it, the controls set as a user sets them, OK through BaseDialog's button handler.
     /// Podatnicy.xml (Data folder) and appData.xml live in the tests' bin folder; they are put
-    /// back as they were after each test.
+    /// back as they were after each test (the Data folder by TestProgram.KeepDataFolder).
     /// </summary>
     public class DialogTests : IDisposable
     {
         private static readonly string Soft = Document.GetPathToSoftware();
         private static readonly string Register = Path.Combine(Path.Combine(Soft, "Data"), "Podatnicy.xml");
         private static readonly string AppData = Path.Combine(Soft, "appData.xml");
-        /// <summary>Files the jobs write, put back as they were after each test.</summary>
+        /// <summary>Files the jobs write, deleted before each test.</summary>
         private static readonly string[] Written = { Register, AppData, Path.Combine(Path.Combine(Soft, "Data"), "AutoComplete.xml") };
-        private readonly string[] m_kept = new string[Written.Length];
+        private readonly IDisposable m_data;
+        private readonly string m_appData;
         private readonly string m_setPath = Path.Combine(Soft, "dialogtests_zestaw.xml");
 
         public DialogTests()
         {
             TestProgram.Setup();
-            for (int i = 0; i < Written.Length; i++)
-            {
-                m_kept[i] = File.Exists(Written[i]) ? File.ReadAllText(Written[i]) : null;
-                File.Delete(Written[i]);
-            }
+            m_data = TestProgram.KeepDataFolder();
+            m_appData = File.Exists(AppData) ? File.ReadAllText(AppData) : null;
+            foreach (string file in Written)
+                File.Delete(file);
         }
 
         public void Dispose()
         {
-            for (int i = 0; i < Written.Length; i++)
-            {
-                if (m_kept[i] == null)
-                    File.Delete(Written[i]);
-                else
-                    File.WriteAllText(Written[i], m_kept[i]);
-            }
+            if (m_appData == null)
+                File.Delete(AppData);
+            else
+                File.WriteAllText(AppData, m_appData);
+            m_data.Dispose();
             File.Delete(m_setPath);
         }
 
         #region Helpers
-        private static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null)
-                    return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        private static void Call(object o, Type declaring, string method)
-        {
-            declaring.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(o, method == "buttonOK_Click" ? new object[] { o, EventArgs.Empty } : null);
-        }
-
         /// <summary>What OnLoad does when the dialog is shown.</summary>
         private static void Open(BaseDialog dlg)
         {
-            Call(dlg, typeof(BaseDialog), "Open");
+            TestProgram.Invoke(dlg, "Open");
         }
 
         /// <summary>
@@ -86,7 +67,7 @@ namespace Pity.Tests
         /// <summary>The OK button's own handler.</summary>
         private static void ClickOK(BaseDialog dlg)
         {
-            Call(dlg, typeof(BaseDialog), "buttonOK_Click");
+            TestProgram.Invoke(dlg, "buttonOK_Click", dlg, EventArgs.Empty);
         }
 
         private static DataSetPodatnik ReadRegister()
@@ -147,7 +128,7 @@ namespace Pity.Tests
         {
             WriteRegister(true);
             FormPodatnik dlg = new FormPodatnik();
-            DataGridView grid = Get<DataGridView>(dlg, "dataGridViewPodatnik");
+            DataGridView grid = TestProgram.Get<DataGridView>(dlg, "dataGridViewPodatnik");
 
             grid.Rows[0].Cells["NameColumn"].Value = "Nowak";
             ClickOK(dlg);
@@ -201,8 +182,8 @@ namespace Pity.Tests
 
             SearchZeznanieDialog dlg = new SearchZeznanieDialog();
             Open(dlg);
-            TextBox szukaj = Get<TextBox>(dlg, "textBoxSzukaj");
-            ListView list = Shown(Get<ListView>(dlg, "listViewZeznania"));
+            TextBox szukaj = TestProgram.Get<TextBox>(dlg, "textBoxSzukaj");
+            ListView list = Shown(TestProgram.Get<ListView>(dlg, "listViewZeznania"));
             szukaj.Text = "kowal";
             Assert.Single(list.Items);
             list.Items[0].Selected = true;
@@ -227,8 +208,8 @@ namespace Pity.Tests
             dlg.FieldName = "9";
             dlg.FieldValue = pit37.GetField("9").Value.ToString();
             Open(dlg);
-            Get<TextBox>(dlg, "textBoxSzukaj").Text = "krzyki";
-            Shown(Get<ListView>(dlg, "listViewUrzedy")).Items[0].Selected = true;
+            TestProgram.Get<TextBox>(dlg, "textBoxSzukaj").Text = "krzyki";
+            Shown(TestProgram.Get<ListView>(dlg, "listViewUrzedy")).Items[0].Selected = true;
             ClickOK(dlg);
 
             Assert.Equal("URZĄD SKARBOWY WROCŁAW-KRZYKI", pit37.GetField("9").Value.ToString());
@@ -244,9 +225,9 @@ namespace Pity.Tests
             SettingsDialog dlg = new SettingsDialog();
             dlg.SetReportOptionsData(options);
 
-            Get<ComboBox>(Get<SkinGroup>(dlg, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
-            Get<CheckBox>(Get<UpdatesGroup>(dlg, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
-            Get<OpenTextBox>(Get<DataFolderGroup>(dlg, "m_dataFolderGroup"), "m_openTextBoxFolder").ControlText = "C:\\Zestawy";
+            TestProgram.Get<ComboBox>(TestProgram.Get<SkinGroup>(dlg, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
+            TestProgram.Get<CheckBox>(TestProgram.Get<UpdatesGroup>(dlg, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
+            TestProgram.Get<OpenTextBox>(TestProgram.Get<DataFolderGroup>(dlg, "m_dataFolderGroup"), "m_openTextBoxFolder").ControlText = "C:\\Zestawy";
             ClickOK(dlg);
             options.Save();
 
@@ -271,7 +252,7 @@ namespace Pity.Tests
             dlg.Document = pit40;
             dlg.ReadData("8");
             for (int i = 0; i < controls.Length; i += 2)
-                Get<TextBox>(dlg, controls[i]).Text = controls[i + 1];
+                TestProgram.Get<TextBox>(dlg, controls[i]).Text = controls[i + 1];
             dlg.UpdatePit("8");
             Assert.Equal(expected, pit40.GetField("8").Value.ToString());
 
@@ -279,7 +260,7 @@ namespace Pity.Tests
             again.Document = pit40;
             again.ReadData("8");
             for (int i = 0; i < controls.Length; i += 2)
-                Assert.Equal(controls[i + 1], Get<TextBox>(again, controls[i]).Text);
+                Assert.Equal(controls[i + 1], TestProgram.Get<TextBox>(again, controls[i]).Text);
         }
 
         [Fact]
@@ -292,7 +273,7 @@ namespace Pity.Tests
 
             SearchZeznanieDialog search = new SearchZeznanieDialog();
             Open(search);
-            Get<TextBox>(search, "textBoxSzukaj").Text = "brak takiego";
+            TestProgram.Get<TextBox>(search, "textBoxSzukaj").Text = "brak takiego";
             ClickOK(search);
 
             UrzedySkarboweDialog urzedy = new UrzedySkarboweDialog();
@@ -300,13 +281,13 @@ namespace Pity.Tests
             urzedy.FieldName = "9";
             urzedy.FieldValue = pit37.GetField("9").Value.ToString();
             Open(urzedy);
-            Get<TextBox>(urzedy, "textBoxSzukaj").Text = "brak takiego";
+            TestProgram.Get<TextBox>(urzedy, "textBoxSzukaj").Text = "brak takiego";
             ClickOK(urzedy);
 
-            Assert.Empty(Get<ListView>(search, "listViewZeznania").Items);
+            Assert.Empty(TestProgram.Get<ListView>(search, "listViewZeznania").Items);
             Assert.NotEqual(DialogResult.OK, search.DialogResult);
             Assert.Equal(string.Empty, search.Path);
-            Assert.Empty(Get<ListView>(urzedy, "listViewUrzedy").Items);
+            Assert.Empty(TestProgram.Get<ListView>(urzedy, "listViewUrzedy").Items);
             Assert.NotEqual(DialogResult.OK, urzedy.DialogResult);
             Assert.Equal("URZĄD SKARBOWY WROCŁAW-KRZYKI", pit37.GetField("9").Value.ToString());
         }
@@ -317,14 +298,14 @@ namespace Pity.Tests
             WriteRegister(true);
             string register = File.ReadAllText(Register);
             FormPodatnik podatnik = new FormPodatnik();
-            Get<DataGridView>(podatnik, "dataGridViewPodatnik").Rows[0].Cells["NameColumn"].Value = "Nowak";
+            TestProgram.Get<DataGridView>(podatnik, "dataGridViewPodatnik").Rows[0].Cells["NameColumn"].Value = "Nowak";
 
             ApplicationOptions options = new ApplicationOptions();
             options.Load();
             SettingsDialog settings = new SettingsDialog();
             settings.SetReportOptionsData(options);
-            Get<ComboBox>(Get<SkinGroup>(settings, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
-            Get<CheckBox>(Get<UpdatesGroup>(settings, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
+            TestProgram.Get<ComboBox>(TestProgram.Get<SkinGroup>(settings, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
+            TestProgram.Get<CheckBox>(TestProgram.Get<UpdatesGroup>(settings, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
             // Anuluj runs no code of the dialogs: only OK writes.
 
             Assert.Equal(register, File.ReadAllText(Register));

@@ -5,10 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using edek;
@@ -40,11 +36,7 @@ namespace Pity.Tests
             File.Delete(Path.Combine(Path.Combine(Document.GetPathToSoftware(), "Data"), "eDeklaracje.xml"));
             m_edekFolderExisted = Directory.Exists(m_edekFolder);
 
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string prefix = String.Format("http://127.0.0.1:{0}/uslugi/dokumenty/", port);
+            string prefix = String.Format("http://127.0.0.1:{0}/uslugi/dokumenty/", TestProgram.FreePort());
             m_gateUrl = Settings.Default["TestGate_URL"];
             Settings.Default["TestGate_URL"] = prefix.TrimEnd('/');
 
@@ -105,18 +97,13 @@ namespace Pity.Tests
             return dlg;
         }
 
-        private static T Get<T>(EdekDialog dlg, string field)
-        {
-            return (T)typeof(EdekDialog).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
-        }
-
         /// <summary>
         /// Runs a button's Click handler as a click does and waits for the worker it starts,
         /// through to the completion handler; returns the message boxes shown.
         /// </summary>
         private static List<string> Click(EdekDialog dlg, string handler)
         {
-            BackgroundWorker worker = Get<BackgroundWorker>(dlg, "backgroundWorker");
+            BackgroundWorker worker = TestProgram.Get<BackgroundWorker>(dlg, "backgroundWorker");
             bool completed = false;
             RunWorkerCompletedEventHandler done = (s, e) => completed = true;
             worker.RunWorkerCompleted += done;
@@ -124,13 +111,8 @@ namespace Pity.Tests
             {
                 return TestProgram.WhileModal(() =>
                 {
-                    typeof(EdekDialog).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
-                    DateTime end = DateTime.Now.AddSeconds(60);
-                    while (!completed && DateTime.Now < end)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
+                    TestProgram.Invoke(dlg, handler, null, EventArgs.Empty);
+                    TestProgram.WaitUntil(() => completed, 60);
                     Assert.True(completed);
                 });
             }
@@ -143,9 +125,9 @@ namespace Pity.Tests
         /// <summary>"Wyślij bez podpisu kwalifikowanego" with last year's amount.</summary>
         private static DataSetEdek.DeklaracjeRow Send(EdekDialog dlg, out List<string> messages)
         {
-            Get<NumericTextBox>(dlg, "currencyControl").Text = "12345,67";
+            TestProgram.Get<NumericTextBox>(dlg, "currencyControl").Text = "12345,67";
             messages = Click(dlg, "buttonSendEdek_Click");
-            DataSetEdek data = Get<DataSetEdek>(dlg, "dataSetEdek");
+            DataSetEdek data = TestProgram.Get<DataSetEdek>(dlg, "dataSetEdek");
             Assert.Equal(1, data.Deklaracje.Rows.Count);
             return (DataSetEdek.DeklaracjeRow)data.Deklaracje.Rows[0];
         }
@@ -192,7 +174,7 @@ namespace Pity.Tests
             EdekDialog dlg = Open(NewPit28Set());
             List<string> messages;
             Send(dlg, out messages);
-            Action<string> click = handler => typeof(EdekDialog).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+            Action<string> click = handler => TestProgram.Invoke(dlg, handler, null, EventArgs.Empty);
             Assert.Contains(TestProgram.WhileModal(() => click("toolStripButtonUpoVerify_Click")), m => m.Contains("Nie ma UPO dla tej deklaracji"));
             Click(dlg, "toolStripButtonGetUpo_Click");
 
@@ -207,7 +189,7 @@ namespace Pity.Tests
                 });
                 TestProgram.WhileModal(() => click("toolStripButtonUpoPdf_Click"), form =>
                 {
-                    Get<PrintDocument>(dlg, "document").PrintController = printer;
+                    TestProgram.Get<PrintDocument>(dlg, "document").PrintController = printer;
                     form.DialogResult = DialogResult.OK;
                 });
             }
@@ -240,7 +222,7 @@ namespace Pity.Tests
 
             EdekDialog again = Open(null);
 
-            DataSetEdek.DeklaracjeRow row = Get<DataSetEdek>(again, "dataSetEdek").Deklaracje.FindByRefId(refId);
+            DataSetEdek.DeklaracjeRow row = TestProgram.Get<DataSetEdek>(again, "dataSetEdek").Deklaracje.FindByRefId(refId);
             Assert.NotNull(row);
             Assert.Equal(301, row.ResultCode);
             Assert.True(File.Exists(row.EdecPath));
@@ -250,14 +232,13 @@ namespace Pity.Tests
         public void EmptyAmount_IsRefusedAndNothingIsSent()
         {
             EdekDialog dlg = Open(NewPit28Set());
-            Get<NumericTextBox>(dlg, "currencyControl").Text = "";
+            TestProgram.Get<NumericTextBox>(dlg, "currencyControl").Text = "";
 
-            List<string> messages = TestProgram.WhileModal(() =>
-                typeof(EdekDialog).GetMethod("buttonSendEdek_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty }));
+            List<string> messages = TestProgram.WhileModal(() => TestProgram.Invoke(dlg, "buttonSendEdek_Click", null, EventArgs.Empty));
 
             Assert.Contains(messages, m => m.Contains("Należy podać kwotę z zeszłorocznego zeznania"));
-            Assert.False(Get<BackgroundWorker>(dlg, "backgroundWorker").IsBusy);
-            Assert.Equal(0, Get<DataSetEdek>(dlg, "dataSetEdek").Deklaracje.Rows.Count);
+            Assert.False(TestProgram.Get<BackgroundWorker>(dlg, "backgroundWorker").IsBusy);
+            Assert.Equal(0, TestProgram.Get<DataSetEdek>(dlg, "dataSetEdek").Deklaracje.Rows.Count);
         }
 
         [Fact]

@@ -1,7 +1,5 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
-using Pity.Dialogs;
 using Xunit;
 
 namespace Pity.Tests
@@ -13,36 +11,14 @@ namespace Pity.Tests
     /// </summary>
     public class FieldLayerTests
     {
-        /// <summary>A new set as the New menu makes it: the dialog with the main form and attachment counts chosen, then Compute.</summary>
-        private static Documents NewSet(DocType main, params DocType[] attachments)
-        {
-            Documents docs = new Documents();
-            AddDocumentDialog dlg = new AddDocumentDialog(docs);
-            ComboBox combo = (ComboBox)typeof(AddDocumentDialog).GetField("m_comboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-            combo.SelectedItem = main;
-            Panel panel = (Panel)typeof(AddDocumentDialog).GetField("m_panel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-            foreach (DocType t in attachments)
-                ((NumericUpDown)panel.Controls[t.ToString()]).Value++;
-            dlg.Compute();
-            return docs;
-        }
-
-        /// <summary>Commits a value as PageField.UpdateField does after its input check.</summary>
-        private static void Commit(Document doc, string name, object value)
-        {
-            PageField pf = doc.GetField(name);
-            pf.SetValue(value);
-            doc.Validate(pf);
-        }
-
         [Fact]
         public void NewPit37_TypedAmounts_RecomputeIncomeAndTax()
         {
             TestProgram.Setup();
-            Document doc = NewSet(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
+            Document doc = TestProgram.NewDocuments(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
 
-            Commit(doc, "37", "50000,00");
-            Commit(doc, "38", "1335,00");
+            TestProgram.Commit(doc, "37", "50000,00");
+            TestProgram.Commit(doc, "38", "1335,00");
 
             Assert.Equal(48665.0, doc["39"], 2);
             Assert.Equal(48665.0, doc["103"], 2);
@@ -54,15 +30,7 @@ namespace Pity.Tests
         private static PageField OpenEditor(FormMain form, Document doc, string name)
         {
             form.m_docItemView.SetDocument(doc);
-            PageField pf = doc.GetField(name);
-            foreach (Page page in doc.Pages)
-            {
-                for (int i = 0; i < page.GetFieldCount(); i++)
-                {
-                    if (page.GetField(i) == pf)
-                        page.PagePanel.EditField(i, null);
-                }
-            }
+            PageField pf = TestProgram.ClickBox(doc, name);
             Assert.True(pf.InEditState);
             return pf;
         }
@@ -71,7 +39,7 @@ namespace Pity.Tests
         public void InPlaceEditor_TypedAmount_CommitsAndRecalculates()
         {
             FormMain form = TestProgram.NewFormMain();
-            Document doc = NewSet(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
+            Document doc = TestProgram.NewDocuments(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
             PageField pf = OpenEditor(form, doc, "37");
 
             pf.EditControl.Text = "1200,50";
@@ -90,7 +58,7 @@ namespace Pity.Tests
         public void InPlaceEditor_BadInput_ThrowsAndStaysOpen(DocType main, DocType? attachment, string field, string typed, string expected)
         {
             FormMain form = TestProgram.NewFormMain();
-            Documents docs = attachment.HasValue ? NewSet(main, attachment.Value) : NewSet(main);
+            Documents docs = attachment.HasValue ? TestProgram.NewDocuments(main, attachment.Value) : TestProgram.NewDocuments(main);
             Document doc = docs.GetFirstDocument(attachment ?? main);
             PageField pf = OpenEditor(form, doc, field);
             object before = pf.Value;
@@ -116,7 +84,7 @@ namespace Pity.Tests
         public void CheckDocuments_ReportsWrongNipOrPesel(string value, string expected)
         {
             FormMain form = TestProgram.NewFormMain();
-            Documents docs = NewSet(DocType.PIT_37_Document);
+            Documents docs = TestProgram.NewDocuments(DocType.PIT_37_Document);
             PageField pf = docs.GetFirstDocument(DocType.PIT_37_Document).GetField("1");
             pf.SetValue(value);                         // as a set file is read back
 

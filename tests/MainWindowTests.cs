@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraTab;
-using Pity.Controls;
 using Xunit;
 
 namespace Pity.Tests
@@ -17,14 +14,6 @@ namespace Pity.Tests
     public class MainWindowTests
     {
         #region Helpers
-        private static List<string> Tabs(FormMain form)
-        {
-            List<string> tabs = new List<string>();
-            foreach (XtraTabPage page in form.m_tabControlMain.TabPages)
-                tabs.Add(page.Name == "startPage" ? "startPage" : page.Text);
-            return tabs;
-        }
-
         /// <summary>A PIT-37 set whose PESEL is wrong, checked with "Sprawdź zeznanie".</summary>
         private static FormMain CheckedSet()
         {
@@ -42,13 +31,13 @@ namespace Pity.Tests
         {
             FormMain form = TestProgram.NewFormMain();
 
-            Assert.Equal(new[] { "startPage" }, Tabs(form));
+            Assert.Equal(new[] { "startPage" }, TestProgram.Tabs(form));
             List<string> opened = new List<string>();
             foreach (Control tile in TestProgram.Find(form.m_tabControlMain.TabPages[0], "m_start").Controls)
             {
                 string first = null;
                 List<string> messages = TestProgram.WhileModal(
-                    () => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { EventArgs.Empty }),
+                    () => TestProgram.Invoke(tile, "OnClick", EventArgs.Empty),
                     dlg => { first = first ?? dlg.GetType().Name; dlg.DialogResult = DialogResult.Cancel; });
                 opened.Add(tile.Text + ": " + (first ?? (messages.Count > 0 ? "MessageBox" : "nothing")));
             }
@@ -92,10 +81,9 @@ namespace Pity.Tests
             DocumentPanel view = form.m_docItemView.View;
             Func<string, object> page = button =>
             {
-                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                object item = typeof(FormMain).GetField(button, flags).GetValue(form);
-                typeof(FormMain).GetMethod("navigationToolStripButton_ItemClick", flags).Invoke(form, new object[] { item, new DevExpress.XtraBars.ItemClickEventArgs((DevExpress.XtraBars.BarItem)item) });
-                return ((DevExpress.XtraBars.BarEditItem)typeof(FormMain).GetField("stronaToolStripText", flags).GetValue(form)).EditValue;
+                object item = TestProgram.Get<object>(form, button);
+                TestProgram.Invoke(form, "navigationToolStripButton_ItemClick", item, new DevExpress.XtraBars.ItemClickEventArgs((DevExpress.XtraBars.BarItem)item));
+                return TestProgram.Get<DevExpress.XtraBars.BarEditItem>(form, "stronaToolStripText").EditValue;
             };
 
             // The next page comes to the top of the view.
@@ -171,7 +159,7 @@ namespace Pity.Tests
             Assert.Contains("Czy rzeczywiście chcesz usunąć bieżący dokument?", string.Join("|", messages));
             Assert.Equal(count - 1, form.m_documents.GetDocumentCount());
             Assert.DoesNotContain(form.m_documents.DocItems, d => d is PIT_O_Document);
-            Assert.DoesNotContain(title, Tabs(form));
+            Assert.DoesNotContain(title, TestProgram.Tabs(form));
         }
 
         [Fact]
@@ -183,7 +171,7 @@ namespace Pity.Tests
             TestProgram.Click(form, "closeToolStripMenuItem_ItemClick");
 
             Assert.Equal(0, form.m_documents.GetDocumentCount());
-            Assert.Equal(new[] { "startPage" }, Tabs(form));
+            Assert.Equal(new[] { "startPage" }, TestProgram.Tabs(form));
         }
     }
 }

@@ -1,6 +1,3 @@
-using System.Reflection;
-using System.Windows.Forms;
-using Pity.Dialogs;
 using Xunit;
 
 namespace Pity.Tests
@@ -11,40 +8,18 @@ namespace Pity.Tests
     /// </summary>
     public class PitZgTests
     {
-        /// <summary>A new set as the New menu makes it: the dialog with attachment counts chosen, then Compute.</summary>
-        private static Documents NewSet(DocType main, params DocType[] attachments)
-        {
-            Documents docs = new Documents();
-            AddDocumentDialog dlg = new AddDocumentDialog(docs);
-            ComboBox combo = (ComboBox)typeof(AddDocumentDialog).GetField("m_comboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-            combo.SelectedItem = main;
-            Panel panel = (Panel)typeof(AddDocumentDialog).GetField("m_panel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-            foreach (DocType t in attachments)
-                ((NumericUpDown)panel.Controls[t.ToString()]).Value++;
-            dlg.Compute();
-            return docs;
-        }
-
-        /// <summary>Commits a value as PageField.UpdateField does after its input check.</summary>
-        private static void Commit(Document doc, string name, object value)
-        {
-            PageField pf = doc.GetField(name);
-            pf.SetValue(value);
-            doc.Validate(pf);
-        }
-
         [Fact]
         public void Pit38_AmountsTypedIntoPitZg_FlowIntoTheMaster()
         {
             TestProgram.Setup();
-            Documents docs = NewSet(DocType.PIT_38_Document, DocType.PIT_ZG_Document);
+            Documents docs = TestProgram.NewDocuments(DocType.PIT_38_Document, DocType.PIT_ZG_Document);
             Document pit38 = docs.GetFirstDocument(DocType.PIT_38_Document);
             Document zg = docs.GetFirstDocument(DocType.PIT_ZG_Document);
             Assert.Same(pit38, zg.MasterDocument);
             Assert.Equal(1.0, pit38["62"]);             // liczba załączników PIT-ZG
 
-            Commit(zg, "31", "1000,00");                // dochód z zagranicy
-            Commit(zg, "32", "50,00");                  // podatek zapłacony za granicą
+            TestProgram.Commit(zg, "31", "1000,00");    // dochód z zagranicy
+            TestProgram.Commit(zg, "32", "50,00");      // podatek zapłacony za granicą
 
             Assert.Equal(1000.0, pit38["22"], 2);
             Assert.Equal(1000.0, pit38["24"], 2);
@@ -57,11 +32,11 @@ namespace Pity.Tests
         public void Pit36_AmountTypedIntoPitZg_FlowsIntoTheMaster()
         {
             TestProgram.Setup();
-            Documents docs = NewSet(DocType.PIT_36_Document, DocType.PIT_ZG_Document);
+            Documents docs = TestProgram.NewDocuments(DocType.PIT_36_Document, DocType.PIT_ZG_Document);
             Document pit36 = docs.GetFirstDocument(DocType.PIT_36_Document);
             Document zg = docs.GetFirstDocument(DocType.PIT_ZG_Document);
 
-            Commit(zg, "9", "2000,00");                 // wynagrodzenia: dochód do proporcji
+            TestProgram.Commit(zg, "9", "2000,00");     // wynagrodzenia: dochód do proporcji
 
             Assert.Equal(2000.0, zg["27"], 2);
             Assert.Equal(2000.0, pit36["43"], 2);

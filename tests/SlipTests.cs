@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DevExpress.XtraTab;
 using Xunit;
 
 namespace Pity.Tests
@@ -7,24 +6,6 @@ namespace Pity.Tests
     /// <summary>Lines of the first commit that gave wrong results once the program ran (issue 16).</summary>
     public class SlipTests
     {
-        private static bool HasTab(FormMain form, string caption)
-        {
-            foreach (XtraTabPage page in form.m_tabControlMain.TabPages)
-                if (page.Text == caption)
-                    return true;
-            return false;
-        }
-
-        /// <summary>Clicks a check box on its page as PagePanel does.</summary>
-        private static void Tick(Document doc, string name)
-        {
-            PageField field = doc.GetField(name);
-            foreach (Page page in doc.Pages)
-                for (int i = 0; i < page.GetFieldCount(); i++)
-                    if (page.GetField(i) == field)
-                        page.PagePanel.EditField(i, null);
-        }
-
         [Fact]
         public void CorrectionBoxAddsAndRemovesOrdZu()
         {
@@ -33,11 +14,11 @@ namespace Pity.Tests
             Document pit37 = form.m_documents.GetMasterDocument();
             form.m_docItemView.SetDocument(pit37);
 
-            Tick(pit37, "10.2");
-            Assert.True(HasTab(form, "ORD-ZU"));
+            TestProgram.ClickBox(pit37, "10.2");
+            Assert.Contains("ORD-ZU", TestProgram.Tabs(form));
 
-            Tick(pit37, "10.1");
-            Assert.False(HasTab(form, "ORD-ZU"));
+            TestProgram.ClickBox(pit37, "10.1");
+            Assert.DoesNotContain("ORD-ZU", TestProgram.Tabs(form));
         }
 
         [Fact]

@@ -4,9 +4,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Pity.Dialogs;
 
 namespace Pity.Tests
 {
@@ -56,7 +61,7 @@ namespace Pity.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
                 {
                     // Windows of other threads (the splash screen) are not this test's.
                     if (form.InvokeRequired || !form.Modal || !form.Visible || seen.Contains(form))
@@ -90,11 +95,6 @@ namespace Pity.Tests
             return messages;
         }
 
-        private static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form f in forms) yield return f;
-        }
-
         private static string MessageText(Form form)
         {
             string text = form.Text;
@@ -116,8 +116,7 @@ namespace Pity.Tests
         /// <summary>Runs a FormMain menu handler (a private ItemClick handler) as a click does.</summary>
         public static List<string> Click(FormMain form, string handler, Action<Form> answer = null)
         {
-            MethodInfo m = typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return WhileModal(() => m.Invoke(form, new object[] { null, null }), answer);
+            return WhileModal(() => Invoke(form, handler, null, null), answer);
         }
 
         /// <summary>
@@ -142,6 +141,98 @@ namespace Pity.Tests
         {
             Control[] found = parent.Controls.Find(name, true);
             return found.Length > 0 ? found[0] : null;
+        }
+
+        /// <summary>
+        /// A new set as the New menu makes it (without FormMain): AddDocumentDialog with the main
+        /// form and attachment counts chosen, then Compute.
+        /// </summary>
+        public static Documents NewDocuments(DocType main, params DocType[] attachments)
+        {
+            Documents docs = new Documents();
+            AddDocumentDialog dlg = new AddDocumentDialog(docs);
+            ((ComboBox)Find(dlg, "m_comboBox")).SelectedItem = main;
+            Control panel = Find(dlg, "m_panel");
+            foreach (DocType t in attachments)
+                ((NumericUpDown)panel.Controls[t.ToString()]).Value++;
+            dlg.Compute();
+            return docs;
+        }
+
+        /// <summary>Commits a value as PageField.UpdateField does after its input check.</summary>
+        public static void Commit(Document doc, string name, object value)
+        {
+            PageField pf = doc.GetField(name);
+            pf.SetValue(value);
+            doc.Validate(pf);
+        }
+
+        /// <summary>Clicks a box on its page as PagePanel does (a check box ticks, other boxes open their editor).</summary>
+        public static PageField ClickBox(Document doc, string name)
+        {
+            PageField field = doc.GetField(name);
+            foreach (Page page in doc.Pages)
+                for (int i = 0; i < page.GetFieldCount(); i++)
+                    if (page.GetField(i) == field)
+                        page.PagePanel.EditField(i, null);
+            return field;
+        }
+
+        /// <summary>The main window's tab captions in order; the start page by its name, "startPage".</summary>
+        public static List<string> Tabs(FormMain form)
+        {
+            List<string> tabs = new List<string>();
+            foreach (XtraTabPage page in form.m_tabControlMain.TabPages)
+                tabs.Add(page.Name == "startPage" ? "startPage" : page.Text);
+            return tabs;
+        }
+
+        /// <summary>An instance field's value (private ones too), declared on the object's type or a base type.</summary>
+        public static T Get<T>(object target, string field)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, field);
+        }
+
+        /// <summary>
+        /// Calls an instance method (private ones too, e.g. an event handler), declared on the
+        /// object's type or a base type, with the given arguments; returns its result.
+        /// </summary>
+        public static object Invoke(object target, string method, params object[] args)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (m != null)
+                    return m.Invoke(target, args);
+            }
+            throw new MissingMethodException(target.GetType().Name, method);
+        }
+
+        /// <summary>A TCP port no one listens on now (for a stand-in server).</summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>Runs the window messages (as the program's loop does) until done or the time is up.</summary>
+        public static void WaitUntil(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         /// <summary>Puts the program's Data folder back as it was when disposed.</summary>

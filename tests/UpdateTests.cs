@@ -1,11 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using Pity.Properties;
 using UpdateServer;
 using Utility;
@@ -27,6 +22,7 @@ namespace Pity.Tests
         private readonly BackgroundWorker m_worker;
         private object m_result;
         private readonly object m_startResult;
+        private readonly object m_updatesUrl;
 
         public UpdateTests()
         {
@@ -34,11 +30,8 @@ namespace Pity.Tests
             Directory.CreateDirectory(m_folder);
             File.WriteAllBytes(Path.Combine(m_folder, "PityUpdate.exe"), new byte[] { 0x4D, 0x5A, 1, 2, 3 });
 
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            m_url = string.Format("http://127.0.0.1:{0}/", port);
+            m_url = string.Format("http://127.0.0.1:{0}/", TestProgram.FreePort());
+            m_updatesUrl = Settings.Default["Updates_URL"];
             Settings.Default["Updates_URL"] = m_url;
             m_server = new FolderServer(m_folder, m_url);
 
@@ -51,7 +44,7 @@ namespace Pity.Tests
             // for one the tests read; the silent check at start (AutomaticUpdates) finds no server.
             m_result = "(none)";
             m_form = TestProgram.NewFormMain();
-            m_worker = (BackgroundWorker)typeof(FormMain).GetField("m_backgroundWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form);
+            m_worker = TestProgram.Get<BackgroundWorker>(m_form, "m_backgroundWorker");
             m_worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), m_form, "m_backgroundWorker_RunWorkerCompleted");
             m_worker.RunWorkerCompleted += (sender, e) => m_result = e.Result;
             WaitForWorker();
@@ -63,16 +56,12 @@ namespace Pity.Tests
             m_server.Stop();
             m_form.Dispose();
             Directory.Delete(m_folder, true);
+            Settings.Default["Updates_URL"] = m_updatesUrl;
         }
 
         private void WaitForWorker()
         {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (m_worker.IsBusy && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            TestProgram.WaitUntil(() => !m_worker.IsBusy, 30);
             Assert.False(m_worker.IsBusy);
         }
 
@@ -92,8 +81,7 @@ namespace Pity.Tests
 
         private bool IsUpdateRequired(string remote, string local)
         {
-            MethodInfo method = typeof(FormMain).GetMethod("IsUpdateRequired", BindingFlags.Instance | BindingFlags.NonPublic);
-            return (bool)method.Invoke(m_form, new object[] { remote, local });
+            return (bool)TestProgram.Invoke(m_form, "IsUpdateRequired", remote, local);
         }
 
         [Fact]
@@ -117,7 +105,7 @@ namespace Pity.Tests
             Assert.StartsWith("Aktualizacja oprogramowania", (string)Check("silent"));
             Assert.StartsWith("Aktualizacja oprogramowania", (string)Check(null));
             Assert.Equal(File.ReadAllBytes(Path.Combine(m_folder, "PityUpdate.exe")), File.ReadAllBytes(m_downloaded));
-            Assert.True((bool)typeof(FormMain).GetField("m_bDoUpdate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_form));
+            Assert.True(TestProgram.Get<bool>(m_form, "m_bDoUpdate"));
         }
 
         [Fact]

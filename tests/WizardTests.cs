@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using Pity.Assistants;
 using Wizard;
@@ -23,12 +22,6 @@ namespace Pity.Tests
             return wizard;
         }
 
-        private static void Click(MyWizardForm wizard, string handler)
-        {
-            typeof(WizardForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(wizard, new object[] { null, EventArgs.Empty });
-        }
-
         private static WizardPage Current(MyWizardForm wizard)
         {
             foreach (Control c in wizard.Controls)
@@ -44,13 +37,13 @@ namespace Pity.Tests
             Assert.Equal(page, current.Name);
             if (radio > 0)
                 ((RadioButton)current.Controls["radioButton" + radio]).Checked = true;
-            Click(wizard, "OnClickNext");
+            TestProgram.Invoke(wizard, "OnClickNext", null, EventArgs.Empty);
         }
 
         private static void Finish(FormMain form, MyWizardForm wizard)
         {
             Assert.Equal("FinishPage", Current(wizard).Name);
-            Click(wizard, "OnClickFinish");
+            TestProgram.Invoke(wizard, "OnClickFinish", null, EventArgs.Empty);
             Assert.Equal(DialogResult.OK, wizard.DialogResult);
             wizard.Close();
 

@@ -173,5 +173,48 @@ namespace Pity.Tests
             Assert.Equal(0, form.m_documents.GetDocumentCount());
             Assert.Equal(new[] { "startPage" }, TestProgram.Tabs(form));
         }
+
+        /// <summary>
+        /// Runs a menu handler with an xdg-open of the test's own first on PATH, which writes its
+        /// arguments to a file; returns the handler's messages and the arguments it was handed.
+        /// </summary>
+        private static string[] Opened(string handler, out List<string> messages)
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
+            string script = System.IO.Path.Combine(dir, "xdg-open");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(script, "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.args\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                messages = TestProgram.Click(TestProgram.NewFormMain(), handler);
+                TestProgram.WaitUntil(() => System.IO.File.Exists(script + ".args"), 10);
+                return System.IO.File.Exists(script + ".args") ? System.IO.File.ReadAllLines(script + ".args") : new string[0];
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void HelpOnLineHandsTheHelpUrlToTheDesktopsOpener()
+        {
+            List<string> messages;
+            Assert.Equal(new[] { Properties.Settings.Default.HelpOnline_URL }, Opened("helpOnLineToolStripMenuItem_ItemClick", out messages));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ReportProblemHandsAMailtoWithTitleAndVersionToTheDesktopsOpener()
+        {
+            List<string> messages;
+            string subject = Uri.EscapeDataString(AboutBox.AssemblyTitle + " " + Utility.RegistryInfo.GetVersion());
+            Assert.Equal(new[] { "mailto:serwis@helpdesk.example?subject=" + subject + "&body=" }, Opened("zgłosProblemToolStripMenuItem_ItemClick", out messages));
+            Assert.Empty(messages);
+        }
     }
 }

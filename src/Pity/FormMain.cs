@@ -1772,7 +1772,7 @@ namespace Pity
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = Settings.Default.HelpOnline_URL;
             startInfo.UseShellExecute = true;
-            Process.Start(startInfo);
+            SendMail.Start(startInfo);
         }
 
         private void zgłosProblemToolStripMenuItem_ItemClick(object sender, ItemClickEventArgs e)

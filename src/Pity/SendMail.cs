@@ -25,12 +25,23 @@ namespace Pity
                     + "&body=" + Uri.EscapeDataString(body ?? "");
                 // Hands the mailto URI to the registered mail handler. Any failure is shown to the
                 // user instead of being thrown.
-                Process.Start(url);
+                Start(new ProcessStartInfo(url));
             }
             catch (Exception ex)
             {
                 CommonDialogs.MessageBoxInfo(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Process.Start; on Unix a shell-executed URL goes to the desktop's opener, xdg-open, as its
+        /// one argument (Mono does not shell-execute URLs there).
+        /// </summary>
+        public static void Start(ProcessStartInfo startInfo)
+        {
+            if (startInfo.UseShellExecute && Environment.OSVersion.Platform == PlatformID.Unix)
+                startInfo = new ProcessStartInfo("xdg-open", "\"" + startInfo.FileName + "\"") { UseShellExecute = false };
+            Process.Start(startInfo);
         }
     }
 }

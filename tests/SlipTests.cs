@@ -69,5 +69,37 @@ namespace Pity.Tests
                     counters++;
             Assert.Equal(2, counters);
         }
+
+        [Fact]
+        public void OfficePickedWithTheBoxButtonStaysAndReachesSlipAndSet()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null, "Przelew_Document", 1);
+            form.Show();
+            Document pit37 = form.m_documents.GetMasterDocument();
+            pit37.GetField("1").SetValue("44051401359");
+            form.m_docItemView.SetDocument(pit37);
+            PageField box = TestProgram.ClickBox(pit37, "9");
+            Button button = (Button)TestProgram.Find(box.Panel, "9");
+
+            TestProgram.WhileModal(() => button.PerformClick(), dlg =>
+            {
+                TestProgram.Get<TextBox>(dlg, "textBoxSzukaj").Text = "krzyki";
+                TestProgram.Get<ListView>(dlg, "listViewUrzedy").Items[0].Selected = true;
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            });
+            // A click elsewhere on the page commits whatever box is being edited.
+            box.Panel.PerformClick();
+
+            Assert.Equal("URZĄD SKARBOWY WROCŁAW-KRZYKI", box.Value);
+            Document przelew = form.m_documents.GetFirstDocument(DocType.Przelew_Document);
+            Assert.Equal("45101016740000022422230000", przelew.GetField("3").Value);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pity-office-test.xml");
+            using (TestProgram.KeepDataFolder())
+                form.m_documents.Save(path);
+            Assert.Contains("URZĄD SKARBOWY WROCŁAW-KRZYKI", System.IO.File.ReadAllText(path));
+            System.IO.File.Delete(path);
+            form.Hide();
+        }
     }
 }

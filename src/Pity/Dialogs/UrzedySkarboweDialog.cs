@@ -96,6 +96,8 @@ namespace Pity.Dialogs
 			}
 
 			m_fieldValue = listViewUrzedy.SelectedItems[0].SubItems[1].Text;
+			// Przycisk jest widoczny tylko przy otwartej edycji pola; zamknięta nie zapisze starego tekstu.
+			m_document.GetField(m_fieldName).CancelEdit();
 			m_document.GetField(m_fieldName).SetValue(m_fieldValue);
 			m_document.Validate(null);
 		}

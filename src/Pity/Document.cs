@@ -2305,6 +2305,8 @@ namespace Pity
             b.Width = 150;
             b.Text = "Wybierz urząd skarbowy...";
             b.TextAlign = ContentAlignment.MiddleCenter;
+            // Under Mono the caption is wider than 150 and, wrapped, does not fit at all.
+            b.AutoSize = true;
             b.Click += new System.EventHandler(buttonUrzedySkarbowe_Click);
             p.AddButton(b);
         }

@@ -33,6 +33,14 @@ namespace Pity.Tests
                 return;
             PdfSharp.Fonts.GlobalFontSettings.FontResolver = new Classes.FontResolver();
             OppSettings.GetOppSettings();
+            // As the README start command: the update server stand-in serves the program's own
+            // version, so the check each main window makes at start finds nothing to report.
+            string served = System.IO.Path.Combine(Document.GetPathToSoftware(), "served");
+            System.IO.Directory.CreateDirectory(served);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(served, "PityUpdate.txt"), Utility.RegistryInfo.GetVersion());
+            string url = string.Format("http://127.0.0.1:{0}/", FreePort());
+            new UpdateServer.FolderServer(served, url).Start();
+            Properties.Settings.Default["Updates_URL"] = url;
             s_ready = true;
         }
 

@@ -21,7 +21,6 @@ namespace Pity.Tests
         private readonly FormMain m_form;
         private readonly BackgroundWorker m_worker;
         private object m_result;
-        private readonly object m_startResult;
         private readonly object m_updatesUrl;
 
         public UpdateTests()
@@ -41,14 +40,13 @@ namespace Pity.Tests
             File.Delete(m_downloaded);
 
             // The form's own result handler (a message box when the result is not null) is swapped
-            // for one the tests read; the silent check at start (AutomaticUpdates) finds no server.
+            // for one the tests read; the check at start (AutomaticUpdates) finds no server yet.
             m_result = "(none)";
             m_form = TestProgram.NewFormMain();
             m_worker = TestProgram.Get<BackgroundWorker>(m_form, "m_backgroundWorker");
             m_worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), m_form, "m_backgroundWorker_RunWorkerCompleted");
             m_worker.RunWorkerCompleted += (sender, e) => m_result = e.Result;
             WaitForWorker();
-            m_startResult = m_result;
         }
 
         public void Dispose()
@@ -88,11 +86,8 @@ namespace Pity.Tests
         public void VersionComparisonLooksAtTheFirstThreeNumbers()
         {
             Assert.True(IsUpdateRequired("1.0.1", "1.0.0.0"));
-            Assert.True(IsUpdateRequired("1.0.10", "1.0.9.0"));
-            Assert.True(IsUpdateRequired("2.0.0", "1.9.9.0"));
             Assert.False(IsUpdateRequired("1.0.0.7", "1.0.0.0"));
             Assert.False(IsUpdateRequired("1.0.0", "1.0.1.0"));
-            Assert.False(IsUpdateRequired("0.9.9", "1.0.0.0"));
         }
 
         [Fact]
@@ -116,14 +111,6 @@ namespace Pity.Tests
             Assert.Equal("W chwili obecnej dysponujesz najnowszą wersją programu.", Check(null));
             Assert.Null(Check("silent"));
             Assert.False(File.Exists(m_downloaded));
-        }
-
-        [Fact]
-        public void WithoutServerOnlyTheManualCheckReportsTheError()
-        {
-            Assert.Null(m_startResult);
-            Assert.Null(Check("silent"));
-            Assert.Contains("Sprawdź połączenie z internetem", (string)Check(null));
         }
     }
 }

@@ -995,7 +995,6 @@ namespace Pity
 
         private void m_backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            bool silent = e.Argument != null && e.Argument.ToString() == "silent";
             try
             {
                 // Sprawdź potrzebę aktualizacji
@@ -1014,7 +1013,7 @@ namespace Pity
                 {
                     m_bDoUpdate = false;
 
-                    if (silent)
+                    if (e.Argument != null && e.Argument.ToString() == "silent")
                     {
                         e.Result = null;
                     }
@@ -1045,7 +1044,7 @@ namespace Pity
             }
             catch (Exception ex)
             {
-                e.Result = silent ? null : string.Format("{0}{1}{2}", ex.Message, Environment.NewLine + Environment.NewLine, "Sprawdź połączenie z internetem lub skontaktuj się z dostawcą oprogramowania");
+                e.Result = string.Format("{0}{1}{2}", ex.Message, Environment.NewLine + Environment.NewLine, "Sprawdź połączenie z internetem lub skontaktuj się z dostawcą oprogramowania");
             }
         }
 

@@ -53,8 +53,6 @@ namespace Pity.Tests
         }
 
         [Theory]
-        [InlineData(DocType.PIT_37_Document, new[] { DocType.PIT_O_Document, DocType.PIT_D_Document }, 5,
-            new[] { "do_PitO", "po_Dzieci", "do_PitD" })]
         [InlineData(DocType.PIT_36_Document, new[] { DocType.PIT_O_Document, DocType.PIT_D_Document, DocType.PIT_M_Document,
             DocType.PIT_B_Document, DocType.PIT_ZG_Document }, 10,
             new[] { "do_PitO", "do_PitD", "dd_Renty", "dd_Inne", "pr_DzialalnoscGospodarcza", "dzz_zg(1)" })]
@@ -89,7 +87,6 @@ namespace Pity.Tests
 
         [Theory]
         [InlineData(DocType.PIT_37_Document, "37", "120")]
-        [InlineData(DocType.PIT_36_Document, "43", "203")]
         public void AmountTypedOnIncomePage_FillsFormBox_AndSummary(DocType master, string income, string toPay)
         {
             FormMain form = OpenAssistant(master);

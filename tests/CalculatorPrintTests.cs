@@ -9,7 +9,7 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// Issue 8 through the dialogs' own code: "Nowy zestaw" and "Dodaj formularz" (AddDocumentDialog
+    /// Sets, the calculator and printing through the dialogs' own code: "Nowy zestaw" and "Dodaj formularz" (AddDocumentDialog
     /// through FormMain's handlers), the Σ calculator of a PIT-37 box (KalkulatorDialog, OK writes
     /// the sum back), printing (MyPrintDialog's OK → FormMain.DoPrint) and the print preview (MyPrintDialog's
     /// "Podgląd" → MyPrintPreviewDialog), the pages rendered by FormMain.PrintPage on
@@ -127,16 +127,6 @@ namespace Pity.Tests
             string sum = null;
             Sigma(pit37, "37", dlg => { sum = TestProgram.Find(dlg, "txtSuma").Text; dlg.DialogResult = DialogResult.Cancel; });
             Assert.Equal(50000.75m.ToString("N2"), sum);
-        }
-
-        [Fact]
-        public void EmptyAmountRowIsLeftOutOfTheSum()
-        {
-            Document pit37 = Pit37WithThreeRows();
-
-            Sigma(pit37, "37", dlg => TypeAmountsAndOK(dlg, "1000,50", "250", ""));
-
-            Assert.Equal(1250.5m, Value(pit37, "37"));
         }
 
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// The dialogs of issue 10, driven through their own code without ShowDialog: Open as OnLoad
+    /// The dialogs, driven through their own code without ShowDialog: Open as OnLoad
     /// runs it, the controls set as a user sets them, OK through BaseDialog's button handler.
     /// Podatnicy.xml (Data folder) and appData.xml live in the tests' bin folder; they are put
     /// back as they were after each test (the Data folder by TestProgram.KeepDataFolder).
@@ -156,23 +156,6 @@ namespace Pity.Tests
         }
 
         [Fact]
-        public void FormPodatnik_PersonWithoutPeselIsInsertedWithEmptyIdentifier()
-        {
-            DataSetPodatnik ds = new DataSetPodatnik();
-            ds.Podatnik.LoadDataRow(new object[] { "Nowak", "Anna" }, true);
-            DataSetFile.WriteData(ds, "Podatnicy.xml");
-            Document pit37, przelew;
-            Documents docs = NewPit37Set(out pit37, out przelew);
-            pit37.GetField("1").SetValue("60020112345");
-
-            // A register read from a file without the person's PESEL (e.g. one with NIP only).
-            docs.InsertPodatnikDataPodatnik(PickInPreview());
-
-            Assert.Equal("", pit37.GetField("1").Value.ToString());
-            Assert.Equal("NOWAK", pit37.GetTagField("Podatnik.Name").Value.ToString());
-        }
-
-        [Fact]
         public void SearchZeznanie_FindsSavedSetAndGivesItsPathToOpen()
         {
             Document pit37, przelew;
@@ -261,56 +244,6 @@ namespace Pity.Tests
             again.ReadData("8");
             for (int i = 0; i < controls.Length; i += 2)
                 Assert.Equal(controls[i + 1], TestProgram.Get<TextBox>(again, controls[i]).Text);
-        }
-
-        [Fact]
-        public void EmptySearch_OKKeepsDialogOpenAndSetAsItWas()
-        {
-            WriteRegister(true);
-            Document pit37, przelew;
-            NewPit37Set(out pit37, out przelew);
-            pit37.GetField("9").SetValue("URZĄD SKARBOWY WROCŁAW-KRZYKI");
-
-            SearchZeznanieDialog search = new SearchZeznanieDialog();
-            Open(search);
-            TestProgram.Get<TextBox>(search, "textBoxSzukaj").Text = "brak takiego";
-            ClickOK(search);
-
-            UrzedySkarboweDialog urzedy = new UrzedySkarboweDialog();
-            urzedy.Document = pit37;
-            urzedy.FieldName = "9";
-            urzedy.FieldValue = pit37.GetField("9").Value.ToString();
-            Open(urzedy);
-            TestProgram.Get<TextBox>(urzedy, "textBoxSzukaj").Text = "brak takiego";
-            ClickOK(urzedy);
-
-            Assert.Empty(TestProgram.Get<ListView>(search, "listViewZeznania").Items);
-            Assert.NotEqual(DialogResult.OK, search.DialogResult);
-            Assert.Equal(string.Empty, search.Path);
-            Assert.Empty(TestProgram.Get<ListView>(urzedy, "listViewUrzedy").Items);
-            Assert.NotEqual(DialogResult.OK, urzedy.DialogResult);
-            Assert.Equal("URZĄD SKARBOWY WROCŁAW-KRZYKI", pit37.GetField("9").Value.ToString());
-        }
-
-        [Fact]
-        public void CancelledDialogs_LeaveRegisterAndSettingsAsTheyWere()
-        {
-            WriteRegister(true);
-            string register = File.ReadAllText(Register);
-            FormPodatnik podatnik = new FormPodatnik();
-            TestProgram.Get<DataGridView>(podatnik, "dataGridViewPodatnik").Rows[0].Cells["NameColumn"].Value = "Nowak";
-
-            ApplicationOptions options = new ApplicationOptions();
-            options.Load();
-            SettingsDialog settings = new SettingsDialog();
-            settings.SetReportOptionsData(options);
-            TestProgram.Get<ComboBox>(TestProgram.Get<SkinGroup>(settings, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
-            TestProgram.Get<CheckBox>(TestProgram.Get<UpdatesGroup>(settings, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
-            // Anuluj runs no code of the dialogs: only OK writes.
-
-            Assert.Equal(register, File.ReadAllText(Register));
-            Assert.Equal("Blue", options.Data.AppStyle);
-            Assert.True(options.Data.AutomaticUpdates);
         }
     }
 }

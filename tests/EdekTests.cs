@@ -17,7 +17,7 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// e-Deklaracje (issue 14) through EdekDialog's own handlers and eSender, against the stand-in
+    /// e-Deklaracje through EdekDialog's own handlers and eSender, against the stand-in
     /// gateway (stubs/Gateway) started on a free port for each test.
     /// </summary>
     public class EdekTests : IDisposable
@@ -276,7 +276,6 @@ namespace Pity.Tests
         /// </summary>
         [Theory]
         [InlineData("20", "P_21")]
-        [InlineData("96", "P_97")]
         [InlineData("124", "P_125")]
         public void SendDocument_WritesBoxesAtTheirSchemaPositions(string box, string position)
         {

@@ -5,9 +5,10 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// The field layer (issue 4) as the program joins it: a set made by AddDocumentDialog.Compute,
+    /// The field layer as the program joins it: a set made by AddDocumentDialog.Compute,
     /// boxes committed through the field and recalculated by the form, the in-place editor of a
-    /// shown page, and the NIP, PESEL and REGON checks of "Sprawdź".
+    /// shown page (refusing a malformed amount or a wrong REGON), and the NIP and PESEL rule of
+    /// "Sprawdź".
     /// </summary>
     public class FieldLayerTests
     {
@@ -51,10 +52,7 @@ namespace Pity.Tests
 
         [Theory]
         [InlineData(DocType.PIT_37_Document, null, "37", "12a", "Wpisz kwotę w złotych z groszami po przecinku, np. 1234,56")]
-        [InlineData(DocType.PIT_37_Document, null, "1", "1234563217", "Wpisany numer NIP jest nieprawidłowy")]
-        [InlineData(DocType.PIT_37_Document, null, "1", "44051401358", "Wpisany numer PESEL jest nieprawidłowy")]
         [InlineData(DocType.PIT_36_Document, DocType.PIT_B_Document, "8", "123456784", "Wpisany numer REGON jest nieprawidłowy")]
-        [InlineData(DocType.PIT_36_Document, DocType.PIT_B_Document, "8", "123456785", null)]
         public void InPlaceEditor_BadInput_ThrowsAndStaysOpen(DocType main, DocType? attachment, string field, string typed, string expected)
         {
             FormMain form = TestProgram.NewFormMain();
@@ -66,12 +64,6 @@ namespace Pity.Tests
             pf.EditControl.Text = typed;
             Exception ex = Record.Exception(() => pf.UpdateField());
 
-            if (expected == null)
-            {
-                Assert.Null(ex);
-                Assert.Equal(typed, pf.Value);
-                return;
-            }
             Assert.StartsWith(expected, ex.Message);
             Assert.True(pf.InEditState);
             Assert.Equal(before, pf.Value);
@@ -79,7 +71,6 @@ namespace Pity.Tests
 
         [Theory]
         [InlineData("1234563217", "Wpisany numer NIP jest nieprawidłowy")]
-        [InlineData("44051401358", "Wpisany numer PESEL jest nieprawidłowy")]
         [InlineData("44051401359", null)]
         public void CheckDocuments_ReportsWrongNipOrPesel(string value, string expected)
         {

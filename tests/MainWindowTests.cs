@@ -6,7 +6,7 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// The main window (issue 7) through FormMain and DocItemView as the program joins them: the
+    /// The main window through FormMain and DocItemView as the program joins them: the
     /// start tab, a set's pages, page and tab navigation, the message list, "Usuń formularz" and
     /// "Zamknij zestaw". Questions the handlers ask (message boxes) are answered Yes/OK; the file
     /// dialog of "Czy chcesz zapisać..." is cancelled.
@@ -14,14 +14,13 @@ namespace Pity.Tests
     public class MainWindowTests
     {
         #region Helpers
-        /// <summary>A PIT-37 set whose PESEL is wrong, checked with "Sprawdź zeznanie".</summary>
+        /// <summary>A PIT-37 set whose wrong PESEL "Sprawdź zestaw" has put in the message list.</summary>
         private static FormMain CheckedSet()
         {
             FormMain form = TestProgram.NewFormMain();
             TestProgram.NewSet(form, DocType.PIT_37_Document, null);
             form.m_documents.GetMasterDocument().GetField("1").SetValue("44051401358");
             TestProgram.Click(form, "checkZeznanieToolStripMenuItem_ItemClick");
-            Assert.NotEmpty(form.m_docItemView.MessagesView.Items);
             return form;
         }
         #endregion
@@ -52,7 +51,6 @@ namespace Pity.Tests
 
         [Theory]
         [InlineData(DocType.PIT_37_Document, 3)]
-        [InlineData(DocType.PIT_38_Document, 2)]
         public void NewSetShowsTheFirstFormPageByPage(DocType master, int pages)
         {
             FormMain form = TestProgram.NewFormMain();

@@ -3,7 +3,7 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// PIT-ZG (issue 9): a set made with one PIT-ZG attachment, amounts typed into PIT-ZG flowing
+    /// PIT-ZG: a set made with one PIT-ZG attachment, amounts typed into PIT-ZG flowing
     /// into the master's boxes through the master's UpdateFromChilds.
     /// </summary>
     public class PitZgTests

@@ -3,7 +3,10 @@ using Xunit;
 
 namespace Pity.Tests
 {
-    /// <summary>Lines of the first commit that gave wrong results once the program ran (issue 16).</summary>
+    /// <summary>
+    /// The correction box adding ORD-ZU, the set check's count of errors, a joint set registering
+    /// both spouses and the joint filing's PIT-ZG counters.
+    /// </summary>
     public class SlipTests
     {
         [Fact]

@@ -1,25 +1,35 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Pity.Assistants;
 using Wizard;
 using Xunit;
 
 namespace Pity.Tests
 {
     /// <summary>
-    /// The wizard as FormMain.wizardToolStripMenuItem_Click uses it: MyWizardForm on the current
-    /// set, answered page by page through its radio buttons and WizardForm's Next/Finish handlers
-    /// (shown non-modally instead of ShowDialog), then on OK: clear the set, BaseAssistant.Clear,
-    /// Compute and Initialize. PromptToSave is left out: with a set open it asks in a MessageBox.
+    /// The wizard through FormMain.wizardToolStripMenuItem_Click: MyWizardForm on the current set,
+    /// answered page by page through its radio buttons and WizardForm's Next/Finish handlers; on
+    /// OK the handler builds the set. With a set open, its question to save is answered Yes and
+    /// the file dialog that follows is cancelled.
     /// </summary>
     public class WizardTests
     {
-        private static MyWizardForm Start(FormMain form)
+        /// <summary>Runs the handler; the wizard it opens is answered, then finished.</summary>
+        private static void Run(FormMain form, Action<MyWizardForm> answers)
         {
-            MyWizardForm wizard = new MyWizardForm(form.m_documents);
-            wizard.Show();
-            return wizard;
+            List<string> messages = TestProgram.Click(form, "wizardToolStripMenuItem_Click", dlg =>
+            {
+                MyWizardForm wizard = dlg as MyWizardForm;
+                if (wizard == null)
+                {
+                    dlg.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                answers(wizard);
+                Assert.Equal("FinishPage", Current(wizard).Name);
+                TestProgram.Invoke(wizard, "OnClickFinish", null, EventArgs.Empty);
+            });
+            Assert.DoesNotContain(messages, m => m.StartsWith("answer failed"));
         }
 
         private static WizardPage Current(MyWizardForm wizard)
@@ -38,19 +48,6 @@ namespace Pity.Tests
             if (radio > 0)
                 ((RadioButton)current.Controls["radioButton" + radio]).Checked = true;
             TestProgram.Invoke(wizard, "OnClickNext", null, EventArgs.Empty);
-        }
-
-        private static void Finish(FormMain form, MyWizardForm wizard)
-        {
-            Assert.Equal("FinishPage", Current(wizard).Name);
-            TestProgram.Invoke(wizard, "OnClickFinish", null, EventArgs.Empty);
-            Assert.Equal(DialogResult.OK, wizard.DialogResult);
-            wizard.Close();
-
-            form.m_documents.Clear();
-            BaseAssistant.Clear();
-            wizard.Compute();
-            form.Initialize();
         }
 
         /// <summary>The set as "type(podatnik/małżonek)" in tab order, children marked with their master.</summary>
@@ -79,9 +76,7 @@ namespace Pity.Tests
         public void ZasadyOgolne_Indywidualnie_ZPitO_GivesPit37SetWithPitO()
         {
             FormMain form = TestProgram.NewFormMain();
-            MyWizardForm wizard = Start(form);
-            ZasadyOgolneZPitO(wizard);
-            Finish(form, wizard);
+            Run(form, ZasadyOgolneZPitO);
 
             Assert.Equal("PIT_37_Document, PIT_O_Document of PIT_37_Document", Set(form));
             Document pit37 = form.m_documents.GetMasterDocument();
@@ -94,15 +89,16 @@ namespace Pity.Tests
         public void Ryczalt_ZJednymPit28A_GivesPit28Set()
         {
             FormMain form = TestProgram.NewFormMain();
-            MyWizardForm wizard = Start(form);
-            ((RadioButton)Current(wizard).Controls["radioButton3"]).Checked = true;
-            Control counters = ((AttachmentWizardPage)Current(wizard)).AttachmentCtrl.Controls["m_panel"];
-            Assert.Equal(1m, ((NumericUpDown)counters.Controls["PIT_28A_Document;True"]).Value);
-            ((NumericUpDown)counters.Controls["PIT_28B_Document;True"]).Value = 0;
-            Answer(wizard, "GeneralPage", 0);
-            Answer(wizard, "BudowlanePage", 1);
-            Answer(wizard, "InnePage", 1);
-            Finish(form, wizard);
+            Run(form, wizard =>
+            {
+                ((RadioButton)Current(wizard).Controls["radioButton3"]).Checked = true;
+                Control counters = ((AttachmentWizardPage)Current(wizard)).AttachmentCtrl.Controls["m_panel"];
+                Assert.Equal(1m, ((NumericUpDown)counters.Controls["PIT_28A_Document;True"]).Value);
+                ((NumericUpDown)counters.Controls["PIT_28B_Document;True"]).Value = 0;
+                Answer(wizard, "GeneralPage", 0);
+                Answer(wizard, "BudowlanePage", 1);
+                Answer(wizard, "InnePage", 1);
+            });
 
             Assert.Equal("PIT_28_Document, PIT_28A_Document of PIT_28_Document", Set(form));
         }
@@ -111,18 +107,17 @@ namespace Pity.Tests
         public void SecondRun_DoesNotCarryFirstRunsAnswers()
         {
             FormMain form = TestProgram.NewFormMain();
-            MyWizardForm first = Start(form);
-            ZasadyOgolneZPitO(first);
-            Finish(form, first);
+            Run(form, ZasadyOgolneZPitO);
 
-            MyWizardForm second = Start(form);
-            foreach (string page in new[] { "GeneralPage", "SposobRozliczeniaPage", "DzialalnoscPage", "MaloletniPage",
-                "ZagranicaPage", "BudowlanePage", "InnePage" })
+            Run(form, second =>
             {
-                Assert.True(((RadioButton)Current(second).Controls["radioButton1"]).Checked, page);
-                Answer(second, page, 0);
-            }
-            Finish(form, second);
+                foreach (string page in new[] { "GeneralPage", "SposobRozliczeniaPage", "DzialalnoscPage", "MaloletniPage",
+                    "ZagranicaPage", "BudowlanePage", "InnePage" })
+                {
+                    Assert.True(((RadioButton)Current(second).Controls["radioButton1"]).Checked, page);
+                    Answer(second, page, 0);
+                }
+            });
 
             Assert.Equal("PIT_37_Document", Set(form));
         }

@@ -1653,8 +1653,8 @@ namespace Pity
 		{
 			// A master clears its children's master links and removes each child from the
 			// collection. A child removes itself from its master's list and has the master
-			// revalidated and its correction boxes set again. The panels are then disposed and the page list emptied, so the document
-			// has no fields afterwards.
+			// revalidated and its correction boxes set again. The panels are then disposed and
+			// the page list emptied, so the document has no fields afterwards.
 			if (this.IsMaster() == true)
 			{
 				// Remove child documents

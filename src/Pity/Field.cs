@@ -23,7 +23,10 @@ namespace Pity
             NotRequired = 2
         }
 
-        public static class AttributeType { public const FieldAttribute ReadWrite = FieldAttribute.Normal; }
+        public static class AttributeType
+        {
+            public const FieldAttribute ReadWrite = FieldAttribute.Normal;
+        }
 
         public enum FieldType
         { 

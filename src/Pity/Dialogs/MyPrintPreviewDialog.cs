@@ -23,29 +23,29 @@ namespace Pity.Dialogs
 		{
 			if (this.Controls[1] is ToolStrip)
 			{
-			//print 
-			((ToolStrip)this.Controls[1]).Items[2].Visible = false;
-			//print page setup
-			((ToolStrip)this.Controls[1]).Items[3].Visible = false;
-			//one page
-			((ToolStrip)this.Controls[1]).Items[4].Visible = false;
-			//two pages
-			((ToolStrip)this.Controls[1]).Items[5].Visible = false;
-			//three pages
-			((ToolStrip)this.Controls[1]).Items[6].Visible = false;
-			//four pages
-			((ToolStrip)this.Controls[1]).Items[7].Visible = false;
-			//change print image
-			((ToolStrip)this.Controls[1]).Items[0].Image = Properties.Resources.print;
-			((ToolStrip)this.Controls[1]).Items[0].ToolTipText = "Szybki wydruk";
-			//change zoom image
-			((ToolStrip)this.Controls[1]).Items[1].Image = Properties.Resources._btnZoom_Image;
-			((ToolStrip)this.Controls[1]).Items[1].ToolTipText = "Powiększ";
-			//close
-			((ToolStrip)this.Controls[1]).Items[9].ToolTipText = "Zamknij";
-			((ToolStrip)this.Controls[1]).Items[9].Text = "Zamknij";
-			//page string
-			((ToolStrip)this.Controls[1]).Items[11].Text = "Strona";
+				//print 
+				((ToolStrip)this.Controls[1]).Items[2].Visible = false;
+				//print page setup
+				((ToolStrip)this.Controls[1]).Items[3].Visible = false;
+				//one page
+				((ToolStrip)this.Controls[1]).Items[4].Visible = false;
+				//two pages
+				((ToolStrip)this.Controls[1]).Items[5].Visible = false;
+				//three pages
+				((ToolStrip)this.Controls[1]).Items[6].Visible = false;
+				//four pages
+				((ToolStrip)this.Controls[1]).Items[7].Visible = false;
+				//change print image
+				((ToolStrip)this.Controls[1]).Items[0].Image = Properties.Resources.print;
+				((ToolStrip)this.Controls[1]).Items[0].ToolTipText = "Szybki wydruk";
+				//change zoom image
+				((ToolStrip)this.Controls[1]).Items[1].Image = Properties.Resources._btnZoom_Image;
+				((ToolStrip)this.Controls[1]).Items[1].ToolTipText = "Powiększ";
+				//close
+				((ToolStrip)this.Controls[1]).Items[9].ToolTipText = "Zamknij";
+				((ToolStrip)this.Controls[1]).Items[9].Text = "Zamknij";
+				//page string
+				((ToolStrip)this.Controls[1]).Items[11].Text = "Strona";
 			}
 
 			this.PrintPreviewControl.BackColor = Color.MintCream;

@@ -4,8 +4,8 @@
 // receives, over plain HTTP instead of SOAP:
 //   POST <prefix>sendUnsignDocument?language=pl&signatureType=PIT  body: the declaration XML with
 //        DaneAutoryzujace (authorising data instead of a qualified signature)
-//   POST <prefix>sendDocument  body: the declaration XML with an enveloped XMLDSig signature
 //   GET or POST <prefix>requestUPO?refId=...&language=pl
+// (sendDocument, for signed declarations, is not served: the signing stand-in never signs.)
 // Every answer is XML: <operationResponse> with refId, status, statusOpis and (requestUPO) upo,
 // the UPO XML as escaped text. A received document gets a reference number and status 301; the
 // first requestUPO for it runs the verification and still answers 301 (in progress); later ones
@@ -19,7 +19,6 @@ using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
-using System.Security.Cryptography.Xml;
 using System.Text;
 using System.Xml;
 
@@ -79,10 +78,7 @@ namespace Gateway
             switch (operation)
             {
                 case "sendUnsignDocument":
-                    answer = service.Receive(body, false);
-                    break;
-                case "sendDocument":
-                    answer = service.Receive(body, true);
+                    answer = service.Receive(body);
                     break;
                 case "requestUPO":
                     answer = service.RequestUpo(request.QueryString["refId"]);
@@ -147,7 +143,6 @@ namespace Gateway
     {
         public string RefId;
         public byte[] Body;
-        public bool Signed;
         public DateTime Received;
         public int Requests;
         public int Status = 301;
@@ -159,15 +154,14 @@ namespace Gateway
     {
         public const string InProgress = "Dokument w trakcie przetwarzania, sprawdź wynik następnej weryfikacji dokumentu";
         private const string PodpisNs = "http://e-deklaracje.mf.gov.pl/Repozytorium/Definicje/Podpis/";
-        private const string DsigNs = "http://www.w3.org/2000/09/xmldsig#";
 
         private readonly Dictionary<string, ReceivedDocument> m_documents = new Dictionary<string, ReceivedDocument>();
         private readonly RandomNumberGenerator m_random = RandomNumberGenerator.Create();
 
         /// <summary>
-        /// sendUnsignDocument / sendDocument: keeps the document under a new reference number.
+        /// sendUnsignDocument: keeps the document under a new reference number.
         /// </summary>
-        public Answer Receive(byte[] body, bool signed)
+        public Answer Receive(byte[] body)
         {
             if (body.Length == 0)
                 return new Answer(null, 102, "Brak dokumentu w komunikacie", null);
@@ -175,7 +169,6 @@ namespace Gateway
             ReceivedDocument doc = new ReceivedDocument();
             doc.RefId = NewRefId();
             doc.Body = body;
-            doc.Signed = signed;
             doc.Received = DateTime.Now;
             m_documents.Add(doc.RefId, doc);
             return new Answer(doc.RefId, doc.Status, doc.Opis, null);
@@ -227,52 +220,24 @@ namespace Gateway
                 return;
             }
 
-            if (doc.Signed)
+            XmlElement dane = (XmlElement)xml.DocumentElement.GetElementsByTagName("DaneAutoryzujace", PodpisNs).Item(0);
+            if (dane == null)
             {
-                XmlNodeList signatures = xml.GetElementsByTagName("Signature", DsigNs);
-                if (signatures.Count == 0)
-                {
-                    SetResult(doc, 418, "Dla przesłanego dokumentu wymagany jest podpis kwalifikowany");
-                    return;
-                }
-                SignedXml signedXml = new SignedXml(xml);
-                signedXml.LoadXml((XmlElement)signatures[0]);
-                bool valid;
-                try
-                {
-                    valid = signedXml.CheckSignature();
-                }
-                catch (CryptographicException)
-                {
-                    valid = false;
-                }
-                if (!valid)
-                {
-                    SetResult(doc, 403, "Dokument z niepoprawnym podpisem");
-                    return;
-                }
+                SetResult(doc, 414, "Weryfikacja negatywna - błąd w danych autoryzujących: brak danych autoryzujących");
+                return;
             }
-            else
+            decimal kwota;
+            string kwotaText = PodpisText(dane, "Kwota");
+            if (kwotaText == null || !decimal.TryParse(kwotaText, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota) || kwota < 0)
             {
-                XmlElement dane = (XmlElement)xml.DocumentElement.GetElementsByTagName("DaneAutoryzujace", PodpisNs).Item(0);
-                if (dane == null)
-                {
-                    SetResult(doc, 414, "Weryfikacja negatywna - błąd w danych autoryzujących: brak danych autoryzujących");
-                    return;
-                }
-                decimal kwota;
-                string kwotaText = PodpisText(dane, "Kwota");
-                if (kwotaText == null || !decimal.TryParse(kwotaText, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota) || kwota < 0)
-                {
-                    SetResult(doc, 414, "Weryfikacja negatywna - błąd w danych autoryzujących: niepoprawna kwota przychodu");
-                    return;
-                }
-                string niezgodne = CompareAuthorisingData(dane, osoba);
-                if (niezgodne != null)
-                {
-                    SetResult(doc, 412, "Weryfikacja negatywna - niezgodność danych autoryzujących z danymi w dokumencie (" + niezgodne + ")");
-                    return;
-                }
+                SetResult(doc, 414, "Weryfikacja negatywna - błąd w danych autoryzujących: niepoprawna kwota przychodu");
+                return;
+            }
+            string niezgodne = CompareAuthorisingData(dane, osoba);
+            if (niezgodne != null)
+            {
+                SetResult(doc, 412, "Weryfikacja negatywna - niezgodność danych autoryzujących z danymi w dokumencie (" + niezgodne + ")");
+                return;
             }
 
             doc.Upo = BuildUpo(doc, xml, naglowek);
@@ -305,14 +270,13 @@ namespace Gateway
         #region UPO
         /// <summary>
         /// Potwierdzenie (UPO) of a verified document: its reference number, the SHA-1 digests of
-        /// the declaration (without authorising data or signature) and of the structure received,
+        /// the declaration (without authorising data) and of the structure received,
         /// the form's name, the time of receipt, the time stamp and the subjects' identifiers.
         /// </summary>
         private static string BuildUpo(ReceivedDocument doc, XmlDocument xml, XmlElement naglowek)
         {
             XmlDocument declaration = (XmlDocument)xml.Clone();
             RemoveAll(declaration, "DaneAutoryzujace", PodpisNs);
-            RemoveAll(declaration, "Signature", DsigNs);
 
             string kod = Text(Child(naglowek, "KodFormularza"), null);
             string wariant = Text(naglowek, "WariantFormularza");

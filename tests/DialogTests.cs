@@ -12,7 +12,8 @@ namespace Pity.Tests
 {
     /// <summary>
     /// The dialogs, driven through their own code without ShowDialog: Open as OnLoad
-    /// runs it, the controls set as a user sets them, OK through BaseDialog's button handler.
+    /// runs it, the controls set as a user sets them, OK through BaseDialog's button handler
+    /// ("Wstaw dane małżonka" through FormMain's handler, which shows the register).
     /// Podatnicy.xml (Data folder) and appData.xml live in the tests' bin folder; they are put
     /// back as they were after each test (the Data folder by TestProgram.KeepDataFolder).
     /// </summary>
@@ -244,6 +245,29 @@ namespace Pity.Tests
             again.ReadData("8");
             for (int i = 0; i < controls.Length; i += 2)
                 Assert.Equal(controls[i + 1], TestProgram.Get<TextBox>(again, controls[i]).Text);
+        }
+
+        [Fact]
+        public void WstawDaneMalzonka_FillsTheSpouseBoxesOfAJointPit37FromTheRegister()
+        {
+            WriteRegister(false);
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, "m_radioButtonWspolnie");
+            Document pit37 = form.m_documents.GetMasterDocument();
+
+            // The register opens for a pick: its person is chosen and OK pressed.
+            TestProgram.Click(form, "podatnikToolStripMenuItem_ItemClick", dlg =>
+            {
+                DataGridView grid = TestProgram.Get<DataGridView>(dlg, "dataGridViewPodatnik");
+                grid.CurrentCell = grid.Rows[0].Cells["NameColumn"];
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            });
+
+            Assert.Equal("60020112345", pit37.GetTagField("Malzonek.Nip").Value.ToString());
+            Assert.Equal("KOWALSKI", pit37.GetTagField("Malzonek.Name").Value.ToString());
+            Assert.Equal("JAN", pit37.GetTagField("Malzonek.Surname").Value.ToString());
+            Assert.Equal("01-02-1960", pit37.GetTagField("Malzonek.BirdthDate").Value.ToString());
+            Assert.Equal("", pit37.GetTagField("Podatnik.Name").Value.ToString());
         }
     }
 }

@@ -89,5 +89,21 @@ namespace Pity.Tests
             }
             Assert.Equal(expected, message);
         }
+
+        [Fact]
+        public void OppCombo_PickedCharityPutsItsKrsInBox122_AndBox123FollowsTheTax()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            Document doc = TestProgram.NewDocuments(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
+            TestProgram.Commit(doc, "37", "50000,00");
+            PageField pf = OpenEditor(form, doc, "122");
+
+            ((ComboBox)pf.EditControl).SelectedIndex = 2;   // as a pick from its list does
+            pf.Panel.EditField(-1, pf);
+
+            Assert.Equal(OppSettings.GetOpp()[2].Krs, pf.Value);
+            Assert.Equal(8444.0, doc["118"], 2);
+            Assert.Equal(84.4, doc["123"], 2);          // 1% of 118, down to full 10 groszy
+        }
     }
 }

@@ -1,15 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace Pity.Tests
 {
     /// <summary>
     /// The main window through FormMain and DocItemView as the program joins them: the
-    /// start tab, a set's pages, page and tab navigation, the message list, "Usuń formularz" and
-    /// "Zamknij zestaw". Questions the handlers ask (message boxes) are answered Yes/OK; the file
-    /// dialog of "Czy chcesz zapisać..." is cancelled.
+    /// start tab, a set's pages, page and tab navigation, the message list, "Usuń formularz",
+    /// "Zamknij zestaw", "O programie...", "Eksportuj do PDF..." and "Wyślij mailem...". Questions
+    /// the handlers ask (message boxes) are answered Yes/OK; the file dialog of "Czy chcesz
+    /// zapisać..." is cancelled.
     /// </summary>
     public class MainWindowTests
     {
@@ -213,6 +219,119 @@ namespace Pity.Tests
             string subject = Uri.EscapeDataString(AboutBox.AssemblyTitle + " " + Utility.RegistryInfo.GetVersion());
             Assert.Equal(new[] { "mailto:serwis@helpdesk.example?subject=" + subject + "&body=" }, Opened("zgłosProblemToolStripMenuItem_ItemClick", out messages));
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void AboutBoxShowsTheProgramsTitleAndVersion()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            string title = null, version = null;
+
+            TestProgram.Click(form, "aboutBoxToolStripMenuItem_ItemClick", dlg =>
+            {
+                title = TestProgram.Find(dlg, "labelTitle").Text;
+                version = TestProgram.Find(dlg, "labelVersion").Text;
+                dlg.DialogResult = DialogResult.OK;
+            });
+
+            Assert.Equal("Pity", title);
+            Assert.Equal("Wersja " + typeof(FormMain).Assembly.GetName().Version, version);
+        }
+
+        /// <summary>A PIT-37 set with PIT-O whose PESEL and income are typed into PIT-37's boxes.</summary>
+        private static FormMain TypedSet()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null, "PIT_O_Document", 1);
+            foreach (string[] typed in new[] { new[] { "1", "44051401359" }, new[] { "37", "50000" } })
+            {
+                PageField pf = TestProgram.ClickBox(form.m_documents.GetMasterDocument(), typed[0]);
+                pf.EditControl.Text = typed[1];
+                pf.Panel.EditField(-1, pf);
+            }
+            return form;
+        }
+
+        /// <summary>
+        /// The strings a PDF's pages draw, one a line, read back through the fonts' ToUnicode maps
+        /// (PDFsharp maps each glyph by a range of one).
+        /// </summary>
+        private static string PdfText(string path)
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (PdfPage page in PdfReader.Open(path, PdfDocumentOpenMode.Import).Pages)
+            {
+                Dictionary<string, char> glyphs = new Dictionary<string, char>();
+                PdfDictionary fonts = page.Resources.Elements.GetDictionary("/Font");
+                foreach (string font in fonts.Elements.Keys)
+                {
+                    byte[] map = fonts.Elements.GetDictionary(font).Elements.GetDictionary("/ToUnicode").Stream.UnfilteredValue;
+                    foreach (Match m in Regex.Matches(Encoding.ASCII.GetString(map), "<(\\w{4})><\\1><(\\w{4})>"))
+                        glyphs[m.Groups[1].Value] = (char)Convert.ToInt32(m.Groups[2].Value, 16);
+                }
+                string content = Encoding.ASCII.GetString(page.Contents.CreateSingleContent().Stream.UnfilteredValue);
+                foreach (Match shown in Regex.Matches(content, "<([0-9A-F\\s]*)> Tj"))
+                {
+                    string hex = Regex.Replace(shown.Groups[1].Value, "\\s", "");
+                    for (int i = 0; i < hex.Length; i += 4)
+                        text.Append(glyphs[hex.Substring(i, 4)]);
+                    text.Append('\n');
+                }
+            }
+            return text.ToString();
+        }
+
+        [Fact]
+        public void ExportToPdfWritesEachFormAsAPdfNamedByItsTitleHoldingItsValues()
+        {
+            FormMain form = TypedSet();
+            string folder = Path.Combine(Path.GetTempPath(), "pity-export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                // Mono's folder dialog: the folder is chosen and its OK pressed.
+                List<string> messages = TestProgram.Click(form, "exportToPdfToolStripMenuItem_ItemClick", dlg =>
+                {
+                    ((FolderBrowserDialog)TestProgram.Get<CommonDialog>(dlg, "owner")).SelectedPath = folder;
+                    foreach (Control c in dlg.Controls)
+                        if (c is Button && c.Text == "OK")
+                            ((Button)c).PerformClick();
+                });
+
+                Assert.Contains("Zakończono pomyślnie.", Assert.Single(messages));
+                Assert.Equal(new[] { "PIT-37.pdf", "PIT-O.pdf" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
+                string pit37 = PdfText(Path.Combine(folder, "PIT-37.pdf"));
+                Assert.Contains("44051401359\n", pit37);
+                Assert.Contains(50000m.ToString("N2") + "\n", pit37);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void SendMailHandsTheExportedPdfsToMailToAndThenDeletesThem()
+        {
+            FormMain form = TypedSet();
+            string personal = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            string[] pdfs = { Path.Combine(personal, "PIT-37.pdf"), Path.Combine(personal, "PIT-O.pdf") };
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("PITY_MAIL_LOG", log);
+            try
+            {
+                List<string> messages = TestProgram.Click(form, "sendMailToolStripMenuItem_ItemClick");
+
+                // The stand-in logs the list it was given and any file in it that it could not open.
+                Assert.Empty(messages);
+                Assert.Equal(string.Join(";", pdfs) + ";\n", File.ReadAllText(log));
+                Assert.False(File.Exists(pdfs[0]) || File.Exists(pdfs[1]));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PITY_MAIL_LOG", null);
+                File.Delete(log);
+            }
         }
     }
 }

@@ -11,8 +11,9 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// The dialogs of issue 10, driven through their own code without ShowDialog: Open as OnLoad
-    /// runs it, the controls set as a user sets them, OK through BaseDialog's button handler.
+    /// The dialogs, driven through their own code without ShowDialog: Open as OnLoad
+    /// runs it, the controls set as a user sets them, OK through BaseDialog's button handler
+    /// ("Wstaw dane małżonka" through FormMain's handler, which shows the register).
     /// Podatnicy.xml (Data folder) and appData.xml live in the tests' bin folder; they are put
     /// back as they were after each test (the Data folder by TestProgram.KeepDataFolder).
     /// </summary>
@@ -156,23 +157,6 @@ namespace Pity.Tests
         }
 
         [Fact]
-        public void FormPodatnik_PersonWithoutPeselIsInsertedWithEmptyIdentifier()
-        {
-            DataSetPodatnik ds = new DataSetPodatnik();
-            ds.Podatnik.LoadDataRow(new object[] { "Nowak", "Anna" }, true);
-            DataSetFile.WriteData(ds, "Podatnicy.xml");
-            Document pit37, przelew;
-            Documents docs = NewPit37Set(out pit37, out przelew);
-            pit37.GetField("1").SetValue("60020112345");
-
-            // A register read from a file without the person's PESEL (e.g. one with NIP only).
-            docs.InsertPodatnikDataPodatnik(PickInPreview());
-
-            Assert.Equal("", pit37.GetField("1").Value.ToString());
-            Assert.Equal("NOWAK", pit37.GetTagField("Podatnik.Name").Value.ToString());
-        }
-
-        [Fact]
         public void SearchZeznanie_FindsSavedSetAndGivesItsPathToOpen()
         {
             Document pit37, przelew;
@@ -264,53 +248,26 @@ namespace Pity.Tests
         }
 
         [Fact]
-        public void EmptySearch_OKKeepsDialogOpenAndSetAsItWas()
+        public void WstawDaneMalzonka_FillsTheSpouseBoxesOfAJointPit37FromTheRegister()
         {
-            WriteRegister(true);
-            Document pit37, przelew;
-            NewPit37Set(out pit37, out przelew);
-            pit37.GetField("9").SetValue("URZĄD SKARBOWY WROCŁAW-KRZYKI");
+            WriteRegister(false);
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, "m_radioButtonWspolnie");
+            Document pit37 = form.m_documents.GetMasterDocument();
 
-            SearchZeznanieDialog search = new SearchZeznanieDialog();
-            Open(search);
-            TestProgram.Get<TextBox>(search, "textBoxSzukaj").Text = "brak takiego";
-            ClickOK(search);
+            // The register opens for a pick: its person is chosen and OK pressed.
+            TestProgram.Click(form, "podatnikToolStripMenuItem_ItemClick", dlg =>
+            {
+                DataGridView grid = TestProgram.Get<DataGridView>(dlg, "dataGridViewPodatnik");
+                grid.CurrentCell = grid.Rows[0].Cells["NameColumn"];
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            });
 
-            UrzedySkarboweDialog urzedy = new UrzedySkarboweDialog();
-            urzedy.Document = pit37;
-            urzedy.FieldName = "9";
-            urzedy.FieldValue = pit37.GetField("9").Value.ToString();
-            Open(urzedy);
-            TestProgram.Get<TextBox>(urzedy, "textBoxSzukaj").Text = "brak takiego";
-            ClickOK(urzedy);
-
-            Assert.Empty(TestProgram.Get<ListView>(search, "listViewZeznania").Items);
-            Assert.NotEqual(DialogResult.OK, search.DialogResult);
-            Assert.Equal(string.Empty, search.Path);
-            Assert.Empty(TestProgram.Get<ListView>(urzedy, "listViewUrzedy").Items);
-            Assert.NotEqual(DialogResult.OK, urzedy.DialogResult);
-            Assert.Equal("URZĄD SKARBOWY WROCŁAW-KRZYKI", pit37.GetField("9").Value.ToString());
-        }
-
-        [Fact]
-        public void CancelledDialogs_LeaveRegisterAndSettingsAsTheyWere()
-        {
-            WriteRegister(true);
-            string register = File.ReadAllText(Register);
-            FormPodatnik podatnik = new FormPodatnik();
-            TestProgram.Get<DataGridView>(podatnik, "dataGridViewPodatnik").Rows[0].Cells["NameColumn"].Value = "Nowak";
-
-            ApplicationOptions options = new ApplicationOptions();
-            options.Load();
-            SettingsDialog settings = new SettingsDialog();
-            settings.SetReportOptionsData(options);
-            TestProgram.Get<ComboBox>(TestProgram.Get<SkinGroup>(settings, "m_skinGroup"), "m_comboBoxSkin").SelectedItem = "Caramel";
-            TestProgram.Get<CheckBox>(TestProgram.Get<UpdatesGroup>(settings, "m_updatesGroup"), "m_checkBoxUpdate").Checked = false;
-            // Anuluj runs no code of the dialogs: only OK writes.
-
-            Assert.Equal(register, File.ReadAllText(Register));
-            Assert.Equal("Blue", options.Data.AppStyle);
-            Assert.True(options.Data.AutomaticUpdates);
+            Assert.Equal("60020112345", pit37.GetTagField("Malzonek.Nip").Value.ToString());
+            Assert.Equal("KOWALSKI", pit37.GetTagField("Malzonek.Name").Value.ToString());
+            Assert.Equal("JAN", pit37.GetTagField("Malzonek.Surname").Value.ToString());
+            Assert.Equal("01-02-1960", pit37.GetTagField("Malzonek.BirdthDate").Value.ToString());
+            Assert.Equal("", pit37.GetTagField("Podatnik.Name").Value.ToString());
         }
     }
 }

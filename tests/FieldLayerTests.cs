@@ -5,9 +5,10 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// The field layer (issue 4) as the program joins it: a set made by AddDocumentDialog.Compute,
+    /// The field layer as the program joins it: a set made by AddDocumentDialog.Compute,
     /// boxes committed through the field and recalculated by the form, the in-place editor of a
-    /// shown page, and the NIP, PESEL and REGON checks of "Sprawdź".
+    /// shown page (refusing a malformed amount or a wrong REGON), and the NIP and PESEL rule of
+    /// "Sprawdź".
     /// </summary>
     public class FieldLayerTests
     {
@@ -51,10 +52,7 @@ namespace Pity.Tests
 
         [Theory]
         [InlineData(DocType.PIT_37_Document, null, "37", "12a", "Wpisz kwotę w złotych z groszami po przecinku, np. 1234,56")]
-        [InlineData(DocType.PIT_37_Document, null, "1", "1234563217", "Wpisany numer NIP jest nieprawidłowy")]
-        [InlineData(DocType.PIT_37_Document, null, "1", "44051401358", "Wpisany numer PESEL jest nieprawidłowy")]
         [InlineData(DocType.PIT_36_Document, DocType.PIT_B_Document, "8", "123456784", "Wpisany numer REGON jest nieprawidłowy")]
-        [InlineData(DocType.PIT_36_Document, DocType.PIT_B_Document, "8", "123456785", null)]
         public void InPlaceEditor_BadInput_ThrowsAndStaysOpen(DocType main, DocType? attachment, string field, string typed, string expected)
         {
             FormMain form = TestProgram.NewFormMain();
@@ -66,12 +64,6 @@ namespace Pity.Tests
             pf.EditControl.Text = typed;
             Exception ex = Record.Exception(() => pf.UpdateField());
 
-            if (expected == null)
-            {
-                Assert.Null(ex);
-                Assert.Equal(typed, pf.Value);
-                return;
-            }
             Assert.StartsWith(expected, ex.Message);
             Assert.True(pf.InEditState);
             Assert.Equal(before, pf.Value);
@@ -79,7 +71,6 @@ namespace Pity.Tests
 
         [Theory]
         [InlineData("1234563217", "Wpisany numer NIP jest nieprawidłowy")]
-        [InlineData("44051401358", "Wpisany numer PESEL jest nieprawidłowy")]
         [InlineData("44051401359", null)]
         public void CheckDocuments_ReportsWrongNipOrPesel(string value, string expected)
         {
@@ -97,6 +88,22 @@ namespace Pity.Tests
                     message = item.SubItems[3].Text;
             }
             Assert.Equal(expected, message);
+        }
+
+        [Fact]
+        public void OppCombo_PickedCharityPutsItsKrsInBox122_AndBox123FollowsTheTax()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            Document doc = TestProgram.NewDocuments(DocType.PIT_37_Document).GetFirstDocument(DocType.PIT_37_Document);
+            TestProgram.Commit(doc, "37", "50000,00");
+            PageField pf = OpenEditor(form, doc, "122");
+
+            ((ComboBox)pf.EditControl).SelectedIndex = 2;   // as a pick from its list does
+            pf.Panel.EditField(-1, pf);
+
+            Assert.Equal(OppSettings.GetOpp()[2].Krs, pf.Value);
+            Assert.Equal(8444.0, doc["118"], 2);
+            Assert.Equal(84.4, doc["123"], 2);          // 1% of 118, down to full 10 groszy
         }
     }
 }

@@ -21,7 +21,11 @@ namespace Pity.Tests
         /// <summary>New set (File › New) with one of each attachment, then the "Asysta" tab.</summary>
         private static FormMain OpenAssistant(DocType master, params DocType[] attachments)
         {
-            FormMain form = TestProgram.NewFormMain();
+            return OpenAssistant(TestProgram.NewFormMain(), master, attachments);
+        }
+
+        private static FormMain OpenAssistant(FormMain form, DocType master, params DocType[] attachments)
+        {
             form.m_documents = TestProgram.NewDocuments(master, attachments);
             BaseAssistant.Clear();
             form.Initialize();
@@ -117,6 +121,25 @@ namespace Pity.Tests
             Assert.True(e.Cancel);
             ErrorProvider errors = TestProgram.Get<ErrorProvider>(pesel, "m_ErrorProvider");
             Assert.StartsWith("Wpisany numer PESEL jest nieprawidłowy", errors.GetError(pesel.EditControl));
+        }
+
+        /// <summary>
+        /// The dialog of "Wybierz urząd..." (modal: Mono disables the window meanwhile) leaves the
+        /// box's button shown once it is closed.
+        /// </summary>
+        [Fact]
+        public void DialogOfABox_LeavesItsButtonsShownWhenClosed()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            form.Show();
+            OpenAssistant(form, DocType.PIT_37_Document);
+            Button choose = TestProgram.Get<Button>(Box(form, "danePodstawowe", "9"), "btnPlus");
+            Assert.True(choose.Visible);
+
+            TestProgram.WhileModal(choose.PerformClick);
+
+            Assert.True(choose.Visible);
+            form.Hide();
         }
     }
 }

@@ -235,13 +235,14 @@ namespace Pity.Controls
         }
 
         /// <summary>
-        /// Re-enabling the control does not show the buttons again. Callers must set Edit1Enable
-        /// and Edit2Enable themselves.
+        /// Disabling the control itself hides the buttons, and re-enabling it does not show them
+        /// again: callers must set Edit1Enable and Edit2Enable themselves. A disabled parent (under
+        /// Mono the window while a modal dialog is open) leaves them as they are.
         /// </summary>
         protected override void OnEnabledChanged(EventArgs e)
         {
             base.OnEnabledChanged(e);
-            if (!this.Enabled)
+            if (!this.Enabled && (Parent == null || Parent.Enabled))
             {
                 this.Edit1Enable = false;
                 this.Edit2Enable = false;

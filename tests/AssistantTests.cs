@@ -56,6 +56,25 @@ namespace Pity.Tests
             TestProgram.Invoke(box, "OnLeave", EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Presses keys in a box's editor as the message loop hands them on: a key goes first to
+        /// PreProcessMessage (where Tab moves the focus on), else its key-down and character reach
+        /// the editor's own WndProc.
+        /// </summary>
+        private static void Press(Control edit, string keys)
+        {
+            foreach (char key in keys)
+            {
+                Message down = Message.Create(edit.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                if (!edit.PreProcessMessage(ref down))
+                {
+                    TestProgram.Invoke(edit, "WndProc", down);
+                    TestProgram.Invoke(edit, "WndProc", Message.Create(edit.Handle, 0x102, (IntPtr)key, IntPtr.Zero));
+                }
+                Application.DoEvents();
+            }
+        }
+
         [Theory]
         [InlineData(DocType.PIT_37_Document, new[] { DocType.PIT_O_Document, DocType.PIT_D_Document }, 5,
             new[] { "do_PitO", "po_Dzieci", "do_PitD" })]
@@ -139,6 +158,29 @@ namespace Pity.Tests
             TestProgram.WhileModal(choose.PerformClick);
 
             Assert.True(choose.Visible);
+            form.Hide();
+        }
+
+        /// <summary>
+        /// A wrong PESEL typed and left with Tab keeps the focus; corrected and left with Tab, the
+        /// focus moves on to the surname and the number reaches box 1.
+        /// </summary>
+        [Fact]
+        public void CorrectedPesel_LeftWithTab_ReachesFormBox()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            form.Show();
+            OpenAssistant(form, DocType.PIT_37_Document);
+            TestProgram.Invoke(form.m_assistant, "BtnDalej_Click", null, EventArgs.Empty);
+            TextInputControl pesel = (TextInputControl)Box(form, "danePodatnik", "1");
+            pesel.EditControl.Focus();
+
+            Press(pesel.EditControl, "85031512345\t");
+            Assert.True(pesel.EditControl.Focused);
+            Press(pesel.EditControl, "\b4\t");
+
+            Assert.True(Box(form, "danePodatnik", "11").EditControl.Focused);
+            Assert.Equal("85031512344", form.m_documents.GetMasterDocument().GetField("1").Value);
             form.Hide();
         }
     }

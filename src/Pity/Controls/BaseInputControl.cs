@@ -141,6 +141,11 @@ namespace Pity.Controls
         public BaseInputControl()
         {
             InitializeComponent();
+            // The page, not the box, is the focus container of the box's field, and the box is no
+            // stop of its own: when a field's check refuses to let it go, Mono keeps that field as
+            // the active control of the container being entered, and another box, which does not
+            // hold it, throws "Cannot activate invisible or disabled control" when next focused.
+            SetStyle(ControlStyles.ContainerControl | ControlStyles.Selectable, false);
         }
 
         public BaseInputControl(bool edit1Enabled, bool edit2Enabled, ValueType typ)
@@ -227,6 +232,15 @@ namespace Pity.Controls
             if (!String.IsNullOrEmpty(help))
                 Program.m_formMain.m_assistant.Description = help;
             base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// Tab goes on through the page: the box keeps no active control of its own (it is no focus
+        /// container), so Mono's ContainerControl would select the same field again.
+        /// </summary>
+        protected override bool ProcessTabKey(bool forward)
+        {
+            return false;
         }
 
         protected override void OnLostFocus(EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -99,6 +100,8 @@ namespace Pity.Tests
         {
             FormPodatnik dlg = new FormPodatnik();
             typeof(FormPodatnik).GetField("m_bPreview", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, true);
+            // Showing the dialog makes the grid's window, which makes its first row current.
+            IntPtr handle = TestProgram.Get<DataGridView>(dlg, "dataGridViewPodatnik").Handle;
             ClickOK(dlg);
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             return dlg.GetPodatnikRow();
@@ -311,6 +314,97 @@ namespace Pity.Tests
             Assert.Equal(register, File.ReadAllText(Register));
             Assert.Equal("Blue", options.Data.AppStyle);
             Assert.True(options.Data.AutomaticUpdates);
+        }
+
+        /// <summary>Types each value into the grid's current cell through its editing control, then Tab.</summary>
+        private static void Type(DataGridView grid, params string[] texts)
+        {
+            foreach (string text in texts)
+            {
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                TestProgram.Invoke(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Tab));
+            }
+        }
+
+        /// <summary>
+        /// "Edytuj dane podatników...": a person typed cell by cell into the grid's new-row line, a
+        /// changed one and a deleted one are in the register after OK, and "Wstaw dane podatnika"
+        /// then offers the new person.
+        /// </summary>
+        [Fact]
+        public void FormPodatnik_RowTypedIntoNewRowLineIsSavedAndOffered()
+        {
+            DataSetPodatnik ds = new DataSetPodatnik();
+            ds.Podatnik.LoadDataRow(new object[] { "KOWALSKI", "JAN", "01-02-1960", null, "60020112345" }, true);
+            ds.Podatnik.LoadDataRow(new object[] { "NOWAK", "ANNA", "03-04-1970", null, "70040312345" }, true);
+            DataSetFile.WriteData(ds, "Podatnicy.xml");
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+
+            var messages = TestProgram.Click(form, "editPodatnikToolStripMenuItem_ItemClick", dlg =>
+            {
+                DataGridView grid = (DataGridView)TestProgram.Find(dlg, "dataGridViewPodatnik");
+                grid.CurrentCell = grid.Rows[0].Cells["PowiatColumn"];
+                Type(grid, "OLESNICA");
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                TestProgram.Invoke(grid, "ProcessDeleteKey", Keys.Delete);
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                Type(grid, "ZIELINSKI", "ADAM", "02-02-1990", "", "69122456788");
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            });
+            TestProgram.Click(form, "husbendToolStripMenuItem_ItemClick", dlg =>
+            {
+                DataGridView grid = (DataGridView)TestProgram.Find(dlg, "dataGridViewPodatnik");
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            });
+
+            Assert.Empty(messages);
+            ds = ReadRegister();
+            Assert.Equal(2, ds.Podatnik.Rows.Count);
+            Assert.Equal("OLESNICA", ds.Podatnik.Rows[0]["Powiat"]);
+            DataRow added = ds.Podatnik.Rows[1];
+            Assert.Equal("ZIELINSKI ADAM 02-02-1990  69122456788", string.Join(" ", added["Name"], added["Surname"], added["BirdthDate"], added["Nip"], added["Pesel"]));
+            Assert.Equal("ZIELINSKI", form.m_documents.GetMasterDocument().GetTagField("Podatnik.Name").Value.ToString());
+        }
+
+        /// <summary>
+        /// "Importuj..." with the path of another Podatnicy.xml typed in: its two people join the
+        /// register beside one typed into the new-row line, and all are written on OK.
+        /// </summary>
+        [Fact]
+        public void FormPodatnik_ImportAddsPeopleOfAnotherRegister()
+        {
+            WriteRegister(false);
+            string other = Path.Combine(Soft, "Podatnicy.xml");
+            DataSetPodatnik ds = new DataSetPodatnik();
+            ds.Podatnik.LoadDataRow(new object[] { "LEWANDOWSKA", "EWA", "07-08-1975", null, "75080712345" }, true);
+            ds.Podatnik.LoadDataRow(new object[] { "DABROWSKI", "MAREK", "09-10-1985", "1234563218", "85100912345" }, true);
+            ds.WriteXml(other);
+            FormMain form = TestProgram.NewFormMain();
+
+            // Each window is answered once the answering timer's tick is over, as the dialogs open
+            // further windows (the import dialog, its question) that the timer answers in turn.
+            var messages = TestProgram.Click(form, "editPodatnikToolStripMenuItem_ItemClick", dlg => dlg.BeginInvoke((Action)(() =>
+            {
+                if (dlg is ImportDialog)
+                {
+                    TestProgram.Get<OpenTextBox>(dlg, "openTextBox1").ControlText = other;
+                    ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+                    return;
+                }
+                DataGridView grid = (DataGridView)TestProgram.Find(dlg, "dataGridViewPodatnik");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                Type(grid, "ZIELINSKI");
+                ((Button)TestProgram.Find(dlg, "buttonImport")).PerformClick();
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            })));
+            File.Delete(other);
+
+            Assert.Contains("Czy rzeczywiście chcesz zaimportować dane podatników?", Assert.Single(messages));
+            ds = ReadRegister();
+            Assert.Equal(new[] { "Kowalski", "ZIELINSKI", "LEWANDOWSKA", "DABROWSKI" }, Array.ConvertAll(ds.Podatnik.Select(), r => r["Name"]));
         }
     }
 }

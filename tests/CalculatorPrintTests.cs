@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Pity.Dialogs;
 using Xunit;
@@ -70,6 +75,15 @@ namespace Pity.Tests
                     if (a.GetPixel(x, y) != b.GetPixel(x, y))
                         return false;
             return true;
+        }
+
+        /// <summary>What a poppler tool (pdftotext, pdfinfo) prints for a PDF; empty while it cannot read it.</summary>
+        private static string Poppler(string tool, string arguments)
+        {
+            Process p = Process.Start(new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return p.ExitCode == 0 ? output : "";
         }
 
         #endregion
@@ -168,6 +182,43 @@ namespace Pity.Tests
             Assert.True(Same((Bitmap)printed[0].Image, all[0]));
             Assert.True(Same((Bitmap)printed[1].Image, all[2]));
             Assert.False(Same(all[1], all[2]));
+        }
+
+        [Fact]
+        public void PrintOnCupsPdfQueueKeepsTheRightColumnOnAnA4Page()
+        {
+            // A printer as a user has one: the CUPS queue "PDF" of cups-pdf, which writes to ~/PDF.
+            Assert.Contains("PDF", PrinterSettings.InstalledPrinters.Cast<string>());
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null, "PIT_O_Document", 1);
+            Document pit37 = form.m_documents.GetMasterDocument();
+            pit37.GetField("1").SetValue("44051401359");
+            pit37.GetField("37").SetValue(50000.0);
+            pit37.GetField("41").SetValue(1000.0);
+            string folder = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF")).FullName;
+            string[] before = Directory.GetFiles(folder);
+            // The printer last chosen in the print dialog is the one it offers.
+            string printer = Properties.Settings.Default.DefaultPrinterName;
+            Properties.Settings.Default.DefaultPrinterName = "PDF";
+
+            TestProgram.Click(form, "printToolStripMenuItem_ItemClick", dlg => ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick());
+            Properties.Settings.Default.DefaultPrinterName = printer;
+            Properties.Settings.Default.Save();
+
+            string pdf = null;
+            TestProgram.WaitUntil(() => (pdf = Directory.GetFiles(folder).Except(before)
+                .FirstOrDefault(f => Poppler("pdftotext", "-l 1 \"" + f + "\" -").Contains("44051401359"))) != null, 60);
+            Assert.NotNull(pdf);
+            string page2 = Poppler("pdftotext", "-f 2 -l 2 -bbox \"" + pdf + "\" -"), info = Poppler("pdfinfo", "\"" + pdf + "\"");
+            string[] picture = Poppler("pdfimages", "-f 2 -l 2 -list \"" + pdf + "\"").Split('\n')[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            File.Delete(pdf);
+            // Box 41 ("1 000") ends near the right edge of page 2, which is A4, 595 points wide.
+            Match box41 = Regex.Match(page2, "xMax=\"([0-9.]+)\"[^>]*>000<");
+            Assert.True(box41.Success, "box 41 is not on page 2");
+            Assert.InRange(double.Parse(box41.Groups[1].Value, CultureInfo.InvariantCulture), 500, 595);
+            Assert.Contains("(A4)", info);
+            // The form's picture of page 2 is drawn 7.93 inches wide (pixels / pixels per inch).
+            Assert.InRange(double.Parse(picture[3]) / double.Parse(picture[12]), 7.8, 8.1);
         }
 
         [Fact]

@@ -128,10 +128,7 @@ namespace Pity.Dialogs
             this.dgvCalkulator.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCalkulator.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.opisDataGridViewTextBoxColumn,
-            this.wartoscDataGridViewTextBoxColumn,
-            this.fieldNameDataGridViewTextBoxColumn});
-            this.dgvCalkulator.DataMember = "Kalkulator";
-            this.dgvCalkulator.DataSource = this.dataSetKalkulator;
+            this.wartoscDataGridViewTextBoxColumn});
             this.dgvCalkulator.Location = new System.Drawing.Point(12, 37);
             this.dgvCalkulator.Name = "dgvCalkulator";
             this.dgvCalkulator.RowHeadersVisible = false;
@@ -139,7 +136,6 @@ namespace Pity.Dialogs
             this.dgvCalkulator.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
             this.dgvCalkulator.Size = new System.Drawing.Size(570, 150);
             this.dgvCalkulator.TabIndex = 106;
-            this.dgvCalkulator.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvKalkulator_RowsAdded);
             this.dgvCalkulator.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvKalkulator_CellEndEdit);
             this.dgvCalkulator.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvKalkulator_EditingControlShowing);
             this.dgvCalkulator.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvCalkulator_DataError);
@@ -160,6 +156,7 @@ namespace Pity.Dialogs
             dataGridViewCellStyle2.NullValue = null;
             this.wartoscDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle2;
             this.wartoscDataGridViewTextBoxColumn.HeaderText = "Kwota";
+            this.wartoscDataGridViewTextBoxColumn.CellTemplate.ValueType = typeof(decimal);
             this.wartoscDataGridViewTextBoxColumn.Name = "wartoscDataGridViewTextBoxColumn";
             // 
             // fieldNameDataGridViewTextBoxColumn

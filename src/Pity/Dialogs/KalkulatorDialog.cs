@@ -84,18 +84,16 @@ namespace Pity.Dialogs
 
         #region PRIVATE METHODS
 
+        /// <summary>
+        /// The grid is not bound to the dataset (Mono's bound grid misplaces the rows typed into its
+        /// new-row line) and has no field name column (Mono's Tab loses the current cell at a hidden
+        /// last column): it shows the dataset's rows, and Save copies the grid's rows back.
+        /// </summary>
         private void Init()
         {
+            foreach (DataRow row in this.dataSetKalkulator.Kalkulator.Rows)
+                this.dgvCalkulator.Rows.Add(row["opis"], row["wartosc"]);
             UpdateSuma(false);
-        }
-
-
-        private void dgvKalkulator_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
-        {
-
-            // New grid rows take this dialog's field name by default. ReadDataset filters on that
-            // name, so the rows are found again the next time.
-            this.dataSetKalkulator.Kalkulator.FieldNameColumn.DefaultValue = m_fieldName;
         }
 
         private void dgvKalkulator_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -170,6 +168,14 @@ namespace Pity.Dialogs
         protected override void Save()
         {
             base.Save();
+
+            // The pending cell edit is committed first. The rows take this dialog's field name,
+            // which ReadDataset filters on; an empty amount is kept as 0.
+            this.dgvCalkulator.EndEdit();
+            this.dataSetKalkulator.Kalkulator.Clear();
+            foreach (DataGridViewRow row in this.dgvCalkulator.Rows)
+                if (!row.IsNewRow)
+                    this.dataSetKalkulator.Kalkulator.Rows.Add(row.Cells[0].Value, row.Cells[1].Value as decimal? ?? 0m, m_fieldName);
 
             // Only a dialog opened without a parent name writes the sum into the form field.
             if(string.IsNullOrEmpty(parentname))

@@ -27,8 +27,7 @@ namespace Pity.Tests
 
         /// <summary>
         /// A PIT-37 set whose box 37 has a breakdown of three rows (descriptions, no amounts yet) in
-        /// the set's calculator data, as a set file brings it. Mono's grid misplaces what is typed
-        /// into its new-row line, so the amounts are typed into these rows.
+        /// the set's calculator data, as a set file brings it.
         /// </summary>
         private static Document Pit37WithThreeRows()
         {
@@ -54,8 +53,53 @@ namespace Pity.Tests
                     grid.EditingControl.Text = amounts[i];
                     grid.EndEdit();
                 }
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
             }, open => { });
-            ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+        }
+
+        /// <summary>
+        /// Types cells into the calculator's new-row line as a user does (description, Tab, amount,
+        /// Tab, ...), the Tab going through the editing box's own key handling; the last cell is
+        /// left in editing when OK is pressed. Returns the message boxes met.
+        /// </summary>
+        private static List<string> TypeRowsAndOK(Form dlg, params string[] cells)
+        {
+            DataGridView grid = (DataGridView)TestProgram.Find(dlg, "dgvCalkulator");
+            return TestProgram.WhileModal(() =>
+            {
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                for (int i = 0; i < cells.Length; i++)
+                {
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = cells[i];
+                    if (i < cells.Length - 1)
+                        TestProgram.Invoke(grid.EditingControl, "ProcessDialogKey", Keys.Tab);
+                }
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            }, open => { });
+        }
+
+        /// <summary>The rows (description=amount) the calculator of the box shows when opened.</summary>
+        private static List<string> Shown(Document doc, string field)
+        {
+            List<string> rows = new List<string>();
+            Sigma(doc, field, dlg =>
+            {
+                foreach (DataGridViewRow row in ((DataGridView)TestProgram.Find(dlg, "dgvCalkulator")).Rows)
+                    if (!row.IsNewRow)
+                        rows.Add(row.Cells[0].Value + "=" + row.Cells[1].Value);
+                dlg.DialogResult = DialogResult.Cancel;
+            });
+            return rows;
+        }
+
+        /// <summary>Answers a file dialog as a user does: the path typed as the file name, then its Save/Open button.</summary>
+        private static void ChooseFile(Form dlg, string path)
+        {
+            foreach (Control c in dlg.Controls)
+                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                    c.Text = path;
+            ((Button)dlg.AcceptButton).PerformClick();
         }
 
         private static decimal Value(Document doc, string field)
@@ -110,23 +154,34 @@ namespace Pity.Tests
         }
 
         [Fact]
-        public void SigmaCalculatorWritesTheSumOfThreeRowsAndTheTaxFollows()
+        public void RowsTypedIntoSigmaGiveTheBoxTheirSumAndComeBackAfterSaveAndOpen()
         {
-            Document pit37 = Pit37WithThreeRows();
-            Assert.Equal(0, Value(pit37, "105"));
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            Document pit37 = form.m_documents.GetMasterDocument();
+            List<string> boxes = new List<string>();
+            string[] rows = { "premia=1000", "nagroda=150", "bonus=50" };
 
-            List<string> messages = Sigma(pit37, "37", dlg => TypeAmountsAndOK(dlg, "30000,50", "12000", "8000,25"));
+            boxes.AddRange(Sigma(pit37, "41", dlg => boxes.AddRange(TypeRowsAndOK(dlg, "premia", "1000", "nagroda", "150", "bonus", "50"))));
 
-            Assert.Empty(messages);
-            Assert.Equal(50000.75m, Value(pit37, "37"));
-            Assert.Equal(50000.75m, Value(pit37, "39"));
-            Assert.Equal(50001m, Value(pit37, "104"));
-            Assert.True(Value(pit37, "105") > 0);
+            Assert.Empty(boxes);
+            Assert.Equal(1200m, Value(pit37, "41"));
+            // The advances (119) follow, and with no tax due all of it is overpaid (121).
+            Assert.Equal(1200m, Value(pit37, "119"));
+            Assert.Equal(1200m, Value(pit37, "121"));
+            Assert.Equal(rows, Shown(pit37, "41"));
 
-            // The breakdown stays with the set: the calculator opens again with its rows and sum.
-            string sum = null;
-            Sigma(pit37, "37", dlg => { sum = TestProgram.Find(dlg, "txtSuma").Text; dlg.DialogResult = DialogResult.Cancel; });
-            Assert.Equal(50000.75m.ToString("N2"), sum);
+            // "Zapisz jako..." and "Otwórz..." in a new main window: the rows come back with the set.
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pity-sigma-" + Guid.NewGuid().ToString("N") + ".xml");
+            using (TestProgram.KeepDataFolder())
+            {
+                TestProgram.Click(form, "saveAsToolStripMenuItem_ItemClick", dlg => ChooseFile(dlg, path));
+                FormMain fresh = TestProgram.NewFormMain();
+                TestProgram.Click(fresh, "openToolStripMenuItem_ItemClick", dlg => ChooseFile(dlg, path));
+                System.IO.File.Delete(path);
+
+                Assert.Equal(rows, Shown(fresh.m_documents.GetMasterDocument(), "41"));
+            }
         }
 
         [Fact]

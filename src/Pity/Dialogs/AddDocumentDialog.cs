@@ -376,6 +376,17 @@ namespace Pity.Dialogs
 			// NumericUpDown added to m_panel must carry a bool here.
 			numeric.Tag = bPodatnik;
 			numeric.Value = 0;
+			// Mono's NumericUpDown ignores the first edit typed after its text is set from code
+			// (Value keeps the old count), so a typed count is put into Value here, within the
+			// counter's limits; the ValueChanged rules below then run on typing too.
+			numeric.TextChanged += delegate
+			{
+				decimal dCount;
+				if(decimal.TryParse(numeric.Text, out dCount))
+				{
+					numeric.Value = Math.Min(Math.Max(dCount, numeric.Minimum), numeric.Maximum);
+				}
+			};
 
 			// Columns are 200 px apart and rows 30 px apart, with the label 45 px right of its
 			// counter. For example, column 1, row 2 puts the counter at (230, 70) and the label at

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using Pity.Dialogs;
 using Xunit;
@@ -204,6 +205,23 @@ namespace Pity.Tests
             Assert.Equal(3, typed.Length);
             Assert.False(Same(typed[0], blank[0]));
             Assert.True(Same(typed[1], blank[1]));
+        }
+
+        [Fact]
+        public void CountTypedIntoAnAttachmentCounterMakesThatManyForms()
+        {
+            FormMain form = TestProgram.NewFormMain();
+
+            TestProgram.Click(form, "newToolStripMenuItem_ItemClick", dlg =>
+            {
+                // As a user selects the counter's "0" and types "2": the key reaches the counter's text box.
+                TextBox box = TestProgram.Find(dlg, "PIT_O_Document").Controls.OfType<TextBox>().First();
+                box.SelectAll();
+                TestProgram.Invoke(box, "WndProc", Message.Create(box.Handle, 0x0102 /* WM_CHAR */, (IntPtr)'2', IntPtr.Zero));
+                ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
+            });
+
+            Assert.Equal(new[] { "PIT-37", "PIT-O (1z2)", "PIT-O (2z2)", "Asysta" }, TestProgram.Tabs(form));
         }
     }
 }

@@ -29,6 +29,8 @@ namespace Pity.Tests
             Directory.CreateDirectory(m_folder);
             File.WriteAllBytes(Path.Combine(m_folder, "PityUpdate.exe"), new byte[] { 0x4D, 0x5A, 1, 2, 3 });
 
+            // Prepared first: the program's preparation points the setting at its own server.
+            TestProgram.Setup();
             m_url = string.Format("http://127.0.0.1:{0}/", TestProgram.FreePort());
             m_updatesUrl = Settings.Default["Updates_URL"];
             Settings.Default["Updates_URL"] = m_url;

@@ -179,10 +179,10 @@ namespace Pity.Tests
         }
 
         /// <summary>
-        /// Runs a menu handler with an xdg-open of the test's own first on PATH, which writes its
-        /// arguments to a file; returns the handler's messages and the arguments it was handed.
+        /// Runs a click with an xdg-open of the test's own first on PATH, which writes its
+        /// arguments to a file; returns the click's messages and the arguments it was handed.
         /// </summary>
-        private static string[] Opened(string handler, out List<string> messages)
+        private static string[] Opened(Func<List<string>> click, out List<string> messages)
         {
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
             string script = System.IO.Path.Combine(dir, "xdg-open");
@@ -193,7 +193,7 @@ namespace Pity.Tests
             Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
             try
             {
-                messages = TestProgram.Click(TestProgram.NewFormMain(), handler);
+                messages = click();
                 TestProgram.WaitUntil(() => System.IO.File.Exists(script + ".args"), 10);
                 return System.IO.File.Exists(script + ".args") ? System.IO.File.ReadAllLines(script + ".args") : new string[0];
             }
@@ -208,7 +208,7 @@ namespace Pity.Tests
         public void HelpOnLineHandsTheHelpUrlToTheDesktopsOpener()
         {
             List<string> messages;
-            Assert.Equal(new[] { Properties.Settings.Default.HelpOnline_URL }, Opened("helpOnLineToolStripMenuItem_ItemClick", out messages));
+            Assert.Equal(new[] { Properties.Settings.Default.HelpOnline_URL }, Opened(() => TestProgram.Click(TestProgram.NewFormMain(), "helpOnLineToolStripMenuItem_ItemClick"), out messages));
             Assert.Empty(messages);
         }
 
@@ -217,8 +217,24 @@ namespace Pity.Tests
         {
             List<string> messages;
             string subject = Uri.EscapeDataString(AboutBox.AssemblyTitle + " " + Utility.RegistryInfo.GetVersion());
-            Assert.Equal(new[] { "mailto:serwis@helpdesk.example?subject=" + subject + "&body=" }, Opened("zgłosProblemToolStripMenuItem_ItemClick", out messages));
+            Assert.Equal(new[] { "mailto:serwis@helpdesk.example?subject=" + subject + "&body=" }, Opened(() => TestProgram.Click(TestProgram.NewFormMain(), "zgłosProblemToolStripMenuItem_ItemClick"), out messages));
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void LogoClicksHandTheEditionsPageToTheDesktopsOpener()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            string url = OppSettings.GetCompanyUrl();
+            Assert.NotEmpty(url);
+            List<string> messages;
+
+            foreach (Control logo in new Control[] { form.m_docItemView.Picture, form.m_assistant.Picture })
+            {
+                Assert.Equal(new[] { url }, Opened(() => TestProgram.WhileModal(() => TestProgram.Invoke(logo, "OnClick", EventArgs.Empty)), out messages));
+                Assert.Empty(messages);
+            }
         }
 
         [Fact]

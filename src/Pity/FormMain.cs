@@ -154,6 +154,7 @@ namespace Pity
             Text = m_documents.GetTitle();
             
             string imagePath = Document.GetPathToSoftware() + "opp\\pity.png";
+            m_docItemView.Picture.Click += new EventHandler(m_pictureBoxLogo_Click);
             
             if (System.IO.File.Exists(imagePath))
             {
@@ -1086,7 +1087,7 @@ namespace Pity
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = OppSettings.GetCompanyUrl();
             startInfo.UseShellExecute = true;
-            Process.Start(startInfo);
+            SendMail.Start(startInfo);
         }
 
         #region AKTYWACJA PROGRAMU

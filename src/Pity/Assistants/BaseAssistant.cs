@@ -273,7 +273,7 @@ namespace Pity.Assistants
             try
             {
                 if (!string.IsNullOrEmpty(OppSettings.GetCompanyUrl()))
-                    System.Diagnostics.Process.Start(OppSettings.GetCompanyUrl());
+                    SendMail.Start(new System.Diagnostics.ProcessStartInfo(OppSettings.GetCompanyUrl()) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -253,16 +253,24 @@ namespace Pity.Tests
         [Fact]
         public void WstawDaneMalzonka_FillsTheSpouseBoxesOfAJointPit37FromTheRegister()
         {
-            WriteRegister(false);
+            DataSetPodatnik ds = new DataSetPodatnik();
+            ds.Podatnik.LoadDataRow(new object[] { "NOWAK", "ANNA", "03-04-1970", null, "70040312345" }, true);
+            ds.Podatnik.LoadDataRow(new object[] { "Kowalski", "Jan", "01-02-1960", null, "60020112345" }, true);
+            DataSetFile.WriteData(ds, "Podatnicy.xml");
             FormMain form = TestProgram.NewFormMain();
             TestProgram.NewSet(form, DocType.PIT_37_Document, "m_radioButtonWspolnie");
             Document pit37 = form.m_documents.GetMasterDocument();
 
-            // The register opens for a pick: its person is chosen and OK pressed.
+            // The register opens for a pick: the second person's row header is clicked (Mono
+            // highlights that row and leaves the first one current) and OK pressed.
             TestProgram.Click(form, "podatnikToolStripMenuItem_ItemClick", dlg =>
             {
                 DataGridView grid = TestProgram.Get<DataGridView>(dlg, "dataGridViewPodatnik");
-                grid.CurrentCell = grid.Rows[0].Cells["NameColumn"];
+                System.Drawing.Rectangle header = grid.GetRowDisplayRectangle(1, true);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, grid.RowHeadersWidth / 2, header.Y + header.Height / 2, 0);
+                TestProgram.Invoke(grid, "OnMouseDown", click);
+                TestProgram.Invoke(grid, "OnMouseUp", click);
+                Assert.True(grid.Rows[1].Selected);
                 ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
             });
 

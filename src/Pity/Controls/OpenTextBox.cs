@@ -56,6 +56,8 @@ namespace Pity.Controls
 			// 
 			// m_button
 			// 
+			// Mono draws no caption that is taller than the button's inside; the box is 20 high.
+			this.m_button.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
 			this.m_button.Dock = System.Windows.Forms.DockStyle.Right;
 			this.m_button.Location = new System.Drawing.Point(126, 0);
 			this.m_button.Name = "m_button";

@@ -122,7 +122,7 @@ namespace Pity.Tests
         }
 
         /// <summary>What a poppler tool (pdftotext, pdfinfo) prints for a PDF; empty while it cannot read it.</summary>
-        private static string Poppler(string tool, string arguments)
+        internal static string Poppler(string tool, string arguments)
         {
             Process p = Process.Start(new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
             string output = p.StandardOutput.ReadToEnd();

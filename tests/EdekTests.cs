@@ -4,7 +4,10 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using edek;
@@ -173,34 +176,40 @@ namespace Pity.Tests
         {
             EdekDialog dlg = Open(NewPit28Set());
             List<string> messages;
-            Send(dlg, out messages);
+            DataSetEdek.DeklaracjeRow row = Send(dlg, out messages);
             Action<string> click = handler => TestProgram.Invoke(dlg, handler, null, EventArgs.Empty);
             Assert.Contains(TestProgram.WhileModal(() => click("toolStripButtonUpoVerify_Click")), m => m.Contains("Nie ma UPO dla tej deklaracji"));
             Click(dlg, "toolStripButtonGetUpo_Click");
 
             Bitmap preview = null;
-            PreviewPrintController printer = new PreviewPrintController();
             using (new TestProgram.Printer())
-            {
                 TestProgram.WhileModal(() => click("toolStripButtonUpoVerify_Click"), form =>
                 {
                     preview = TestProgram.Render(((MyPrintPreviewDialog)form).Document)[0];
                     form.DialogResult = DialogResult.Cancel;
                 });
-                TestProgram.WhileModal(() => click("toolStripButtonUpoPdf_Click"), form =>
-                {
-                    TestProgram.Get<PrintDocument>(dlg, "document").PrintController = printer;
-                    form.DialogResult = DialogResult.OK;
-                });
-            }
-
             // The reference number is drawn where the template has its box; the page is blank elsewhere.
-            Bitmap printed = (Bitmap)printer.GetPreviewPageInfo()[0].Image;
-            foreach (Bitmap page in new[] { preview, printed })
+            Assert.True(Inked(preview, new Rectangle(90, 294, 250, 14)));
+            Assert.False(Inked(preview, new Rectangle(90, 560, 400, 150)));
+
+            // Printed to the CUPS queue "PDF" (cups-pdf, which writes to ~/PDF), the page keeps that
+            // layout in hundredths of an inch: 90 is 64.8 points, 294 is 211.7, the template 8.27 inches wide.
+            string folder = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF")).FullName;
+            string[] before = Directory.GetFiles(folder);
+            TestProgram.WhileModal(() => click("toolStripButtonUpoPdf_Click"), form =>
             {
-                Assert.True(Inked(page, new Rectangle(90, 294, 250, 14)));
-                Assert.False(Inked(page, new Rectangle(90, 560, 400, 150)));
-            }
+                TestProgram.Get<PrintDocument>(dlg, "document").PrinterSettings.PrinterName = "PDF";
+                form.DialogResult = DialogResult.OK;
+            });
+            string pdf = null, words = "";
+            TestProgram.WaitUntil(() => (pdf = Directory.GetFiles(folder).Except(before).FirstOrDefault(f =>
+                (words = CalculatorPrintTests.Poppler("pdftotext", "-bbox \"" + f + "\" -")).Contains(row.RefId))) != null, 60);
+            string[] picture = CalculatorPrintTests.Poppler("pdfimages", "-list \"" + pdf + "\"").Split('\n')[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            File.Delete(pdf);
+            Match number = Regex.Match(words, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>" + row.RefId + "<");
+            Assert.InRange(double.Parse(number.Groups[1].Value, CultureInfo.InvariantCulture), 60, 70);
+            Assert.InRange(double.Parse(number.Groups[2].Value, CultureInfo.InvariantCulture), 205, 220);
+            Assert.InRange(double.Parse(picture[3]) / double.Parse(picture[12]), 8.1, 8.4);
         }
 
         private static bool Inked(Bitmap page, Rectangle area)

@@ -605,14 +605,6 @@ namespace Pity
             Page page = m_printPages[m_currentPageIndex];
 
             ev.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            // The page is drawn in hundredths of an inch, the unit of .NET's printers. Mono's printer
-            // Graphics draws text in points whatever its PageUnit, pictures in its PageUnit, and keeps
-            // both from page to page: each page draws in points, scaled to hundredths of an inch.
-            if (Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
-            {
-                ev.Graphics.PageUnit = GraphicsUnit.Point;
-                ev.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
-            }
 
 
             //Dane wykorzystywane do renderowania pdf-ów

@@ -88,7 +88,16 @@ namespace Pity.Controls
 		/// <param name="e"></param>
 		public override System.Drawing.Graphics OnStartPage(PrintDocument printDoc, PrintPageEventArgs e)
 		{
-			return base.OnStartPage (printDoc, e);
+			System.Drawing.Graphics graphics = base.OnStartPage (printDoc, e);
+			// Pages are drawn in hundredths of an inch, the unit of .NET's printers. Mono's printer
+			// Graphics draws text in points whatever its PageUnit, pictures in its PageUnit, and keeps
+			// both from page to page: each page draws in points, scaled to hundredths of an inch.
+			if (System.Type.GetType("Mono.Runtime") != null)
+			{
+				graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+				graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+			}
+			return graphics;
 		}
 
 

@@ -1074,7 +1074,9 @@ namespace Pity.Dialogs
             System.Drawing.Image pageImage = pdfFile.GetPageImage(0, 200);
             System.Drawing.Font font = new System.Drawing.Font("Arial", 12, GraphicsUnit.Pixel);
 
-            e.Graphics.DrawImage(pageImage, new System.Drawing.Point(0, 0));
+            // The template at its own size in hundredths of an inch, as .NET draws a picture given only a
+            // point; Mono would draw it a pixel to a unit, twice as large at 200 dpi.
+            e.Graphics.DrawImage(pageImage, 0, 0, pageImage.Width * 100f / pageImage.HorizontalResolution, pageImage.Height * 100f / pageImage.VerticalResolution);
             
             e.Graphics.DrawString(NumerReferencyjny, font, System.Drawing.Brushes.Black, new System.Drawing.PointF(90f,294f));
             e.Graphics.DrawString(DataWplyniecia, font, System.Drawing.Brushes.Black, new System.Drawing.PointF(435f,294f));

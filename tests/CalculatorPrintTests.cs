@@ -130,6 +130,29 @@ namespace Pity.Tests
             return p.ExitCode == 0 ? output : "";
         }
 
+        /// <summary>
+        /// Runs the print and waits for the PDF that the CUPS queue "PDF" (cups-pdf) writes to ~/PDF
+        /// with the text on its first page; its path.
+        /// </summary>
+        internal static string PrintedToCupsPdf(Action print, string text)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF")).FullName;
+            string[] before = Directory.GetFiles(folder);
+            print();
+            string pdf = null;
+            TestProgram.WaitUntil(() => (pdf = Directory.GetFiles(folder).Except(before)
+                .FirstOrDefault(f => Poppler("pdftotext", "-l 1 \"" + f + "\" -").Contains(text))) != null, 60);
+            Assert.NotNull(pdf);
+            return pdf;
+        }
+
+        /// <summary>The width in inches at which the page's first picture is drawn (pixels over pixels per inch).</summary>
+        internal static double PictureInches(string pdf, int page)
+        {
+            string[] picture = Poppler("pdfimages", String.Format("-f {0} -l {0} -list \"{1}\"", page, pdf)).Split('\n')[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            return double.Parse(picture[3]) / double.Parse(picture[12]);
+        }
+
         #endregion
 
         [Fact]
@@ -240,22 +263,19 @@ namespace Pity.Tests
             pit37.GetField("1").SetValue("44051401359");
             pit37.GetField("37").SetValue(50000.0);
             pit37.GetField("41").SetValue(1000.0);
-            string folder = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF")).FullName;
-            string[] before = Directory.GetFiles(folder);
             // The printer last chosen in the print dialog is the one it offers.
             string printer = Properties.Settings.Default.DefaultPrinterName;
             Properties.Settings.Default.DefaultPrinterName = "PDF";
 
-            TestProgram.Click(form, "printToolStripMenuItem_ItemClick", dlg => ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick());
-            Properties.Settings.Default.DefaultPrinterName = printer;
-            Properties.Settings.Default.Save();
+            string pdf = PrintedToCupsPdf(() =>
+            {
+                TestProgram.Click(form, "printToolStripMenuItem_ItemClick", dlg => ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick());
+                Properties.Settings.Default.DefaultPrinterName = printer;
+                Properties.Settings.Default.Save();
+            }, "44051401359");
 
-            string pdf = null;
-            TestProgram.WaitUntil(() => (pdf = Directory.GetFiles(folder).Except(before)
-                .FirstOrDefault(f => Poppler("pdftotext", "-l 1 \"" + f + "\" -").Contains("44051401359"))) != null, 60);
-            Assert.NotNull(pdf);
             string page2 = Poppler("pdftotext", "-f 2 -l 2 -bbox \"" + pdf + "\" -"), info = Poppler("pdfinfo", "\"" + pdf + "\"");
-            string[] picture = Poppler("pdfimages", "-f 2 -l 2 -list \"" + pdf + "\"").Split('\n')[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            double pictureInches = PictureInches(pdf, 2);
             File.Delete(pdf);
             // Box 41 ("1 000") ends near the right edge of page 2, which is A4, 595 points wide.
             Match box41 = Regex.Match(page2, "xMax=\"([0-9.]+)\"[^>]*>000<");
@@ -263,7 +283,7 @@ namespace Pity.Tests
             Assert.InRange(double.Parse(box41.Groups[1].Value, CultureInfo.InvariantCulture), 500, 595);
             Assert.Contains("(A4)", info);
             // The form's picture of page 2 is drawn 7.93 inches wide (pixels / pixels per inch).
-            Assert.InRange(double.Parse(picture[3]) / double.Parse(picture[12]), 7.8, 8.1);
+            Assert.InRange(pictureInches, 7.8, 8.1);
         }
 
         [Fact]

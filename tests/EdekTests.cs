@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
@@ -194,22 +193,19 @@ namespace Pity.Tests
 
             // Printed to the CUPS queue "PDF" (cups-pdf, which writes to ~/PDF), the page keeps that
             // layout in hundredths of an inch: 90 is 64.8 points, 294 is 211.7, the template 8.27 inches wide.
-            string folder = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF")).FullName;
-            string[] before = Directory.GetFiles(folder);
-            TestProgram.WhileModal(() => click("toolStripButtonUpoPdf_Click"), form =>
-            {
-                TestProgram.Get<PrintDocument>(dlg, "document").PrinterSettings.PrinterName = "PDF";
-                form.DialogResult = DialogResult.OK;
-            });
-            string pdf = null, words = "";
-            TestProgram.WaitUntil(() => (pdf = Directory.GetFiles(folder).Except(before).FirstOrDefault(f =>
-                (words = CalculatorPrintTests.Poppler("pdftotext", "-bbox \"" + f + "\" -")).Contains(row.RefId))) != null, 60);
-            string[] picture = CalculatorPrintTests.Poppler("pdfimages", "-list \"" + pdf + "\"").Split('\n')[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string pdf = CalculatorPrintTests.PrintedToCupsPdf(() =>
+                TestProgram.WhileModal(() => click("toolStripButtonUpoPdf_Click"), form =>
+                {
+                    TestProgram.Get<PrintDocument>(dlg, "document").PrinterSettings.PrinterName = "PDF";
+                    form.DialogResult = DialogResult.OK;
+                }), row.RefId);
+            string words = CalculatorPrintTests.Poppler("pdftotext", "-bbox \"" + pdf + "\" -");
+            double pictureInches = CalculatorPrintTests.PictureInches(pdf, 1);
             File.Delete(pdf);
             Match number = Regex.Match(words, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>" + row.RefId + "<");
             Assert.InRange(double.Parse(number.Groups[1].Value, CultureInfo.InvariantCulture), 60, 70);
             Assert.InRange(double.Parse(number.Groups[2].Value, CultureInfo.InvariantCulture), 205, 220);
-            Assert.InRange(double.Parse(picture[3]) / double.Parse(picture[12]), 8.1, 8.4);
+            Assert.InRange(pictureInches, 8.1, 8.4);
         }
 
         private static bool Inked(Bitmap page, Rectangle area)

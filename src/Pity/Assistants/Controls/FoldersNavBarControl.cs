@@ -172,8 +172,11 @@ namespace Pity.Assistants.Controls
                 current_link_index = this.ActiveGroup.VisibleItemLinks.Count - 1;
             }
 
-            this.ActiveGroup.SelectedLinkIndex = current_link_index;
-            this.ActiveGroup.ItemLinks[current_link_index].PerformClick();
+            if (current_link_index >= 0)
+            {
+                this.ActiveGroup.SelectedLinkIndex = current_link_index;
+                this.ActiveGroup.ItemLinks[current_link_index].PerformClick();
+            }
         }
 
         #region Events

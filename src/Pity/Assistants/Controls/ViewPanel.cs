@@ -51,6 +51,9 @@ namespace Pity.Assistants.Controls
                 // Utworz widok
                 ((BaseAssistantComponent)ctrl).Create( Program.m_formMain.m_documents ,link.Parameters);
 
+                // Wskaz link ktory obsluguje widok
+                ((BaseAssistantComponent)ctrl).Link = link;
+
                 // Wskaz kontroler zawierajacy widok
                 ((BaseAssistantComponent)ctrl).ViewPanel = this;
 

@@ -67,9 +67,9 @@ namespace Pity.Assistants.Settings
         private void cbViews_SelectedValueChanged(object sender, EventArgs e)
         {
             // An empty selection leaves the current navigation style as it is.
-            if (string.IsNullOrEmpty(cbViews.SelectedText) == false)
+            if (string.IsNullOrEmpty(cbViews.SelectedItem as string) == false)
             {
-               Assistant.Navigation.PaintStyleName = cbViews.SelectedText;
+               Assistant.Navigation.PaintStyleName = (string)cbViews.SelectedItem;
             }
         }
 

@@ -36,6 +36,8 @@ namespace Pity.Controls
 
         public void RefreshValue(string name, object v)
         {            
+            if (fields != null && fields.Length > 0 && name == fields[0])
+                _value = v;
         }
 
         private string[] fields;
@@ -69,6 +71,7 @@ namespace Pity.Controls
 
         void item_ValueChanged(PageFieldEventArgs arg)
         {
+            RefreshValue(arg.FieldName, arg.Value);
         }
 
         private bool sumator = false;
@@ -201,7 +204,7 @@ namespace Pity.Controls
         {
             get
             {
-                return null;
+                return _value;
             }
         }
 

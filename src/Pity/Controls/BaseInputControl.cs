@@ -149,8 +149,10 @@ namespace Pity.Controls
         }
 
         public BaseInputControl(bool edit1Enabled, bool edit2Enabled, ValueType typ)
+            : this()
         {
-
+            this.Edit1Enable = edit1Enabled;
+            this.Edit2Enable = edit2Enabled;
         }
 
         #endregion

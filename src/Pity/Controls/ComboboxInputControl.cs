@@ -66,6 +66,7 @@ namespace Pity.Controls
         private void SetProperties(SourceType sourceType)
         {
             string path = Document.GetPathToSoftware();
+            m_data = new DataTable("Country");
 
             switch (m_sourceType)
             {

@@ -248,7 +248,7 @@ namespace Pity.Controls
                     case ValueType.TNumeric:
                         // TNumeric yields a double parsed from the displayed text. Every other
                         // type yields the raw text.
-                        val = Convert.ToDouble(txtValue.Text);
+                        val = string.IsNullOrEmpty(txtValue.Text) ? 0d : Convert.ToDouble(txtValue.Text);
                         break;
                     case ValueType.TString:
                     case ValueType.TData:

@@ -502,7 +502,7 @@ namespace Pity.Dialogs
 				// with PIT-D.
 				if(numeric.Value > 0)
 				{
-					numericPIT_D.Value = 1;
+					numericPIT_D.Value = Math.Min(1m, numericPIT_D.Maximum);
 				}
 			}
 		}
@@ -896,7 +896,8 @@ namespace Pity.Dialogs
 			ClearOpcja();
 			DocType type = (DocType)m_comboBox.SelectedItem;
 			// Rebuilding the rows discards any counts already entered.
-			AddChildFofPit36and37(type);
+			if (type == DocType.PIT_36_Document || type == DocType.PIT_37_Document)
+				AddChildFofPit36and37(type);
 
 
 		}

@@ -48,6 +48,10 @@ namespace Pity.Dialogs
         /// Wysylanie podpisanych dokumentów
         /// </summary>
         private bool sendsigned = false;
+        /// <summary>
+        /// Stan przycisku wysyłania bez podpisu przywracany po zakończeniu operacji
+        /// </summary>
+        private bool sendUnsignedEnabled = false;
 
         private System.Drawing.Printing.PrintDocument document;
 
@@ -743,6 +747,7 @@ namespace Pity.Dialogs
             {
                 // The worker thread reads this flag, so it has to be set before RunWorkerAsync.
                 sendsigned = true;
+                sendUnsignedEnabled = buttonSendEdek.Enabled;
                 // Passing 1 disables only the unsigned button and the grid panel. The clicked
                 // button stays enabled, and the IsBusy check above ignores repeated clicks.
                 EnableControls(false, 1);
@@ -778,6 +783,7 @@ namespace Pity.Dialogs
                 // sends it starts.
                 m_edekSender.Kwota = currencyControl.Value;
                 sendsigned = false;
+                sendUnsignedEnabled = buttonSendEdek.Enabled;
                 EnableControls(false, 2);
                 backgroundWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(backgroundWorker_GetUpo);
                 backgroundWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(backgroundWorker_SendDocument);
@@ -852,6 +858,7 @@ namespace Pity.Dialogs
                     buttonSendEdek.Enabled = true;
                     break;
             }
+            sendUnsignedEnabled = buttonSendEdek.Enabled;
         }
 
         /// <summary>
@@ -968,14 +975,15 @@ namespace Pity.Dialogs
 
         /// <summary>
         /// BackgroundWorker raises this on the UI thread it was started from, so controls can be
-        /// touched directly. Every run, send or fetch, ends by re-enabling both send buttons and
-        /// the grid.
+        /// touched directly. Every run, send or fetch, ends by re-enabling the signed send button
+        /// and the grid, and restoring the unsigned send button to its remembered state.
         /// </summary>
         void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.UseWaitCursor = false;
             deklaracjeDataGridView.UseWaitCursor = false;
-            EnableControls(true, 0);
+            EnableControls(true, 2);
+            buttonSendEdek.Enabled = sendUnsignedEnabled;
             DoneAvi();
             if (e.Result != null)
                 CommonComponents.CommonDialogs.MessageBoxInfo("e-Deklaracje", e.Result.ToString());
@@ -1143,6 +1151,7 @@ namespace Pity.Dialogs
                 // The reference number is given to the sender before the worker starts, so the
                 // fetch uses the selected row.
                 m_edekSender.RefId = r.RefId;
+                sendUnsignedEnabled = buttonSendEdek.Enabled;
                 EnableControls(false, 0);
                 backgroundWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(backgroundWorker_GetUpo);
                 backgroundWorker.DoWork -= new System.ComponentModel.DoWorkEventHandler(backgroundWorker_SendDocument);

@@ -110,6 +110,8 @@ namespace Pity.Dialogs
                 try
                 {
                     this.comboBoxDrukarki.SelectedItem = Pity.Properties.Settings.Default.DefaultPrinterName;
+                    if (this.comboBoxDrukarki.SelectedItem == null)
+                        this.comboBoxDrukarki.SelectedItem = document.PrinterSettings.PrinterName;
                 }
                 catch(Exception ex)
                 {

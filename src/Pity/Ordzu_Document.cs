@@ -88,7 +88,7 @@ namespace Pity
             page.ImageName = "Png\\ordzu.png";
             m_pages.Add(page);
 
-            // Runs after the page is added to m_pages, so fields 2 and 9 to 13 already exist when
+            // Runs after the page is added to m_pages, so fields 2 and 9 to 12 already exist when
             // their attribute is set.
             EnableMalzonek();
         }
@@ -101,8 +101,8 @@ namespace Pity
         private void EnableMalzonek()
         {
             Field.FieldAttribute attr;
-            // When m_bPodatnik is set, the spouse NIP and fields 9 to 13 are read-only, including
-            // the justification. Otherwise they stay editable.
+            // When m_bPodatnik is set, the spouse NIP and fields 9 to 12 are read-only (the range
+            // stops before 13); the justification stays editable. Otherwise they stay editable.
             if (m_bPodatnik)
                 attr = Field.FieldAttribute.ReadOnly;
             else

@@ -40,19 +40,31 @@ namespace Pity
             this["46"] = 0.0;
             this["47"] = 0.0;
             this["48"] = 0.0;
+            this["20"] = 0.0;
+            this["21"] = 0.0;
+            this["22"] = 0.0;
+            this["23"] = 0.0;
+            this["24"] = 0.0;
+            this["25"] = 0.0;
+            this["34"] = 0.0;
+            this["27"] = 0.0;
+            this["28"] = 0.0;
+            this["29"] = 0.0;
+            this["30"] = 0.0;
+            this["31"] = 0.0;
+            this["32"] = 0.0;
 
             List<Document> lc = Document.GetChildDocuments(this, DocType.PIT_28A_Document);
             foreach (Document d in lc)
             {
-                // Fields 20–25 and 34 are assigned, not summed. With several PIT-28A attachments,
-                // the values of the last one in the list remain.
-                this["20"] = d["9"];
-                this["21"] = d["10"];
-                this["22"] = d["11"];
-                this["23"] = d["12"];
-                this["24"] = d["13"];
-                this["25"] = d["14"];
-                this["34"] = d["15"];
+                // Fields 20–25 and 34 are summed over all PIT-28A attachments.
+                this["20"] += d["9"];
+                this["21"] += d["10"];
+                this["22"] += d["11"];
+                this["23"] += d["12"];
+                this["24"] += d["13"];
+                this["25"] += d["14"];
+                this["34"] += d["15"];
                 this["43"] += d["16"];
                 this["44"] += d["17"];
                 this["45"] += d["18"];
@@ -66,14 +78,14 @@ namespace Pity
             lc = Document.GetChildDocuments(this, DocType.PIT_28B_Document);
             foreach (Document d in lc)
             {
-                // Fields 27–32 are assigned as well, so the last PIT-28B attachment in the list
-                // supplies them. Only 43–48 collect from all attachments.
-                this["27"] = d["91"];
-                this["28"] = d["92"];
-                this["29"] = d["93"];
-                this["30"] = d["94"];
-                this["31"] = d["95"];
-                this["32"] = d["96"];
+                // Fields 27–32 are summed as well, so they collect from all PIT-28B attachments,
+                // like 43–48.
+                this["27"] += d["91"];
+                this["28"] += d["92"];
+                this["29"] += d["93"];
+                this["30"] += d["94"];
+                this["31"] += d["95"];
+                this["32"] += d["96"];
                 this["43"] += d["97"];
                 this["44"] += d["98"];
                 this["45"] += d["99"];
@@ -337,8 +349,8 @@ namespace Pity
             d["105"] = d["98"] - d["99"] - d["101"] - d["103"];
             string[] sposob = { "108.1", "108.2", "108.3" };
             CheckBoxesOnlyOne(pf, sposob);
-            // Both 110 and 111 are written without clamping, and one is always the negation of the
-            // other. Example: 105 = 1200, 107 = 0 and 109 = 1000 give 110 = 200 and 111 = -200.
+            // 110 and 111 are opposite differences; the amount fields store a negative result as
+            // zero. Example: 105 = 1200, 107 = 0 and 109 = 1000 give 110 = 200 and 111 = 0.
             d["110"] = d["105"] + d["107"] - d["109"];
             d["111"] = d["109"] - d["105"] - d["107"];
             d["123"] = d["112"] + d["113"] + d["114"] + d["115"] + d["116"] + d["117"] + d["118"] + d["119"] + d["120"] + d["121"] + d["122"];

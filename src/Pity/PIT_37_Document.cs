@@ -857,8 +857,8 @@ namespace Pity
                 pe.Graphics.DrawImage(
                     this.Image,
                     new Rectangle(
-                    pe.ClipRectangle.Left,
-                    pe.ClipRectangle.Top,
+                    0,
+                    0,
                     this.Image.Width,
                     this.Image.Height),
                     0, 0, this.Image.Width, this.Image.Height,

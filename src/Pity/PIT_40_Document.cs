@@ -139,7 +139,7 @@ namespace Pity {
       page.ImageName = "Png\\pit-40_3.png";
       m_pages.Add(page);
 
-      SetFieldAttribute(64, 68, Field.FieldAttribute.ReadOnly);
+      SetFieldAttribute(62, 66, Field.FieldAttribute.ReadOnly);
       string[] sa = { "71", "72", "74", "77", "80", "81", "82" };
       SetReadOnlyFieldAttribute(sa);
 
@@ -255,8 +255,9 @@ namespace Pity {
     public override void Validate(PageField pf)
     {
         // Runs in a fixed order on every call, including when pf is null, so base.Validate sees
-        // the final values. 81 and 82 are opposite differences of 80 and 65. Example: 80 = 1200
-        // and 65 = 1500 give 81 = -300 and 82 = 300.
+        // the final values. 81 and 82 are opposite differences of 80 and 65, which the amount
+        // fields store as zero when negative. Example: 80 = 1200 and 65 = 1500 give 81 = 0 and
+        // 82 = 300.
         Document d = this;
 
         // Korekty wartości
@@ -340,7 +341,7 @@ namespace Pity {
         // Oblicz wartości pól tablicowych
         d["71"] = d["64"] - d["66"] - d["68"] - d["70"];
         // Zaokrąglij podatek
-        d["71"] = CalcTax(d["71"]);
+        d["72"] = CalcTax(d["71"]);
 
         // 74 must be computed before it limits 77 below. The 71 above is 64 minus 66, 68 and 70
         // before CalcTax; e.g. 10000 - 1000 - 0 - 500 = 8500.

@@ -110,19 +110,20 @@ namespace Pity
                 m_masterDocument.Validate(null);
             }
 
-            // The owner's PIT-Z mirrors the totals of the first PIT-B twice, in fields 7 to 10 and
-            // 24 to 27. It is then revalidated so its own derived fields follow.
+            // The owner's PIT-Z mirrors the totals of the first PIT-B (revenue, costs, income and
+            // loss) twice, in fields 6 to 9 and 23 to 26. It is then revalidated so its own derived
+            // fields follow.
             Document pitZ = m_documents.GetFirstDocument(Pity.DocType.PIT_Z_Document, Podatnik);
             if (pitZ != null)
             {
+                pitZ["6"] = first["52"];
                 pitZ["7"] = first["53"];
                 pitZ["8"] = first["54"];
                 pitZ["9"] = first["55"];
-                pitZ["10"] = first["56"];
+                pitZ["23"] = first["52"];
                 pitZ["24"] = first["53"];
                 pitZ["25"] = first["54"];
                 pitZ["26"] = first["55"];
-                pitZ["27"] = first["56"];
                 pitZ.Validate(null);
             }
 

@@ -86,7 +86,7 @@ namespace Pity
         {
             Document document = this;
 
-            if (m_masterDocument.DocType == Pity.DocType.PIT_28_Document &&
+            if (m_masterDocument != null && m_masterDocument.DocType == Pity.DocType.PIT_28_Document &&
                 (double)GetField("31").Value == 0)
             {
                 document["31"] = document["30"];
@@ -130,7 +130,7 @@ namespace Pity
 
             document["40"] = document["38"] + document["39"];
 
-            if (m_masterDocument.DocType == Pity.DocType.PIT_28_Document &&
+            if (m_masterDocument != null && m_masterDocument.DocType == Pity.DocType.PIT_28_Document &&
                 (double)GetField("41").Value == 0)
             {
                 document["41"] = document["40"];
@@ -179,7 +179,7 @@ namespace Pity
 
             document["49"] = document["47"] + document["48"];
 
-            if (m_masterDocument.DocType == Pity.DocType.PIT_28_Document &&
+            if (m_masterDocument != null && m_masterDocument.DocType == Pity.DocType.PIT_28_Document &&
                 (double)GetField("50").Value == 0)
             {
                 document["50"] = document["49"];

@@ -134,13 +134,13 @@ namespace Pity
                 int ChildNumber = GetChildNumber() - 1;
                 ilosc_dzieci = ilosc_dzieci - ChildNumber * 5;
 
-                for (int i = 1; i <= Math.Min(ilosc_dzieci, 5); i++)
+                for (int i = 1; i <= 5; i++)
                 {
                     string s = String.Format("E{0}.1", i);
                     UpdateErrorMessage(WarningType.Null, s, "");
                     PageField pf = GetField(s);
                     // A row counts as complete with a PESEL, or else with all of E.2, E.3 and E.4.
-                    if (pf.IsEmpty())
+                    if (i <= ilosc_dzieci && pf.IsEmpty())
                     {
                         if (GetField(String.Format("E{0}.2", i)).IsEmpty() || GetField(String.Format("E{0}.3", i)).IsEmpty() || GetField(String.Format("E{0}.4", i)).IsEmpty())
                         {

@@ -109,6 +109,7 @@ namespace Pity
             if(doc["51"] == 0)
             {
                 GetField("55").Visible = false;
+                doc["55"] = 0;
             }
             else
             {

@@ -155,7 +155,7 @@ namespace Pity
             doc["21"] = doc["13"] - doc["17"];
 
             doc["29"] = doc["26"] - doc["28"];
-            doc["30"] = doc["26"] - doc["28"];
+            doc["30"] = doc["28"] - doc["26"];
             // Uses 30, so it must come after it.
             doc["31"] = doc["25"] - doc["30"];
 

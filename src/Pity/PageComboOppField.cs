@@ -99,6 +99,7 @@ namespace Pity
         {
             // Selects the item whose Krs equals the current value. If none matches, the value is
             // shown as free text, which also raises TextChanged and sets Krs.
+            comboOpp.SelectedIndex = -1;
             foreach (OppItem item in comboOpp.Items)
             {
                 if (item.Krs == Value.ToString())

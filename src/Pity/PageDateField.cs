@@ -23,6 +23,16 @@ namespace Pity
             m_strValidationErrorMessage = "Wpisz datę dd-mm-rrrr" + "\n\n" + "Aby wyjść naciśnij klawisz Esc";
         }
 
+        private static string BoxDigits(string v)
+        {
+            string[] parts = (v ?? "").Split('-');
+            if (parts.Length == 3)
+                v = parts[0].PadLeft(2, '0') + parts[1].PadLeft(2, '0') + parts[2];
+            else
+                v = (v ?? "").Replace("-", "");
+            return v.PadRight(8);
+        }
+
         protected override void FieldXDraw(XGraphics g, float scale)
         {
             RectangleF r = m_rect;
@@ -32,10 +42,10 @@ namespace Pity
             XFont font = new XFont("Arial", (double)fs, XFontStyle.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
             float offs = GetCharOffset(scale);
-            // Needs at least eight characters once dashes are removed: "05-03-2021" gives
-            // "05032021", with the day at 0-1, the month at 2-3 and the year at 4-7. Fewer throws.
+            // Day and month are padded to two digits and the result to eight characters: "5-3-2021" gives
+            // "05032021", with the day at 0-1, the month at 2-3 and the year at 4-7.
             string v = ValueFormat();
-            v = v.Replace("-", "");
+            v = BoxDigits(v);
             
             // Each group sits 3 units further right than the one before, leaving gaps between day,
             // month and year. With offs 12, digits land at +3, +15, then +30, +42, then +57.
@@ -75,7 +85,7 @@ namespace Pity
             float fs = GetFontSize(scale);
             float offs = GetCharOffset(scale);
             string v = ValueFormat();
-            v = v.Replace("-", "");
+            v = BoxDigits(v);
 
             for (int i = 0; i < 2; i++)
             {

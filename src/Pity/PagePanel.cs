@@ -73,6 +73,17 @@ namespace Pity
 			}
 			m_toolTip.RemoveAll();
 			Controls.Clear();
+			if (disposing)
+			{
+				if (m_graphics != null)
+				{
+					m_graphics.Dispose();
+					m_graphics = null;
+				}
+				m_toolTip.Dispose();
+				m_error.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		public void SetPage(Page p) { m_page = p; }

@@ -58,9 +58,11 @@ namespace Pity
                 string s = Convert.ToString(v);
                 if (Double.TryParse(s, NumberStyles.Float, provider, out currency))
                 {
-                    // Parsed strings are stored as given, without rounding, and return before the
-                    // tag update and change notification.
+                    // Parsed strings are stored as given, without rounding, then update the tags
+                    // and notify listeners.
                     m_value = currency;
+                    UpdateTagFields(m_tag, m_value);
+                    OnValueChanged();
                     return;
                 }
                 else
@@ -71,6 +73,8 @@ namespace Pity
                     if (Double.TryParse(s, NumberStyles.Float, provider, out currency))
                     {
                         m_value = currency;
+                        UpdateTagFields(m_tag, m_value);
+                        OnValueChanged();
                         return;
                     }
                 }

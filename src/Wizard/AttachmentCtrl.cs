@@ -106,25 +106,25 @@ namespace Wizard
         public void AddChild(Pity.DocType[] types)
         {
             int row = 0;
+            int spouseRow = 0;
             Clear();
             this.Visible = true;
             Label header;
+            header = new Label();
+            header.Location = new Point(10, 10 + row++ * 30);
+            header.Size = new Size(100, 20);
+            header.Text = "Podatnika:";
+            Add(header);
+
+            header = new Label();
+            header.Location = new Point(210, 10 + spouseRow++ * 30);
+            header.Size = new Size(100, 20);
+            header.Text = "Małżonka:";
+            Add(header);
             foreach (Pity.DocType type in types)
             {
-                header = new Label();
-                header.Location = new Point(10, 10 + row++ * 30);
-                header.Size = new Size(100, 20);
-                header.Text = "Podatnika:";
-                Add(header);
                 AddChild(ref row, 0, true, type);
-
-                row = 0;
-                header = new Label();
-                header.Location = new Point(210, 10 + row++ * 30);
-                header.Size = new Size(100, 20);
-                header.Text = "Małżonka:";
-                Add(header);
-                AddChild(ref row, 1, false, type);
+                AddChild(ref spouseRow, 1, false, type);
             }
         }
 

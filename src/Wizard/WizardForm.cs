@@ -233,10 +233,13 @@ namespace Wizard
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			// The selected index is already 0, so page 0 gets OnKillActive before its own
+			// The selection is cleared first, so page 0 gets no OnKillActive before its own
 			// OnSetActive.
 			if (m_pages.Count > 0)
+			{
+				m_selectedIndex = -1;
 				ActivatePage(0);
+			}
 		}
 		#endregion Overrides
 

@@ -555,7 +555,9 @@ namespace Pity
             MyPrintDialog dlg = new MyPrintDialog();
             dlg.Text += m_documents.GetTitle();
 
-            if (!string.IsNullOrEmpty(Settings.Default.DefaultPrinterName))
+            // A saved printer that is no longer installed leaves the default one chosen.
+            if (!string.IsNullOrEmpty(Settings.Default.DefaultPrinterName)
+                && new System.Collections.ArrayList(PrinterSettings.InstalledPrinters).Contains(Settings.Default.DefaultPrinterName))
             {
                 dlg.PrinterSettings.PrinterName = Settings.Default.DefaultPrinterName;
             }

@@ -179,12 +179,15 @@ namespace Pity.Tests
                 ((NumericUpDown)TestProgram.Find(dlg, "PIT_D_Document")).Value = 1;
                 ((Button)TestProgram.Find(dlg, "buttonOK")).PerformClick();
             });
-            TestProgram.Click(form, "addDocumentToolStripMenuItem_ItemClick", dlg =>
+            // PIT-2K raised next to the PIT-D the set already has, which asks for no second PIT-D.
+            List<string> messages = TestProgram.Click(form, "addDocumentToolStripMenuItem_ItemClick", dlg =>
             {
+                ((NumericUpDown)TestProgram.Find(dlg, "PIT_2K_Document")).Value = 1;
                 maximum = ((NumericUpDown)TestProgram.Find(dlg, "PIT_D_Document")).Maximum;
                 dlg.DialogResult = DialogResult.Cancel;
             });
 
+            Assert.Empty(messages);
             Assert.Equal(1, form.m_documents.GetDocumentTypeCount(DocType.PIT_D_Document));
             Assert.Contains("PIT-D", TestProgram.Tabs(form));
             Assert.Equal(0, maximum);
@@ -219,6 +222,34 @@ namespace Pity.Tests
 
                 Assert.Equal(rows, Shown(fresh.m_documents.GetMasterDocument(), "41"));
             }
+        }
+
+        [Fact]
+        public void PrintDialogTakesTheDefaultPrinterWhenTheSavedOneIsGone()
+        {
+            FormMain form = TestProgram.NewFormMain();
+            TestProgram.NewSet(form, DocType.PIT_37_Document, null);
+            string saved = Properties.Settings.Default.DefaultPrinterName;
+            object chosen = null;
+            Properties.Settings.Default.DefaultPrinterName = "Usunięta";
+
+            try
+            {
+                using (new TestProgram.Printer())
+                {
+                    TestProgram.Click(form, "printToolStripMenuItem_ItemClick", dlg =>
+                    {
+                        chosen = ((ComboBox)TestProgram.Find(dlg, "comboBoxDrukarki")).SelectedItem;
+                        dlg.DialogResult = DialogResult.Cancel;
+                    });
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.DefaultPrinterName = saved;
+            }
+
+            Assert.Equal("Pity", chosen);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,6 +26,48 @@ namespace Pity.Tests
             Assert.Equal(48665.0, doc["103"], 2);
             Assert.Equal(8203.68, doc["105"], 2);       // 48665 × 18% − 556,02 (6.1: osobno)
             Assert.Equal(8204.0, doc["120"], 2);        // w pełnych złotych
+        }
+
+        [Fact]
+        public void NewPit40_IncomeInTheTable_GivesTaxIn72ThatIsDueIn81()
+        {
+            TestProgram.Setup();
+            Document doc = TestProgram.NewDocuments(DocType.PIT_40_Document).GetFirstDocument(DocType.PIT_40_Document);
+
+            TestProgram.Commit(doc, "35", "50000,00");
+            TestProgram.Commit(doc, "36", "1335,00");
+
+            Assert.Equal(48665.0, doc["71"], 2);        // the base: 64 less 66, 68 and 70
+            Assert.Equal(8203.68, doc["72"], 2);        // 48665 × 18% − 556,02
+            Assert.Equal(8204.0, doc["81"], 2);         // in full złoty, with no advances in 65
+            Assert.Equal(Field.FieldAttribute.ReadOnly, doc.GetField("65").Attribute);
+            Assert.NotEqual(Field.FieldAttribute.ReadOnly, doc.GetField("66").Attribute);
+        }
+
+        [Fact]
+        public void Pit28_RevenueOfTwoPit28A_IsSummedIntoItsPartC()
+        {
+            TestProgram.Setup();
+            Documents docs = TestProgram.NewDocuments(DocType.PIT_28_Document, DocType.PIT_28A_Document, DocType.PIT_28A_Document);
+            List<Document> pit28a = docs.GetDocuments(DocType.PIT_28A_Document, true);
+
+            TestProgram.Commit(pit28a[0], "9", "1000,00");
+            TestProgram.Commit(pit28a[1], "9", "500,00");
+
+            Assert.Equal(1500.0, docs.GetFirstDocument(DocType.PIT_28_Document)["20"], 2);
+        }
+
+        [Fact]
+        public void PitB_RevenueAndCosts_ReachPitZAsRevenueCostsAndIncome()
+        {
+            TestProgram.Setup();
+            Documents docs = TestProgram.NewDocuments(DocType.PIT_36_Document, DocType.PIT_B_Document, DocType.PIT_Z_Document);
+
+            TestProgram.Commit(docs.GetFirstDocument(DocType.PIT_B_Document), "10", "5000,00");
+            TestProgram.Commit(docs.GetFirstDocument(DocType.PIT_B_Document), "11", "2000,00");
+
+            Document pitZ = docs.GetFirstDocument(DocType.PIT_Z_Document);
+            Assert.Equal(new[] { 5000.0, 2000.0, 3000.0, 0.0 }, new[] { pitZ["6"], pitZ["7"], pitZ["8"], pitZ["9"] });
         }
 
         /// <summary>Opens the in-place editor of a box on the shown document, as a click on it does.</summary>

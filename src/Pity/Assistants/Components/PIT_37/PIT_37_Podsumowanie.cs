@@ -19,7 +19,7 @@ namespace Pity.Assistants.Components.PIT_37
             AddTable("2", new int[] { 320 }, 4);
             
             AddTable("3", new int[] { 160, 160 }, 1);
-            AddTable("4", new int[] { 320 }, 2);
+            AddTable("4", new int[] { 320 }, 3);
         }
 
         public override void Create(Documents documents, object[] parameters)

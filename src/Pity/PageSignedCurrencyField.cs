@@ -58,12 +58,9 @@ namespace Pity
                 string s = Convert.ToString(v);
                 if (Double.TryParse(s, NumberStyles.Float, provider, out currency))
                 {
-                    // Parsed strings are stored as given, without rounding, then update the tags
-                    // and notify listeners.
+                    // Parsed strings are stored as given, without rounding, and go on to the tag
+                    // update and change notification below.
                     m_value = currency;
-                    UpdateTagFields(m_tag, m_value);
-                    OnValueChanged();
-                    return;
                 }
                 else
                 {
@@ -73,9 +70,6 @@ namespace Pity
                     if (Double.TryParse(s, NumberStyles.Float, provider, out currency))
                     {
                         m_value = currency;
-                        UpdateTagFields(m_tag, m_value);
-                        OnValueChanged();
-                        return;
                     }
                 }
             }
@@ -87,7 +81,7 @@ namespace Pity
                 m_value = Math.Round(currency, 2, MidpointRounding.AwayFromZero);
             }
 
-            // An unparseable string reaches here with the previous value still set.
+            // Every value ends here; an unparseable string with the previous value still set.
             UpdateTagFields(m_tag, m_value);
             OnValueChanged();
         }

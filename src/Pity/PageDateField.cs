@@ -42,8 +42,8 @@ namespace Pity
             XFont font = new XFont("Arial", (double)fs, XFontStyle.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
             float offs = GetCharOffset(scale);
-            // Day and month are padded to two digits and the result to eight characters: "5-3-2021" gives
-            // "05032021", with the day at 0-1, the month at 2-3 and the year at 4-7.
+            // Day and month are padded to two digits and the result to eight characters:
+            // "5-3-2021" gives "05032021", with the day at 0-1, the month at 2-3 and the year at 4-7.
             string v = ValueFormat();
             v = BoxDigits(v);
             

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using Pity.Assistants;
@@ -110,12 +111,19 @@ namespace Pity.Tests
 
         [Theory]
         [InlineData(DocType.PIT_37_Document, "37", "120")]
+        [InlineData(DocType.PIT_36_Document, "43", "203")]
         public void AmountTypedOnIncomePage_FillsFormBox_AndSummary(DocType master, string income, string toPay)
         {
             FormMain form = OpenAssistant(master);
             Document doc = form.m_documents.GetMasterDocument();
             BaseInputControl due = Box(form, "podsumowanie", toPay);
             Assert.Equal(0.0, Convert.ToDouble(due.Value));
+            // Each summary table is placed below the height of its declared rows; a row past them
+            // would lie under the next table.
+            foreach (string key in new[] { "1", "2", "3", "4" })
+                foreach (AssistantTableLayoutPanel table in View(form, "podsumowanie").Controls.Find(key, true).OfType<AssistantTableLayoutPanel>())
+                    foreach (Control cell in table.Controls)
+                        Assert.True(table.GetRow(cell) < table.RowStyles.Count, cell.Text);
 
             TypeInto(Box(form, "pr_Praca", income), "50000");
 

@@ -10,7 +10,7 @@ namespace Pity.Assistants.Components.PIT_36
         {
             base.Initialize();
 
-            AddTable("1", new[] { 160, 160 }, new Point(3, 3), 6);
+            AddTable("1", new[] { 160, 160 }, new Point(3, 3), 7);
             AddTable("2", new[] { 320 }, 5);
             AddTable("3", new[] { 160, 160 }, 1);
             AddTable("4", new[] { 320 }, 3);

@@ -15,8 +15,8 @@ namespace Pity.Assistants.Components.PIT_37
 
             // Two-column tables use 160+160 and one-column tables use 320, so all four tables are
             // equally wide.
-            AddTable("1", new int[] { 160, 160 }, new System.Drawing.Point(3, 3), 6);
-            AddTable("2", new int[] { 320 }, 4);
+            AddTable("1", new int[] { 160, 160 }, new System.Drawing.Point(3, 3), 7);
+            AddTable("2", new int[] { 320 }, 5);
             
             AddTable("3", new int[] { 160, 160 }, 1);
             AddTable("4", new int[] { 320 }, 3);

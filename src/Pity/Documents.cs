@@ -619,7 +619,7 @@ namespace Pity
             znanieRow.Pesel = pesel;
             znanieRow.Nip = nip;
             znanieRow.Path = path;
-            znanieRow.Korekta = false;
+            znanieRow.Korekta = m_docItems[0].IsKorekta();
             znanieRow.Name = m_strZeznanieTitle;
             znanieRow.Year = year;
 

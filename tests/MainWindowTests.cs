@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -330,8 +331,12 @@ namespace Pity.Tests
         public void SendMailHandsTheExportedPdfsToMailToAndThenDeletesThem()
         {
             FormMain form = TypedSet();
-            string personal = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string[] pdfs = { Path.Combine(personal, "PIT-37.pdf"), Path.Combine(personal, "PIT-O.pdf") };
+            // A file of the user's with a form's title, in the documents folder.
+            string own = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PIT-37.pdf");
+            bool ownExisted = File.Exists(own);
+            if (!ownExisted)
+                File.WriteAllText(own, "own");
+            string before = File.ReadAllText(own);
             string log = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("PITY_MAIL_LOG", log);
             try
@@ -340,13 +345,17 @@ namespace Pity.Tests
 
                 // The stand-in logs the list it was given and any file in it that it could not open.
                 Assert.Empty(messages);
-                Assert.Equal(string.Join(";", pdfs) + ";\n", File.ReadAllText(log));
+                string[] pdfs = File.ReadAllText(log).TrimEnd('\n').Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(new[] { "PIT-37.pdf", "PIT-O.pdf" }, pdfs.Select(Path.GetFileName));
                 Assert.False(File.Exists(pdfs[0]) || File.Exists(pdfs[1]));
+                Assert.Equal(before, File.ReadAllText(own));
             }
             finally
             {
                 Environment.SetEnvironmentVariable("PITY_MAIL_LOG", null);
                 File.Delete(log);
+                if (!ownExisted)
+                    File.Delete(own);
             }
         }
     }

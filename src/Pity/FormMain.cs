@@ -1438,13 +1438,14 @@ namespace Pity
 
         private void sendMailToolStripMenuItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string pathMyDoc = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            // A folder of its own: a file of the user's named as a form is neither overwritten nor deleted.
+            string pathTemp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 
 
             try
             {
                 WaitCursor.Show();
-                string src = ExportToPdf(pathMyDoc);
+                string src = ExportToPdf(pathTemp);
                 MailTo(src);
 
                 foreach (var param in src.Split(';'))

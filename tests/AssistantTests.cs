@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using Pity.Assistants;
@@ -120,10 +119,9 @@ namespace Pity.Tests
             Assert.Equal(0.0, Convert.ToDouble(due.Value));
             // Each summary table is placed below the height of its declared rows; a row past them
             // would lie under the next table.
-            foreach (string key in new[] { "1", "2", "3", "4" })
-                foreach (AssistantTableLayoutPanel table in View(form, "podsumowanie").Controls.Find(key, true).OfType<AssistantTableLayoutPanel>())
-                    foreach (Control cell in table.Controls)
-                        Assert.True(table.GetRow(cell) < table.RowStyles.Count, cell.Text);
+            foreach (AssistantTableLayoutPanel table in TestProgram.Get<List<AssistantTableLayoutPanel>>(View(form, "podsumowanie"), "LayoutTables"))
+                foreach (Control cell in table.Controls)
+                    Assert.True(table.GetRow(cell) < table.RowStyles.Count, cell.Text);
 
             TypeInto(Box(form, "pr_Praca", income), "50000");
 
